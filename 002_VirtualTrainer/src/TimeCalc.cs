@@ -1,0 +1,80 @@
+using System;
+
+
+using Infragistics.Win.UltraWinGrid;
+
+
+
+namespace VirtualTrainer
+{
+    /// <summary>
+
+    /// Sums the time-of-day values of a grid column as a TimeSpan.
+
+    /// </summary>
+
+    public class TimeCalc :ICustomSummaryCalculator
+
+    {
+
+        private int flag=0;
+
+
+
+        public TimeSpan totalValue;
+
+
+
+        public TimeCalc()
+
+        {
+
+        }
+
+
+
+        #region ICustomSummaryCalculator Members
+
+
+
+        /// <summary>
+        /// Adds only the time-of-day part of each cell; the date and milliseconds are dropped. A
+        /// null cell value makes the DateTime cast throw.
+        /// </summary>
+        public void AggregateCustomSummary(SummarySettings summarySettings, UltraGridRow row)
+
+        {
+
+            DateTime t1 =(DateTime)row.Cells[summarySettings.SourceColumn].Value;
+
+
+
+            // totalValue is never reset, so it keeps growing across repeated summary passes on the
+            // same instance. Example: 01:30:00 plus 02:45:30 gives 04:15:30.
+            totalValue=totalValue+new TimeSpan(0,t1.Hour,t1.Minute,t1.Second);
+
+
+
+    
+
+        }
+
+
+
+        public object EndCustomSummary(SummarySettings summarySettings, RowsCollection rows)
+
+        {
+
+            // The result is a TimeSpan, so totals past 24 hours show as days, for example
+            // 1.02:00:00.
+            return totalValue;
+
+        }
+
+
+
+        #endregion
+
+    }
+
+}
