@@ -279,6 +279,12 @@ namespace VirtualTrainer
 
 	
 
+		// The layer draws no frame of its own, so its inner area is the area the chart gives it.
+		private void CalculateInnerBounds()
+		{
+			innerBounds = outerBounds;
+		}
+
 		public Rectangle GetInnerBounds()
 
 		{

@@ -359,6 +359,11 @@ namespace VirtualTrainer
             }
         }
 
+        private void TreeViewFavourites_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            LastMouseDown = new Point(e.X, e.Y);
+        }
+
         private void TreeViewFavourites_DoubleClick(object sender, System.EventArgs e)
         {
      

@@ -37,6 +37,11 @@ namespace VirtualTrainer
 
 
 
+        public void BeginCustomSummary(SummarySettings summarySettings, RowsCollection rows)
+        {
+            totalValue = TimeSpan.Zero;
+        }
+
         /// <summary>
         /// Adds only the time-of-day part of each cell; the date and milliseconds are dropped. A
         /// null cell value makes the DateTime cast throw.
@@ -49,8 +54,8 @@ namespace VirtualTrainer
 
 
 
-            // totalValue is never reset, so it keeps growing across repeated summary passes on the
-            // same instance. Example: 01:30:00 plus 02:45:30 gives 04:15:30.
+            // BeginCustomSummary resets totalValue, so each summary pass sums only its own rows.
+            // Example: 01:30:00 plus 02:45:30 gives 04:15:30.
             totalValue=totalValue+new TimeSpan(0,t1.Hour,t1.Minute,t1.Second);
 
 

@@ -189,7 +189,7 @@ namespace VirtualTrainer
 			legendVector[3] = (int)regkey.GetValue("P4");
 			DateTime d1, d2;
 			DraleVik.DateFilter.RangeType r = (DraleVik.DateFilter.RangeType)regkey.GetValue("Range");
-			if(r == DraleVik.DateFilter.RangeType.Custon)
+			if(r == DraleVik.DateFilter.RangeType.Custom)
 			{
 				// The dates were written by SetValue as DateTime text and are parsed with the
 				// current culture. Reading them back depends on the same culture as the write.
@@ -968,7 +968,7 @@ namespace VirtualTrainer
 			ultraChart1.Axis.X2.Extent = 40;
 			ultraChart1.Axis.Y.Extent = 20;
 			panelLegend.Location = new System.Drawing.Point(20, 64);
-			dateFilter1.SetRange(DateTime.Today, DateTime.Today, DateFilter.RangeType.Week);
+			dateFilter1.SetRange(DateTime.Today, DateTime.Today, DateFilter.RangeType.Weekly);
 			trainingParameters.SetComboItems(ultraComboEditor1);
 			trainingParameters.SetComboItems(ultraComboEditor2);
 			trainingParameters.SetComboItems(ultraComboEditor3);

@@ -683,12 +683,12 @@ namespace VirtualTrainer
 
 			dr = tblColors.Rows[25];
 			dr[0] = "Total Parries";
-			source[25] = "tcParryRiposte";
+			source[25] = "tcTotalParry";
 			types[25] = 'P';
 
 			dr = tblColors.Rows[26];
 			dr[0] = "Total Parries Success";
-			source[26] = "tcParryRiposte_S";
+			source[26] = "tcTotalParry_S";
 			types[26] = 'P';
 
 			dr = tblColors.Rows[27];

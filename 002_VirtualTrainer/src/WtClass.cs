@@ -52,12 +52,4 @@ namespace VirtualTrainer
 		Edit, AddNew
 	}
 
-	/// <summary>
-	/// The report that is selected.
-	/// </summary>
-	public enum ActiveReport
-	{
-		TrainingLog, Medical
-	}
-
 }

@@ -1009,7 +1009,7 @@ namespace VirtualTrainer
 
         public void InitData(DataFormEditMode EditMode, DataRow row)
 		{
-			if( EditMode == DataFormEditMode.AddNew )
+			if( EditMode == DataFormEditMode.Edit )
 			{
 				// A DBNull cell gives "" from ToString, so every check below treats an empty cell
 				// as missing. Date and time columns must hold DateTime when present, or the cast

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using DraleVik;
-using VirtualTrainer.Datasets;
 using System.Data;
 
 namespace VirtualTrainer
@@ -379,12 +378,12 @@ namespace VirtualTrainer
             this.cmbAlbums.ValueMember = "AlbumId";
             if (EditMode == DataFormEditMode.AddNew)
             {
-                this.EditMode = DraleVik.DataFormEditMode.AddNew;
+                this.EditMode = DataFormEditMode.AddNew;
                 this.Text = "Photo - New Photo";
             }
             else
             {
-                this.EditMode = DraleVik.DataFormEditMode.Edit;
+                this.EditMode = DataFormEditMode.Edit;
                 this.Text = "Photo - " + row["PhotoName"].ToString();
             }
             // Pass the parameter on, not the property; InitData branches only on the value it

@@ -1832,7 +1832,7 @@ namespace VirtualTrainer
 
 			switch(m_searchInfo.searchContent)
 			{
-				case SearchContentEnum.SubStringOfField:
+				case SearchContentEnum.AnyPartOfField:
 					// A search text longer than the cell can never be a substring of it.
 					if(userString.Length>cellValue.Length)
 						return false;

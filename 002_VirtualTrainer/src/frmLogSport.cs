@@ -553,7 +553,7 @@ namespace VirtualTrainer
             dlg.DataSport   = m_clsSports;
 
             // we  get the current row                     
-            int iRow = this.BindingContext[m_clsLogSport.Get_tblLogSports()].Position;
+            int iRow = this.BindingContext[m_dataSet, "tblLogSports"].Position;
             // Position is -1 when there is no current row.
             if (iRow <0) return;
             DataRow row = m_clsLogSport.Get_tblLogSports().Rows[iRow];
@@ -575,7 +575,7 @@ namespace VirtualTrainer
             if (m_clsLogSport.Count == 0) return;
 
             // we  get the current row                     
-            int iRow = this.BindingContext[m_clsLogSport.Get_tblLogSports()].Position;
+            int iRow = this.BindingContext[m_dataSet, "tblLogSports"].Position;
 
             DataRow row = m_clsLogSport.Get_tblLogSports().Rows[iRow];
             // Marks the row as deleted, or removes it at once if it was never saved; Update then

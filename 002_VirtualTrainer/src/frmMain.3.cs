@@ -681,7 +681,7 @@ namespace VirtualTrainer
 		{
 			// The date filter starts on today and is hidden, because the first view is the
 			// planner, which does not use it.
-			dateFilter.SetRange( DateTime.Today, DateTime.Today, DateFilter.RangeType.Today );
+			dateFilter.SetRange( DateTime.Today, DateTime.Today, DateFilter.RangeType.Custom );
 			dateFilter.Hide();
 			InitStatusBar() ;
 			// The style is set before the child views are created, and it is also copied to

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using System.Windows.Forms.ApplicationBlocks.DatabaseHelper;
 using System.Data;
 using Infragistics.Shared;
 using Infragistics.Win;
@@ -126,13 +125,13 @@ namespace VirtualTrainer
 				case ActiveView.Log:
 				{
 					printDialogMain.Document = LogView.PrintDocument;					
-					printDialogMain.ShowDialog(this);
+					if (printDialogMain.ShowDialog(this) == DialogResult.OK) printDialogMain.Document.Print();
 					break;
 				}
 				case ActiveView.LogSport:
 				{
 					printDialogMain.Document = LogSportView.PrintDocument;					
-					printDialogMain.ShowDialog(this);
+					if (printDialogMain.ShowDialog(this) == DialogResult.OK) printDialogMain.Document.Print();
 					break;
 				}
 				case ActiveView.Reports:
@@ -143,38 +142,38 @@ namespace VirtualTrainer
 				case ActiveView.Journal:
 				{
 					printDialogMain.Document = JournalListView.PrintDocument;
-					printDialogMain.ShowDialog (this);					
+					if (printDialogMain.ShowDialog(this) == DialogResult.OK) printDialogMain.Document.Print();
 					break;
 				}
 				case ActiveView.Opponents:
 				{
 					printDialogMain.Document = OpponentView.PrintDocument;					
-					printDialogMain.ShowDialog (this);
+					if (printDialogMain.ShowDialog(this) == DialogResult.OK) printDialogMain.Document.Print();
 
 					break;
 				}
 				case ActiveView.Chart:
 				{
 					printDialogMain.Document = TrainingChartView.PrintDocument;					
-					printDialogMain.ShowDialog (this);												
+					if (printDialogMain.ShowDialog(this) == DialogResult.OK) printDialogMain.Document.Print();
 					break;
 				}
 				case ActiveView.Planner:
 				{
 					printDialogMain.Document = TrainingPlannerView.PrintDocument;					
-					printDialogMain.ShowDialog (this);
+					if (printDialogMain.ShowDialog(this) == DialogResult.OK) printDialogMain.Document.Print();
 					break;
 				}
 				case ActiveView.Tests:
         {
           printDialogMain.Document = TestsView.PrintDocument;					
-					printDialogMain.ShowDialog (this);
+					if (printDialogMain.ShowDialog(this) == DialogResult.OK) printDialogMain.Document.Print();
           break;
         }
 				case ActiveView.Pictures:
         {
           printDialogMain.Document = PicturesView.PrintDocument;					
-					printDialogMain.ShowDialog (this);
+					if (printDialogMain.ShowDialog(this) == DialogResult.OK) printDialogMain.Document.Print();
 					break;
         }
 			}

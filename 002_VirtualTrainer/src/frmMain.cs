@@ -48,15 +48,15 @@ namespace VirtualTrainer {
         public ActiveView m_ActiveView;
         public ActiveReport m_ActiveReport;
 
-        private BLL.clsSports m_clsSports;
-        private BLL.clsLogSport m_clsLogSport;
-        private BLL.clsFencing m_clsFencing;
-        private BLL.clsTests m_clsTests;
-        private BLL.clsAlbums m_clsAlbums;
-        private BLL.clsPhotos m_clsPhotos;
-        private BLL.clsOpponent m_clsOpponent;
-        private BLL.clsBouts m_clsBouts;
-		private BLL.clsJournal m_clsJournal;
+        private clsSports m_clsSports;
+        private clsLogSport m_clsLogSport;
+        private clsFencing m_clsFencing;
+        private clsTests m_clsTests;
+        private clsAlbums m_clsAlbums;
+        private clsPhotos m_clsPhotos;
+        private clsOpponent m_clsOpponent;
+        private clsBouts m_clsBouts;
+		private clsJournal m_clsJournal;
 
         private System.Data.DataSet m_AlbumsDataSet;
         private System.Data.DataSet m_OpponentsDataSet;

@@ -309,6 +309,65 @@ namespace DraleVik
 			}
 		}
 
+		private void FillListMonthly(System.DateTime c)
+		{
+			int i;
+			System.DateTime d;
+			Infragistics.Win.ValueListItem item;
+
+			startDate = new System.DateTime(c.Year, c.Month, 1);
+			endDate = startDate.AddMonths(1).AddDays(-1);
+
+			// Nine months, from offset -4 to +4, into the nine items made in the constructor.
+			for (i=-4; i<5; i++)
+			{
+				item = ceRange.Items[i+4];
+				d = startDate.AddMonths(i);
+				item.DataValue = d;
+				item.DisplayText = d.ToString("MMM yy");
+			}
+		}
+
+		/// <summary>
+		/// A three-month span starts on the first of the month containing c, so that Previous and Next
+		/// (ChangeStart moves it by one month) shift it by one month. The list steps by three months.
+		/// </summary>
+		private void FillListThreeMonthly(System.DateTime c)
+		{
+			int i;
+			System.DateTime d;
+			Infragistics.Win.ValueListItem item;
+
+			startDate = new System.DateTime(c.Year, c.Month, 1);
+			endDate = startDate.AddMonths(3).AddDays(-1);
+
+			for (i=-4; i<5; i++)
+			{
+				item = ceRange.Items[i+4];
+				d = startDate.AddMonths(i*3);
+				item.DataValue = d;
+				item.DisplayText = d.ToString("MMM yy") + " - " + d.AddMonths(2).ToString("MMM yy");
+			}
+		}
+
+		private void FillListYearly(System.DateTime c)
+		{
+			int i;
+			System.DateTime d;
+			Infragistics.Win.ValueListItem item;
+
+			startDate = new System.DateTime(c.Year, 1, 1);
+			endDate = new System.DateTime(c.Year, 12, 31);
+
+			for (i=-4; i<5; i++)
+			{
+				item = ceRange.Items[i+4];
+				d = startDate.AddYears(i);
+				item.DataValue = d;
+				item.DisplayText = d.ToString("yyyy");
+			}
+		}
+
 		public string SqlCondition()
 		{
 			// The combo value must be a boxed int, as the designer sets it. Any other boxed type

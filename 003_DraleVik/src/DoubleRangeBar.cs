@@ -1,0 +1,33 @@
+using System;
+using System.Drawing;
+
+namespace DraleVik
+{
+	/// <summary>
+	/// A SingleRangeBar that also shows SuccessValue, a share of 0..100 % of the used range
+	/// (RangeMinimum..RangeMaximum), in SuccessColor.
+	/// </summary>
+	public class DoubleRangeBar : SingleRangeBar
+	{
+		private int successValue;
+
+		public Color SuccessColor { get; set; }
+
+		public int SuccessValue
+		{
+			get { return successValue; }
+			set
+			{
+				successValue = value;
+				Invalidate();
+			}
+		}
+
+		protected override void PaintInner(Graphics g)
+		{
+			int used = RangeMinimum + (RangeMaximum - RangeMinimum) * successValue / 100;
+			using (Brush b = new SolidBrush(SuccessColor))
+				g.FillRectangle(b, BarRectangle(RangeMinimum, used));
+		}
+	}
+}

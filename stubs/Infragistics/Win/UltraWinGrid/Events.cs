@@ -1,0 +1,28 @@
+// Stand-in for Infragistics UltraWinGrid: the grid's event handlers and their arguments.
+using System;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+	public delegate void InitializeLayoutEventHandler(object sender, InitializeLayoutEventArgs e);
+	public delegate void InitializeRowEventHandler(object sender, InitializeRowEventArgs e);
+	public delegate void DoubleClickRowEventHandler(object sender, DoubleClickRowEventArgs e);
+
+	public class InitializeLayoutEventArgs : EventArgs
+	{
+		public InitializeLayoutEventArgs(UltraGridLayout layout) { Layout = layout; }
+		public UltraGridLayout Layout { get; private set; }
+	}
+
+	public class InitializeRowEventArgs : EventArgs
+	{
+		public InitializeRowEventArgs(UltraGridRow row, bool reInitialize) { Row = row; ReInitialize = reInitialize; }
+		public UltraGridRow Row { get; private set; }
+		public bool ReInitialize { get; private set; }
+	}
+
+	public class DoubleClickRowEventArgs : EventArgs
+	{
+		public DoubleClickRowEventArgs(UltraGridRow row) { Row = row; }
+		public UltraGridRow Row { get; private set; }
+	}
+}

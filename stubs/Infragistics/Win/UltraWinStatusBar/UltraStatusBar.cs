@@ -1,0 +1,147 @@
+// Stand-in for Infragistics UltraStatusBar over a WinForms StatusStrip: text, key-state and date panels.
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinStatusBar
+{
+	public enum ViewStyle { Default, Standard, Office2003, Office2007 }
+
+	public enum PanelStyle { Default, KeyState, Date }
+
+	public enum PanelSizingMode { Default, Automatic, Spring }
+
+	public enum KeyState { CapsLock, Insert, NumLock, ScrollLock }
+
+	public class UltraStatusBar : StatusStrip
+	{
+		private StatusPanelsCollection panels;
+		private Timer timer = new Timer();
+
+		public UltraStatusBar()
+		{
+			panels = new StatusPanelsCollection(this);
+			timer.Interval = 250;
+			timer.Tick += delegate { foreach (UltraStatusPanel panel in panels) panel.Refresh(); };
+			timer.Start();
+		}
+
+		public ViewStyle ViewStyle { get; set; }
+
+		public StatusPanelsCollection Panels
+		{
+			get { return panels; }
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+				timer.Dispose();
+			base.Dispose(disposing);
+		}
+	}
+
+	public class StatusPanelsCollection : List<UltraStatusPanel>
+	{
+		private UltraStatusBar bar;
+
+		internal StatusPanelsCollection(UltraStatusBar bar)
+		{
+			this.bar = bar;
+		}
+
+		public UltraStatusPanel Add(PanelStyle style)
+		{
+			UltraStatusPanel panel = new UltraStatusPanel(style);
+			Add(panel);
+			bar.Items.Add(panel.Label);
+			panel.Refresh();
+			return panel;
+		}
+	}
+
+	public class UltraStatusPanel
+	{
+		private PanelStyle style;
+		private PanelSizingMode sizingMode;
+		private KeyStateInfo keyStateInfo = new KeyStateInfo();
+		internal ToolStripStatusLabel Label = new ToolStripStatusLabel();
+
+		internal UltraStatusPanel(PanelStyle style)
+		{
+			this.style = style;
+			Label.BorderSides = ToolStripStatusLabelBorderSides.All;
+		}
+
+		public PanelStyle Style
+		{
+			get { return style; }
+		}
+
+		public KeyStateInfo KeyStateInfo
+		{
+			get { return keyStateInfo; }
+		}
+
+		public PanelSizingMode SizingMode
+		{
+			get { return sizingMode; }
+			set
+			{
+				sizingMode = value;
+				Label.Spring = value == PanelSizingMode.Spring;
+			}
+		}
+
+		public string Text
+		{
+			get { return Label.Text; }
+		}
+
+		/// <summary>A key-state panel shows the key's name, greyed while the key is off; a date panel shows today.</summary>
+		internal void Refresh()
+		{
+			if (style == PanelStyle.Date)
+				Label.Text = DateTime.Today.ToShortDateString();
+			else if (style == PanelStyle.KeyState)
+			{
+				KeyState key = keyStateInfo.Key;
+				Label.Text = key == KeyState.CapsLock ? "CAPS" : key == KeyState.Insert ? "INS" : key == KeyState.NumLock ? "NUM" : "SCRL";
+				Label.Enabled = KeyStateInfo.IsOn(key);
+			}
+		}
+	}
+
+	public class KeyStateInfo
+	{
+		private static bool insertOn;
+		private static bool filterAdded;
+
+		public KeyState Key { get; set; }
+
+		internal static bool IsOn(KeyState key)
+		{
+			if (key == KeyState.Insert)
+			{
+				// Mono cannot read the Insert toggle: count the Insert presses instead.
+				if (!filterAdded)
+				{
+					filterAdded = true;
+					Application.AddMessageFilter(new InsertFilter());
+				}
+				return insertOn;
+			}
+			return Control.IsKeyLocked(key == KeyState.CapsLock ? Keys.CapsLock : key == KeyState.NumLock ? Keys.NumLock : Keys.Scroll);
+		}
+
+		private class InsertFilter : IMessageFilter
+		{
+			public bool PreFilterMessage(ref Message m)
+			{
+				if (m.Msg == 0x100 && (Keys)(int)m.WParam == Keys.Insert)
+					insertOn = !insertOn;
+				return false;
+			}
+		}
+	}
+}
