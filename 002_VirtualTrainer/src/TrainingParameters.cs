@@ -137,7 +137,7 @@ namespace VirtualTrainer
 				// The stored value is 1-based so that 0 can mean no measure.
 				vi.DataValue = n+1; vi.DisplayText = GetName(n);
 
-				Appearance a = new Appearance();
+				Infragistics.Win.Appearance a = new Infragistics.Win.Appearance();
 				// Image index n refers to the swatch built for row n.
 				a.Image = n;
 				vi.Appearance = a;

@@ -684,7 +684,7 @@ namespace VirtualTrainer
 
             // Shows IndividualLessons as a check box. Its footer is a count rather than a sum.
             this.ultraGridLog.DisplayLayout.Bands[0].Columns["IndividualLessons"].Style =
-                ColumnStyle.CheckBox;
+                Infragistics.Win.UltraWinGrid.ColumnStyle.CheckBox;
             // These columns cannot be offered in the column chooser. Once hidden, they stay hidden
             // unless the layout is changed in code or loaded from a file.
             this.ultraGridLog.DisplayLayout.Bands[0].Columns["GeneralId"].

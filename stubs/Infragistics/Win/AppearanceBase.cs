@@ -36,7 +36,7 @@ namespace Infragistics.Win
 			if (!BackColor.IsEmpty && c.BackColor != BackColor) c.BackColor = BackColor;
 			if (!ForeColor.IsEmpty && c.ForeColor != ForeColor) c.ForeColor = ForeColor;
 			Font f = fontData.Apply(c.Font);
-			if (f != c.Font) c.Font = f;
+			if (!f.Equals(c.Font)) c.Font = f;
 			ContentAlignment text = Align(TextHAlign, TextVAlign);
 			ContentAlignment image = Align(ImageHAlign, ImageVAlign);
 			Label label = c as Label;

@@ -86,6 +86,7 @@ namespace Infragistics.Win.UltraWinGrid
 					}
 					Dgv.RowHeadersVisible = true;
 					Dgv.RowHeadersWidth = 120;
+					Dgv.RowTemplate.Height = Dgv.Font.Height + 9;
 					if (rows.Count > 0) Dgv.RowCount = Cols.Count;
 					for (int i = 0; i < Dgv.RowCount; i++)
 					{
@@ -105,14 +106,23 @@ namespace Infragistics.Win.UltraWinGrid
 			int i = row == null ? -1 : rows.IndexOf(row);
 			if (i < 0 || Dgv.RowCount == 0)
 			{
+				Dgv.CurrentCell = null;
 				Dgv.ClearSelection();
 				return;
 			}
 			int c = column == null ? -1 : Cols.IndexOf(column);
 			if (c < 0 && Dgv.CurrentCell != null) c = Card ? Dgv.CurrentCell.RowIndex : Dgv.CurrentCell.ColumnIndex;
 			if (c < 0) c = 0;
-			if (Card) Dgv.CurrentCell = Dgv[i, Math.Min(c, Dgv.RowCount - 1)];
-			else Dgv.CurrentCell = Dgv[Math.Min(c, Dgv.ColumnCount - 1), i];
+			if (Card)
+			{
+				Dgv.CurrentCell = Dgv[i, Math.Min(c, Dgv.RowCount - 1)];
+				Dgv.Columns[i].Selected = true;
+			}
+			else
+			{
+				Dgv.CurrentCell = Dgv[Math.Min(c, Dgv.ColumnCount - 1), i];
+				Dgv.Rows[i].Selected = true;
+			}
 		}
 
 		private UltraGridRow RowAt(int rowIndex, int columnIndex)

@@ -6,7 +6,7 @@ namespace Infragistics.Win.UltraWinGrid
 	public enum Activation { AllowEdit, ActivateOnly, NoEdit, Disabled }
 	public enum SummaryPosition { Default, Left, Right, Center, UseSummaryPositionColumn }
 	public enum SummaryType { Average, Count, Custom, Maximum, Minimum, Sum }
-	public enum SummaryDisplayAreas { None, Top, TopFixed, Bottom, BottomFixed, Default }
+	public enum SummaryDisplayAreas { Default, None, Top, TopFixed, Bottom, BottomFixed }
 	public enum FixedHeaderIndicator { Default, Button, None }
 	public enum FixedRowIndicator { Default, Button, None }
 	public enum ViewStyleBand { Vertical, Horizontal, OutlookGroupBy, ExcelXP }

@@ -54,7 +54,7 @@ namespace Infragistics.Win.UltraWinGrid
 		public FilterLogicalOperator LogicalOperator
 		{
 			get { return logicalOperator; }
-			set { logicalOperator = value; Band.Changed(false); }
+			set { logicalOperator = value; Band.Changed(); }
 		}
 
 		public void ClearFilterConditions() { FilterConditions.Clear(); }
@@ -90,14 +90,14 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			FilterCondition c = new FilterCondition(op, compareValue);
 			list.Add(c);
-			filter.Band.Changed(false);
+			filter.Band.Changed();
 			return c;
 		}
 
 		public void Clear()
 		{
 			list.Clear();
-			filter.Band.Changed(false);
+			filter.Band.Changed();
 		}
 	}
 

@@ -95,14 +95,14 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			SummarySettings s = new SummarySettings(type, calculator, source, position, positionColumn);
 			list.Add(s);
-			band.Changed(false);
+			band.Changed();
 			return s;
 		}
 
 		public void Clear()
 		{
 			list.Clear();
-			band.Changed(false);
+			band.Changed();
 		}
 	}
 }

@@ -26,7 +26,7 @@ namespace Infragistics.Win.UltraWinGrid
 		private RowsCollection rows = new RowsCollection();
 		private UltraGridRow activeRow;
 		private UltraGridCell activeCell;
-		private bool initializing, rowsDirty, viewDirty, pending, building, syncing;
+		private bool initializing, binding, rowsDirty, viewDirty, pending, building, syncing;
 		private BandView main, detail;
 		private Panel footer = new Panel();
 		private Splitter splitter = new Splitter();
@@ -125,7 +125,7 @@ namespace Infragistics.Win.UltraWinGrid
 		protected override void OnBindingContextChanged(EventArgs e)
 		{
 			base.OnBindingContextChanged(e);
-			if (dataSource != null && (cm == null || BindingContext[dataSource, CurrentMember()] != cm)) Bind();
+			if (!binding && dataSource != null && (cm == null || BindingContext[dataSource, CurrentMember()] != cm)) Bind();
 		}
 
 		protected override void OnHandleCreated(EventArgs e)
@@ -143,6 +143,13 @@ namespace Infragistics.Win.UltraWinGrid
 
 		#region binding
 		private void Bind()
+		{
+			binding = true;
+			try { BindList(); }
+			finally { binding = false; }
+		}
+
+		private void BindList()
 		{
 			if (boundList != null) boundList.ListChanged -= new ListChangedEventHandler(list_ListChanged);
 			if (cm != null) cm.PositionChanged -= new EventHandler(cm_PositionChanged);
@@ -172,7 +179,7 @@ namespace Infragistics.Win.UltraWinGrid
 			layout.Bands.Add(MakeBand(typed != null ? typed.GetListName(null) : member, -1, props, old));
 			foreach (PropertyDescriptor p in props)
 			{
-				if (!typeof(IList).IsAssignableFrom(p.PropertyType) || typed == null) continue;
+				if (!typeof(IBindingList).IsAssignableFrom(p.PropertyType) || typed == null) continue;
 				childRelation = p;
 				layout.Bands.Add(MakeBand(p.Name, 0, typed.GetItemProperties(new PropertyDescriptor[] { p }), old));
 				DataSet ds = dataSource as DataSet;
@@ -207,7 +214,7 @@ namespace Infragistics.Win.UltraWinGrid
 			{
 				UltraGridColumn c = band.Columns.Find(p.Name) ?? band.Columns.Add(p.Name);
 				c.Prop = p;
-				c.IsChaptered = typeof(IList).IsAssignableFrom(p.PropertyType);
+				c.IsChaptered = typeof(IBindingList).IsAssignableFrom(p.PropertyType);
 			}
 			return band;
 		}
@@ -218,7 +225,7 @@ namespace Infragistics.Win.UltraWinGrid
 			RequestView();
 		}
 
-		private void child_Changed(object sender, DataRowChangeEventArgs e) { LayoutChanged(false); }
+		private void child_Changed(object sender, DataRowChangeEventArgs e) { LayoutChanged(); }
 
 		private void cm_PositionChanged(object sender, EventArgs e)
 		{
@@ -230,7 +237,7 @@ namespace Infragistics.Win.UltraWinGrid
 		#endregion
 
 		#region view
-		internal void LayoutChanged(bool columns)
+		internal void LayoutChanged()
 		{
 			viewDirty = true;
 			RequestView();
@@ -281,11 +288,11 @@ namespace Infragistics.Win.UltraWinGrid
 						if (r.ListIndex == cm.Position) activeRow = r;
 				}
 				else if (activeRow.ParentRow != null)
-					activeRow = FindChild(activeRow);
-				if (activeRow == null) activeCell = null;
-				else if (activeCell != null) activeCell = activeRow.Cells[activeCell.Column];
-				Selected.Rows.Items.Clear();
-				if (activeRow != null) Selected.Rows.Items.Add(activeRow);
+					activeRow = FindChild(activeRow) ?? activeRow.ParentRow;
+				if (activeRow != null && (activeRow.ParentRow ?? activeRow).FilteredOut) activeRow = null;
+				else if (activeRow != null && activeRow.FilteredOut) activeRow = activeRow.ParentRow;
+				if (activeRow == null) Activate(GetRow(ChildRow.First), null);
+				else Activate(activeRow, activeCell == null ? null : activeCell.Column);
 
 				footerTexts.Clear();
 				RowsCollection visible = rows.Visible();

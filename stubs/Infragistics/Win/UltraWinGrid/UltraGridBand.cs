@@ -31,13 +31,13 @@ namespace Infragistics.Win.UltraWinGrid
 		public ColumnFiltersCollection ColumnFilters { get; private set; }
 		public RowLayoutsCollection RowLayouts { get; private set; }
 		public CardSettings CardSettings { get; private set; }
-		public bool CardView { get { return cardView; } set { cardView = value; Changed(true); } }
+		public bool CardView { get { return cardView; } set { cardView = value; Changed(); } }
 		public bool UseRowLayout { get; set; }
 		public string AddButtonCaption { get; set; }
 
-		internal void Changed(bool columns)
+		internal void Changed()
 		{
-			if (Layout != null && Layout.Grid != null) Layout.Grid.LayoutChanged(columns);
+			if (Layout != null && Layout.Grid != null) Layout.Grid.LayoutChanged();
 		}
 	}
 
@@ -113,7 +113,7 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			if (!list.Contains(column)) list.Add(column);
 			column.SetSortIndicator(descending ? SortIndicator.Descending : SortIndicator.Ascending);
-			band.Changed(true);
+			band.Changed();
 			return list.IndexOf(column);
 		}
 
@@ -121,14 +121,14 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			if (!list.Remove(column)) return;
 			column.SetSortIndicator(SortIndicator.None);
-			band.Changed(true);
+			band.Changed();
 		}
 
 		public void Clear()
 		{
 			foreach (UltraGridColumn c in list) c.SetSortIndicator(SortIndicator.None);
 			list.Clear();
-			band.Changed(true);
+			band.Changed();
 		}
 	}
 

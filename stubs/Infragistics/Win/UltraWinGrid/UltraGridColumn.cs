@@ -78,7 +78,7 @@ namespace Infragistics.Win.UltraWinGrid
 
 		internal void Changed()
 		{
-			if (Band != null) Band.Changed(true);
+			if (Band != null) Band.Changed();
 		}
 	}
 

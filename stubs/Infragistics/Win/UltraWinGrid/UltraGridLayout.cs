@@ -14,7 +14,7 @@ namespace Infragistics.Win.UltraWinGrid
 		public UltraGridLayout()
 		{
 			Bands = new BandsCollection(this);
-			Override = new UltraGridOverride();
+			Override = new UltraGridOverride(this);
 			GroupByBox = new GroupByBox();
 			ValueLists = new ValueListsCollection();
 		}
@@ -80,7 +80,7 @@ namespace Infragistics.Win.UltraWinGrid
 				foreach (ColumnFilter f in b.ColumnFilters.List) f.ClearFilterConditions();
 				b.CardView = false;
 			}
-			Override = new UltraGridOverride();
+			Override = new UltraGridOverride(this);
 		}
 
 		internal XElement ToXml()
@@ -244,10 +244,24 @@ namespace Infragistics.Win.UltraWinGrid
 
 	public class UltraGridOverride
 	{
+		private UltraGridLayout layout;
+		private DefaultableBoolean rowSelectors;
+		private RowSelectorHeaderStyle rowSelectorHeaderStyle;
+
+		internal UltraGridOverride(UltraGridLayout layout) { this.layout = layout; }
+
+		/// <summary>Shows the row selectors (the grid redraws).</summary>
+		public DefaultableBoolean RowSelectors { get { return rowSelectors; } set { rowSelectors = value; Changed(); } }
+		/// <summary>ColumnChooserButton: the row selector header opens the column chooser.</summary>
+		public RowSelectorHeaderStyle RowSelectorHeaderStyle { get { return rowSelectorHeaderStyle; } set { rowSelectorHeaderStyle = value; Changed(); } }
+
+		private void Changed()
+		{
+			if (layout.Grid != null) layout.Grid.LayoutChanged();
+		}
+
 		public SelectType SelectTypeRow { get; set; }
 		public CellClickAction CellClickAction { get; set; }
-		public DefaultableBoolean RowSelectors { get; set; }
-		public RowSelectorHeaderStyle RowSelectorHeaderStyle { get; set; }
 		public HeaderClickAction HeaderClickAction { get; set; }
 		public SummaryDisplayAreas SummaryDisplayArea { get; set; }
 		public AllowAddNew AllowAddNew { get; set; }

@@ -9,7 +9,8 @@ namespace Infragistics.Win.UltraWinGrid
 {
 	public class UltraGridPrintDocument : PrintDocument
 	{
-		private int next;
+		private int next, group;
+		private static StringFormat cellFormat = new StringFormat(StringFormatFlags.NoWrap) { Trimming = StringTrimming.EllipsisCharacter };
 
 		public UltraGridPrintDocument() { }
 		public UltraGridPrintDocument(IContainer container) { container.Add(this); }
@@ -19,10 +20,14 @@ namespace Infragistics.Win.UltraWinGrid
 		protected override void OnBeginPrint(PrintEventArgs e)
 		{
 			base.OnBeginPrint(e);
-			next = 0;
+			next = group = 0;
 		}
 
-		/// <summary>A header line of captions, then as many rows as fit; the summaries follow the last row.</summary>
+		/// <summary>
+		/// Columns too wide for one page go on further pages: each group of columns that fits the page
+		/// width is printed for all rows (a caption line, then as many rows as fit a page); the
+		/// summaries follow the last group.
+		/// </summary>
 		protected override void OnPrintPage(PrintPageEventArgs e)
 		{
 			base.OnPrintPage(e);
@@ -30,46 +35,59 @@ namespace Infragistics.Win.UltraWinGrid
 			if (Grid == null || Grid.DisplayLayout.Bands.Count == 0) return;
 			UltraGridBand band = Grid.DisplayLayout.Bands[0];
 			RowsCollection rows = Grid.Rows.Visible();
-			List<UltraGridColumn> cols = UltraGrid.ShownColumns(band);
 			Graphics g = e.Graphics;
 			Rectangle m = e.MarginBounds;
+			List<List<UltraGridColumn>> groups = new List<List<UltraGridColumn>>();
+			float width = m.Width;
+			foreach (UltraGridColumn c in UltraGrid.ShownColumns(band))
+			{
+				float w = Width(c, m.Width);
+				if (width + w > m.Width) groups.Add(new List<UltraGridColumn>());
+				width = width + w > m.Width ? w : width + w;
+				groups[groups.Count - 1].Add(c);
+			}
 			Font font = Grid.Font;
-			float lineH = font.GetHeight(g) + 4, total = 0;
-			bool images = false;
-			foreach (UltraGridColumn c in cols)
+			float lineH = font.GetHeight(g) + 4, y = m.Top;
+			if (group < groups.Count)
 			{
-				total += c.Width > 0 ? c.Width : 100;
-				images |= c.Editor != null;
-			}
-			float scale = total > m.Width ? m.Width / total : 1, y = m.Top, rowH = images ? lineH * 3 : lineH;
-			using (Font bold = new Font(font, FontStyle.Bold))
-				DrawLine(g, cols, null, bold, m.Left, y, lineH, scale);
-			y += lineH;
-			g.DrawLine(Pens.Black, m.Left, y, m.Right, y);
-			for (; next < rows.Count && y + rowH <= m.Bottom; next++, y += rowH)
-				DrawLine(g, cols, rows[next], font, m.Left, y, rowH, scale);
-			if (next < rows.Count)
-			{
-				e.HasMorePages = true;
-				return;
-			}
-			y += lineH / 2;
-			foreach (SummarySettings s in band.Summaries)
-			{
-				g.DrawString(s.SourceColumn.Header.Caption + ": " + s.Text(rows), font, Brushes.Black, m.Left, y);
+				List<UltraGridColumn> cols = groups[group];
+				float rowH = cols.Exists(delegate(UltraGridColumn c) { return c.Editor != null; }) ? lineH * 3 : lineH;
+				using (Font bold = new Font(font, FontStyle.Bold))
+					DrawLine(g, cols, null, bold, m, y, lineH);
 				y += lineH;
+				g.DrawLine(Pens.Black, m.Left, y, m.Right, y);
+				for (; next < rows.Count && y + rowH <= m.Bottom; next++, y += rowH)
+					DrawLine(g, cols, rows[next], font, m, y, rowH);
+				if (next < rows.Count || group < groups.Count - 1)
+				{
+					if (next >= rows.Count) { next = 0; group++; }
+					e.HasMorePages = true;
+					return;
+				}
+				group++;
+				next = 0;
+				y += lineH / 2;
+			}
+			for (; next < band.Summaries.Count; next++, y += lineH)
+			{
+				if (y + lineH > m.Bottom) { e.HasMorePages = true; return; }
+				SummarySettings s = band.Summaries[next];
+				g.DrawString(s.SourceColumn.Header.Caption + ": " + s.Text(rows), font, Brushes.Black, m.Left, y);
 			}
 		}
 
-		private static void DrawLine(Graphics g, List<UltraGridColumn> cols, UltraGridRow row, Font font, float x, float y, float h, float scale)
+		private static float Width(UltraGridColumn c, float page) { return Math.Min(page, c.Width > 0 ? c.Width : 100); }
+
+		private static void DrawLine(Graphics g, List<UltraGridColumn> cols, UltraGridRow row, Font font, Rectangle m, float y, float h)
 		{
+			float x = m.Left;
 			foreach (UltraGridColumn c in cols)
 			{
-				float w = (c.Width > 0 ? c.Width : 100) * scale;
-				RectangleF r = new RectangleF(x, y, w - 2, h);
-				if (row == null) g.DrawString(c.Header.Caption, font, Brushes.Black, r);
+				float w = Width(c, m.Width);
+				RectangleF r = new RectangleF(x, y, w - 4, h);
+				if (row == null) g.DrawString(c.Header.Caption, font, Brushes.Black, r, cellFormat);
 				else if (c.Editor != null) c.Editor.Draw(g, row.Cells[c].Value, Rectangle.Round(r));
-				else g.DrawString(row.Cells[c].Text, font, Brushes.Black, r);
+				else g.DrawString(row.Cells[c].Text, font, Brushes.Black, r, cellFormat);
 				x += w;
 			}
 		}

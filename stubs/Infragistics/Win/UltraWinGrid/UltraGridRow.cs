@@ -29,7 +29,8 @@ namespace Infragistics.Win.UltraWinGrid
 		internal bool FilteredOut;
 		public bool IsFilteredOut { get { return FilteredOut; } }
 		public int Index { get { return ParentCollection == null ? -1 : ParentCollection.IndexOf(this); } }
-		public string CardCaption { get; set; }
+		private string cardCaption;
+		public string CardCaption { get { return cardCaption; } set { cardCaption = value; Band.Changed(); } }
 		public CellsCollection Cells { get { return cells ?? (cells = new CellsCollection(this)); } }
 
 		/// <summary>The rows of the child band (through the band's relation), sorted and filtered.</summary>
