@@ -1,3 +1,6 @@
+using System;
+using System.ComponentModel;
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -20,6 +23,20 @@ namespace VirtualTrainer.Tests
 				Assert.Equal(1, TestApp.Field<clsFencing>(main, "m_clsFencing").Get_tblGeneral().Rows.Count);
 			}
 			finally { main.Close(); main.Dispose(); }
+		}
+	
+		[Fact]
+		public void LicenceKeyIsStoredForTheProviderAndTheCheckStaysInForce()
+		{
+			File.Delete(frmLicense.LicenseFile);
+			TestApp.Answer<frmLicense>(f =>
+			{
+				TestApp.Field<Control>(f, "txtKey").Text = "0123ABCD-0123ABCD-0123ABCD-0123ABCD";
+				((Button)TestApp.Field<Control>(f, "btnOk")).PerformClick();
+			});
+			Assert.Equal(DialogResult.OK, new frmLicense().ShowDialog());
+			Assert.Equal("LicenseKey=0123ABCD-0123ABCD-0123ABCD-0123ABCD", File.ReadAllLines(frmLicense.LicenseFile)[0]);
+			Assert.Throws<LicenseException>(() => LicenseManager.Validate(typeof(VirtualTrainerApp), new object()));
 		}
 	}
 }
