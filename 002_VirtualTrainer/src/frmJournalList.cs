@@ -1861,7 +1861,7 @@ namespace VirtualTrainer
 				case SearchContentEnum.StartOfField:
 					if(userString.Length>=cellValue.Length)
 					{
-						if(userString.Substring(0,cellValue.Length)==cellValue)
+						if(userString==cellValue)
 							return true;
 						else
 							return false;
@@ -1881,7 +1881,7 @@ namespace VirtualTrainer
 
 
 		/// <summary>
-		/// Tests one row. If lookIn is the key of a band-0 column, only that column is searched;
+		/// Tests one row. If lookIn is the caption or key of a band-0 column, only that column is searched;
 		/// otherwise every column is. Null cells are skipped. On a hit, m_oColumn keeps the
 		/// matching column so Search can activate that cell.
 		/// </summary>
@@ -1891,6 +1891,10 @@ namespace VirtualTrainer
 				return false;
 
 			string strLookIn=m_searchInfo.lookIn;
+			// Look In shows the column caption: search the column of that caption.
+			foreach(UltraGridColumn oCol in this.ultraGridFull.DisplayLayout.Bands[0].Columns)
+				if(oCol.Header.Caption==strLookIn)
+					strLookIn=oCol.Key;
 			bool bAll=true;
 			if(this.ultraGridFull.DisplayLayout.Bands[0].Columns.Exists(strLookIn)==true)
 				bAll=false;

@@ -14,6 +14,8 @@ namespace VirtualTrainer
 	{
 		private clsSports m_clsSports;
 		private DataTable m_tblColors;
+		// Colours as they were before this dialog changed them (row => colour), put back on Cancel.
+		private System.Collections.Hashtable m_oldColors = new System.Collections.Hashtable();
 		private Infragistics.Win.Misc.UltraButton btnCancel;
 		private Infragistics.Win.Misc.UltraButton btnOk;
 		private Infragistics.Win.Misc.UltraLabel ultraLabelColors;
@@ -332,7 +334,10 @@ namespace VirtualTrainer
 			ColorDialog dlg = new ColorDialog();
 			if (row["Color"] is Color) dlg.Color = (Color)row["Color"];
 			if (dlg.ShowDialog(this) == DialogResult.OK)
+			{
+				if (!m_oldColors.ContainsKey(row)) m_oldColors[row] = row["Color"];
 				row["Color"] = dlg.Color;
+			}
 		}
 
 		// A new sport is saved at once, so it gets its SportId from the database before the
@@ -374,11 +379,14 @@ namespace VirtualTrainer
 			m_clsSports.Update();
 		}
 
-		// Without OK the colours and sport names changed here are put back.
+		// Without OK the colours and sport names changed here are put back. The colour rows are
+		// reset one by one: rejecting the whole table would also undo colours the chart set but has
+		// not saved yet (all of them on a first start).
 		private void frmPreferences_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			if (this.DialogResult == DialogResult.OK) return;
-			if (m_tblColors != null) m_tblColors.RejectChanges();
+			foreach (System.Collections.DictionaryEntry old in m_oldColors)
+				((DataRow)old.Key)["Color"] = old.Value;
 			this.BindingContext[m_clsSports.Get_tblSports()].CancelCurrentEdit();
 			m_clsSports.Get_tblSports().RejectChanges();
 		}

@@ -68,6 +68,7 @@ namespace AxSHDocVw
 			s = Regex.Replace(s, @"\n{3,}", "\n\n").Trim();
 			lines = s.Split('\n');
 			page.Lines = lines;
+			page.Select(0, 0);
 			if (TitleChange != null)
 				TitleChange(this, new DWebBrowserEvents2_TitleChangeEvent(title));
 		}

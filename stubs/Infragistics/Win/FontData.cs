@@ -30,7 +30,7 @@ namespace Infragistics.Win
 			if (Underline == DefaultableBoolean.False) style &= ~System.Drawing.FontStyle.Underline;
 			string name = string.IsNullOrEmpty(Name) ? f.FontFamily.Name : Name;
 			float size = SizeInPoints > 0 ? SizeInPoints : f.SizeInPoints;
-			if (style == f.Style && name == f.FontFamily.Name && size == f.SizeInPoints)
+			if (style == f.Style && (name == f.FontFamily.Name || name == f.OriginalFontName) && size == f.SizeInPoints)
 				return f;
 			return new System.Drawing.Font(name, size, style, System.Drawing.GraphicsUnit.Point);
 		}

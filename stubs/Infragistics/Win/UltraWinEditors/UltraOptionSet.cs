@@ -94,8 +94,9 @@ namespace Infragistics.Win.UltraWinEditors
 			for (int i = 0; i < items.Count; i++)
 			{
 				RadioButton b = new RadioButton();
-				b.AutoSize = true;
 				b.Text = items[i].DisplayText;
+				// Compact items, as the designers' sizes expect (four fit in 80 pixels).
+				b.Size = new Size(b.PreferredSize.Width, Font.Height + 4);
 				b.Checked = i == checkedIndex;
 				if (ItemAppearance != null)
 					ItemAppearance.ApplyTo(b);

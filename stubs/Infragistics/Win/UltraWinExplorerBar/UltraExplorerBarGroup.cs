@@ -69,7 +69,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
 			appData.BackGradientStyle = GradientStyle.Vertical;
 			appData.ForeColor = office2007 ? Color.FromArgb(21, 66, 139) : Color.Black;
 			appData.FontData.Bold = DefaultableBoolean.True;
-			appData.FontData.Name = "Tahoma";
+			appData.FontData.Name = Bar != null ? Bar.Font.FontFamily.Name : "Tahoma";
 			appData.FontData.SizeInPoints = navigationPaneHeader ? 12F : 8.25F;
 			Merge(appData, settings.AppearancesSmall.HeaderAppearance);
 			if (navigationPaneHeader && Bar != null)

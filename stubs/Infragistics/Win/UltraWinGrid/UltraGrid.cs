@@ -405,11 +405,19 @@ namespace Infragistics.Win.UltraWinGrid
 
 		internal void OnViewDoubleClick() { OnDoubleClick(EventArgs.Empty); }
 
-		/// <summary>Header click: sorts by the column (toggling its direction); with SortMulti and Ctrl it adds to the sort.</summary>
+		/// <summary>
+		/// Header click: Select (or Default) selects the column; SortSingle/SortMulti sort by it
+		/// (toggling its direction), with SortMulti and Ctrl adding it to the sort.
+		/// </summary>
 		internal void OnHeaderClick(UltraGridColumn column)
 		{
 			HeaderClickAction a = layout.Override.HeaderClickAction;
-			if (a == HeaderClickAction.Select) return;
+			if (a == HeaderClickAction.Select || a == HeaderClickAction.Default)
+			{
+				Selected.Columns.Items.Clear();
+				Selected.Columns.Items.Add(column.Header);
+				return;
+			}
 			SortedColumnsCollection sorted = column.Band.SortedColumns;
 			bool descending = sorted.Contains(column) && column.SortIndicator == SortIndicator.Ascending;
 			if (!(a == HeaderClickAction.SortMulti && (ModifierKeys & Keys.Control) != 0) && !(sorted.Count == 1 && sorted.Contains(column)))

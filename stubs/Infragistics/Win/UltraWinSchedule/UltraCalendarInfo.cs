@@ -192,13 +192,14 @@ namespace Infragistics.Win.UltraWinSchedule
 
 		/// <summary>
 		/// A double-click in a view (after the click made the day active): raises
-		/// BeforeDisplayAppointmentDialog with the clicked appointment, or null for a new one on
-		/// the active day. There is no built-in dialog, so nothing else happens when not cancelled.
+		/// BeforeDisplayAppointmentDialog with the clicked appointment, or a new one on the active
+		/// day that is not yet in Appointments. There is no built-in dialog, so nothing else
+		/// happens when not cancelled.
 		/// </summary>
 		internal void RequestAppointmentDialog(Appointment clicked)
 		{
 			if (BeforeDisplayAppointmentDialog != null)
-				BeforeDisplayAppointmentDialog(this, new DisplayAppointmentDialogEventArgs(clicked));
+				BeforeDisplayAppointmentDialog(this, new DisplayAppointmentDialogEventArgs(clicked ?? new Appointment(this, activeDay.Date, "")));
 			OnChanged();
 		}
 	}

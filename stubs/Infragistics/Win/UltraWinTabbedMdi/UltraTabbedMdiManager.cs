@@ -1,4 +1,4 @@
-// Stand-in for Infragistics UltraTabbedMdiManager: plain MDI (the children are shown, hidden and activated by the form itself).
+// Stand-in for Infragistics UltraTabbedMdiManager: plain MDI whose children fill the MDI area (shown, hidden and activated by the form itself).
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -31,8 +31,33 @@ namespace Infragistics.Win.UltraWinTabbedMdi
 		{
 		}
 
+		/// <summary>Like tabbed documents, each child put in the parent's MDI area loses its frame and fills the area.</summary>
 		public void EndInit()
 		{
+			if (MdiParent == null)
+				return;
+			foreach (Control c in MdiParent.Controls)
+				if (c is MdiClient)
+					c.ControlAdded += delegate(object sender, ControlEventArgs e)
+					{
+						Form child = (Form)e.Control;
+						child.FormBorderStyle = FormBorderStyle.None;
+						child.Dock = DockStyle.Fill;
+						// A document shown comes to the front, as its tab would (Mono's Show doesn't raise a hidden child;
+						// raised once Show is done).
+						child.VisibleChanged += delegate
+						{
+							if (child.Visible && child.IsHandleCreated)
+								child.BeginInvoke((MethodInvoker)delegate
+								{
+									if (child.Visible)
+									{
+										child.SendToBack();
+										child.BringToFront();
+									}
+								});
+						};
+					};
 		}
 	}
 

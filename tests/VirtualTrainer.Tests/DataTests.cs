@@ -1,0 +1,258 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinSchedule;
+using Infragistics.Win.UltraWinToolbars;
+using Mono.Data.Sqlite;
+using Xunit;
+
+namespace VirtualTrainer.Tests
+{
+	public class DataTests
+	{
+		/// <summary>Each data class, its table, its id column and the column the round trip changes (from NULL, so the
+		/// update's "? IS NULL" branch must match it).</summary>
+		public static IEnumerable<object[]> Classes()
+		{
+			yield return new object[] { typeof(clsAlbums), "tblAlbums", "AlbumId", "Name" };
+			yield return new object[] { typeof(clsPhotos), "tblPhotos", "PhotoId", "Date" };
+			yield return new object[] { typeof(clsSports), "tblSports", "SportId", "SportName" };
+			yield return new object[] { typeof(clsLogSport), "tblLogSports", "LogSportsId", "Duration" };
+			yield return new object[] { typeof(clsTests), "tblTests", "TestId", "Test_3" };
+			yield return new object[] { typeof(clsJournal), "tblJournal", "JournalId", "Weight" };
+			yield return new object[] { typeof(clsFencing), "tblGeneral", "GeneralId", "tcWaiting" };
+			yield return new object[] { typeof(clsOpponent), "tblOpponents", "OpponentsId", "Photo" };
+			yield return new object[] { typeof(clsBouts), "tblOpponentsOfBouts", "OpponentsOfBoutsId", "Data" };
+		}
+
+		/// <summary>The CLR type Jet gives each declared column type of the schema.</summary>
+		static readonly Dictionary<string, Type> JetTypes = new Dictionary<string, Type> {
+			{ "INTEGER", typeof(int) }, { "LONG", typeof(int) }, { "SHORT", typeof(short) }, { "DATETIME", typeof(DateTime) },
+			{ "SINGLE", typeof(float) }, { "TEXT", typeof(string) }, { "BLOB", typeof(byte[]) } };
+
+		static object Value(Type type, int n)
+		{
+			if (type == typeof(string)) return "text " + n;
+			if (type == typeof(int)) return 10 + n;
+			if (type == typeof(short)) return (short)(3 + n);
+			if (type == typeof(float)) return 71.3f + n;
+			if (type == typeof(DateTime)) return new DateTime(2024, 5, 6 + n, 7 + n, 8, 9);
+			return new byte[] { 1, 2, (byte)n };
+		}
+
+		/// <summary>The value as the database keeps it: a column sent as DBDate loses its time.</summary>
+		static object Kept(object data, string column, object value)
+		{
+			foreach (System.Data.Common.DbParameter p in TestApp.Field<System.Data.Common.DbDataAdapter>(data, "da").InsertCommand.Parameters)
+				if (p.SourceColumn == column && value is DateTime && p.GetType().GetProperty("OleDbType").GetValue(p).ToString() == "DBDate")
+					return ((DateTime)value).Date;
+			return value;
+		}
+
+		static DataRow Reload(Type cls, string table, string id, object key)
+		{
+			DataRow[] rows = ((DataTable)TestApp.Call(Activator.CreateInstance(cls), "Get_" + table)).Select(id + " = " + key);
+			return rows.Length == 0 ? null : rows[0];
+		}
+
+		[Theory, MemberData(nameof(Classes))]
+		public void EachDataClassInsertsReloadsUpdatesAndDeletesItsRows(Type cls, string table, string id, string change)
+		{
+			TestApp.Fresh();
+			TestApp.Sql("INSERT INTO " + table + " DEFAULT VALUES");
+			object data = Activator.CreateInstance(cls);
+			DataTable t = (DataTable)TestApp.Call(data, "Get_" + table);
+			foreach (DataColumn c in t.Columns)
+				Assert.Equal(JetTypes[((string)TestApp.Sql("SELECT type FROM pragma_table_info('" + table + "') WHERE name = '" + c.ColumnName + "'")).Split('(')[0]], c.DataType);
+			DataRow row = t.NewRow();
+			foreach (DataColumn c in t.Columns)
+				if (c.ColumnName != id && c.ColumnName != change) row[c] = Value(c.DataType, 0);
+			t.Rows.Add(row);
+			TestApp.Call(data, "Update");
+
+			Assert.Equal(2, row[id]);
+			DataRow back = Reload(cls, table, id, 2);
+			foreach (DataColumn c in t.Columns)
+				Assert.Equal(Kept(data, c.ColumnName, row[c]), back[c.ColumnName]);
+
+			row[change] = Value(t.Columns[change].DataType, 1);
+			TestApp.Call(data, "Update");
+			Assert.Equal(Kept(data, change, row[change]), Reload(cls, table, id, 2)[change]);
+
+			row.Delete();
+			TestApp.Call(data, "Update");
+			Assert.Null(Reload(cls, table, id, 2));
+			Assert.NotNull(Reload(cls, table, id, 1));
+		}
+
+		[Fact]
+		public void ThePlanIsSavedWholeAndLoadedBack()
+		{
+			frmMain main = TestApp.StartMain("INSERT INTO tblPlan ([Date], [Time], [Text], Type) VALUES ('2026-03-04 00:00:00', '1899-12-30 18:30:00', 'Cup', 1)");
+			try
+			{
+				TrainingPlanner planner = TestApp.Field<TrainingPlanner>(main, "TrainingPlannerView");
+				planner.AddAppointment(new DateTime(2026, 3, 10, 7, 15, 0), "Run", 2);
+				planner.SaveToDB();
+				Assert.Equal(2L, TestApp.Sql("SELECT count(*) FROM tblPlan"));
+				using (TrainingPlanner next = new TrainingPlanner())
+				{
+					next.LoadFromDB();
+					List<string> plan = new List<string>();
+					foreach (Appointment a in TestApp.Field<UltraCalendarInfo>(next, "ultraCalendarInfo").Appointments)
+						plan.Add(a.StartDateTime.ToString("yyyy-MM-dd HH:mm ") + a.Subject + " " + a.Tag);
+					Assert.Equal(new[] { "2026-03-04 18:30 Cup 1", "2026-03-10 07:15 Run 2" }, plan);
+				}
+			}
+			finally { main.Close(); main.Dispose(); }
+		}
+
+		[Fact]
+		public void AMissingOrUnreadableDatabaseIsShownAndTheClassesGoOnEmpty()
+		{
+			TestApp.Fresh();
+			File.Delete(TestApp.DataFile("VirtualTrainerDB.mdb"));
+			foreach (object[] c in Classes())
+			{
+				List<string> shown = Answers(Ok);
+				object data = Activator.CreateInstance((Type)c[0]);
+				Assert.StartsWith("Could not find file", Assert.Single(shown));
+				Assert.False((bool)TestApp.Call(data, "get_DBExists"));
+				Assert.Empty(((DataTable)TestApp.Call(data, "Get_" + c[1])).Rows);
+			}
+			File.WriteAllText(TestApp.DataFile("VirtualTrainerDB.mdb"), "not a database");
+			List<string> unreadable = Answers(Ok);
+			Assert.False((bool)TestApp.Call(new clsJournal(), "get_DBExists"));
+			Assert.Single(unreadable);
+		}
+
+		[Fact]
+		public void MakeBackupWritesACopyWithTheSameRowsAndRefusesAnExistingFile()
+		{
+			string backup = Path.Combine(Path.GetTempPath(), "vt-data-backup.mdb");
+			File.Delete(backup);
+			frmMain main = TestApp.StartMain(Seed);
+			try
+			{
+				List<string> shown = Answers(Choose(backup));
+				Tool(main, "menuMain_Tools_MakeBackup");
+				Assert.Empty(shown);
+				foreach (string table in new[] { "tblJournal", "tblOpponents", "tblPlan" })
+					Assert.Equal(1L, Scalar(backup, "SELECT count(*) FROM " + table));
+				Assert.Equal("kept", Scalar(backup, "SELECT [Note] FROM tblJournal"));
+
+				TestApp.Sql("DELETE FROM tblJournal");
+				shown = Answers(Choose(backup), Ok, Ok);
+				Tool(main, "menuMain_Tools_MakeBackup");
+				Assert.Equal(2, shown.Count);
+				Assert.Contains("already exists", shown[1]);
+				Assert.Equal(1L, Scalar(backup, "SELECT count(*) FROM tblJournal"));
+			}
+			finally { main.Close(); main.Dispose(); File.Delete(backup); }
+		}
+
+		[Fact]
+		public void RestoreBackupAndCreateNewDatabaseCloseAndTheNextStartShowsTheirData()
+		{
+			string backup = Path.Combine(Path.GetTempPath(), "vt-data-restore.mdb");
+			File.Delete(backup);
+			frmMain main = TestApp.StartMain(Seed);
+			try
+			{
+				Answers(Choose(backup));
+				Tool(main, "menuMain_Tools_MakeBackup");
+				TestApp.Sql("DELETE FROM tblJournal");
+				List<string> shown = Answers(Ok, Choose(backup), Ok);
+				Tool(main, "menuMain_Tools_RestoreBackup");
+				Assert.Equal(2, shown.Count);
+				Assert.True(main.IsDisposed);
+
+				main = Start();
+				Assert.Equal("kept", TestApp.Field<clsJournal>(main, "m_clsJournal").Get_tblJournal().Rows[0]["Note"]);
+				Assert.Single(TestApp.Field<clsOpponent>(main, "m_clsOpponent").Get_tblOpponents().Rows);
+				shown = Answers(Ok, Ok);
+				Tool(main, "menuMain_Tools_CreateNewDataBase");
+				Assert.Equal(2, shown.Count);
+				Assert.True(main.IsDisposed);
+
+				main = Start();
+				Assert.Empty(TestApp.Field<clsJournal>(main, "m_clsJournal").Get_tblJournal().Rows);
+				Assert.Empty(TestApp.Field<clsOpponent>(main, "m_clsOpponent").Get_tblOpponents().Rows);
+			}
+			finally { main.Close(); main.Dispose(); File.Delete(backup); }
+		}
+
+		static readonly string[] Seed = {
+			"INSERT INTO tblJournal ([Date], Weight, [Note]) VALUES ('2026-01-05 00:00:00', 70.5, 'kept')",
+			"INSERT INTO tblOpponents (FirstName, LastName) VALUES ('Ivo', 'Kern')",
+			"INSERT INTO tblPlan ([Date], [Time], [Text], Type) VALUES ('2026-03-04 00:00:00', '1899-12-30 18:30:00', 'Cup', 1)" };
+
+		/// <summary>The next start of the program on the database as it is (Main's steps after the licence check, without Fresh).</summary>
+		static frmMain Start()
+		{
+			frmSplashScreen spl = new frmSplashScreen();
+			spl.Show(); spl.Update();
+			frmMain main = new frmMain();
+			main.InitializeMainForm();
+			main.Show(); main.Update();
+			spl.Close(); spl.Dispose();
+			return main;
+		}
+
+		static void Tool(frmMain main, string key)
+		{
+			UltraToolbarsManager manager = TestApp.Field<UltraToolbarsManager>(main, "ultraToolbarsManagerMain");
+			TestApp.Call(main, "ultraToolbarsManagerMain_ToolClick_1", manager, new ToolClickEventArgs(manager.Tools[key]));
+		}
+
+		static readonly Func<Form, DialogResult> Ok = f => DialogResult.OK;
+
+		/// <summary>Answers a file dialog as a user does: types the file's name and presses its OK button (after the timer's tick, so a question over it is answered too).</summary>
+		static Func<Form, DialogResult> Choose(string file)
+		{
+			return f =>
+			{
+				FileDialog dialog = TestApp.Field<FileDialog>(f, "owner");
+				TestApp.Field<ComboBox>(dialog, "fileNameComboBox").Text = file;
+				f.BeginInvoke((MethodInvoker)TestApp.Field<Button>(dialog, "openSaveButton").PerformClick);
+				return DialogResult.None;
+			};
+		}
+
+		/// <summary>
+		/// Answers the coming modal forms in turn, the newest first (a file dialog's question comes over it): each step
+		/// fills its form and gives the button pressed. Gives the texts of the message boxes answered.
+		/// </summary>
+		static List<string> Answers(params Func<Form, DialogResult>[] steps)
+		{
+			List<string> texts = new List<string>();
+			List<Form> answered = new List<Form>();
+			Timer timer = new Timer();
+			timer.Interval = 50;
+			timer.Tick += delegate
+			{
+				Form top = null;
+				foreach (Form f in Application.OpenForms)
+					if (f.Visible && f.Modal && !answered.Contains(f)) top = f;
+				if (top == null) return;
+				answered.Add(top);
+				if (answered.Count == steps.Length) { timer.Stop(); timer.Dispose(); }
+				if (top.GetType().Name == "MessageBoxForm") texts.Add(TestApp.Field<string>(top, "msgbox_text"));
+				top.DialogResult = steps[answered.Count - 1](top);
+			};
+			timer.Start();
+			return texts;
+		}
+
+		static object Scalar(string file, string sql)
+		{
+			using (SqliteConnection c = new SqliteConnection("Data Source=" + file))
+			{
+				c.Open();
+				using (SqliteCommand cmd = new SqliteCommand(sql, c)) return cmd.ExecuteScalar();
+			}
+		}
+	}
+}

@@ -1,0 +1,474 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DraleVik;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinToolbars;
+using Microsoft.Win32;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using Xunit;
+
+namespace VirtualTrainer.Tests
+{
+	/// <summary>The training log: fencing (frmLog, frmEditLog) and other sports (frmLogSport, frmEditSportsLog).</summary>
+	public class LogTests
+	{
+		const string Fencing = "INSERT INTO tblGeneral (Date, TrainingNumber, GeneralExercises, FreePlay, TrainingSuccess, IndividualLessons) VALUES ";
+		static readonly string[] ThreeTrainings = {
+			Fencing + "('2026-03-10 18:00:00', 2, '1899-12-30 00:45:00', '1899-12-30 01:00:00', 60, 1)",
+			Fencing + "('2026-03-01 00:00:00', 1, '1899-12-30 00:30:00', '1899-12-30 00:20:00', 40, 0)",
+			Fencing + "('2026-03-20 00:00:00', 3, '1899-12-30 01:15:00', '1899-12-30 00:05:00', 50, 1)" };
+		static readonly string[] Sports = {
+			"INSERT INTO tblSports (SportName) VALUES ('Running'), ('Swimming')",
+			"INSERT INTO tblLogSports (Date, Duration, Note, SportId) VALUES ('2026-03-02 00:00:00', '1899-12-30 00:45:00', 'park', 1),"
+				+ " ('2026-03-05 00:00:00', '1899-12-30 00:30:00', 'pool', 2), ('2026-03-25 00:00:00', '1899-12-30 01:00:00', 'hills', 1)" };
+
+		#region helpers
+		static void Tool(object target, string handler, string key)
+		{
+			TestApp.Call(target, handler, null, new ToolClickEventArgs(new ButtonTool(key)));
+		}
+
+		static void MainTool(frmMain main, string key) { Tool(main, "ultraToolbarsManagerMain_ToolClick_1", key); }
+
+		static UltraGrid Grid(Form view) { return TestApp.Field<UltraGrid>(view, view is frmLog ? "ultraGridLog" : "ultraGridLogSports"); }
+
+		/// <summary>The texts of a column in the rows the grid shows, top to bottom.</summary>
+		static string Column(UltraGrid g, string key)
+		{
+			return string.Join(",", g.Rows.Cast<UltraGridRow>().Where(r => !r.IsFilteredOut).Select(r => r.Cells[key].Text));
+		}
+
+		/// <summary>The footer text under a column.</summary>
+		static string Footer(UltraGrid g, string key)
+		{
+			g.Rows.ToString();
+			return TestApp.Field<List<string[]>>(g, "footerTexts").First(t => t[0] == key)[1];
+		}
+
+		/// <summary>Answers the next message box with OK, handing its text to the test.</summary>
+		static void Message(Action<string> read, DialogResult result = DialogResult.OK)
+		{
+			Timer timer = new Timer();
+			timer.Interval = 50;
+			timer.Tick += delegate
+			{
+				Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+				if (box == null) return;
+				timer.Stop(); timer.Dispose();
+				read(TestApp.Field<string>(box, "msgbox_text"));
+				box.DialogResult = result;
+			};
+			timer.Start();
+		}
+
+		/// <summary>Types the file name into the next Save As dialog and presses Save.</summary>
+		static void SaveAs(string path)
+		{
+			TestApp.Answer<Form>(f =>
+			{
+				f.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = path;
+				f.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+			});
+		}
+
+		/// <summary>Right-clicks the header of a column and picks a menu item of the context menu it opens.</summary>
+		static void HeaderMenu(Form view, string handler, string caption, string item)
+		{
+			UltraGrid g = Grid(view);
+			DataGridView dgv = (DataGridView)g.Controls[0];
+			int i = dgv.Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == caption).Index;
+			Rectangle r = dgv.GetCellDisplayRectangle(i, -1, false);
+			MenuItem pick = TestApp.Field<MenuItem>(view, item);
+			// The menu runs its own loop: pick the item from there, as the user's click does.
+			new System.Threading.Thread(delegate()
+			{
+				System.Threading.Thread.Sleep(300);
+				g.BeginInvoke(new MethodInvoker(delegate
+				{
+					object tracker = typeof(Menu).GetField("tracker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pick.Parent);
+					TestApp.Call(tracker, "Deactivate");
+					if (pick.Enabled) pick.PerformClick();
+				}));
+			}).Start();
+			TestApp.Call(view, handler, g, new MouseEventArgs(MouseButtons.Right, 1, dgv.Left + r.X + 5, dgv.Top + r.Y + 5, 0));
+		}
+
+		/// <summary>Types a number into an editor of one of the dialog's tracks.</summary>
+		static void Type(Form f, string track, string editor, int value)
+		{
+			TestApp.Field<UltraNumericEditor>(TestApp.Field<Control>(f, track), editor).Value = value;
+		}
+
+		static void ApplyDates(frmMain main, DateTime start, DateTime end, DateFilter.RangeType type)
+		{
+			DateFilter filter = TestApp.Field<DateFilter>(main, "dateFilter");
+			filter.SetRange(start, end, type);
+			TestApp.Call(filter, "buttonApply_Click", null, EventArgs.Empty);
+		}
+		#endregion
+
+		[Fact]
+		public void FencingLogShowsTrainingsByDateWithEachTimeColumnTotalledOnItsOwn()
+		{
+			frmMain main = TestApp.StartMain(ThreeTrainings);
+			try
+			{
+				MainTool(main, "menuMain_Go_Log");
+				frmLog log = TestApp.Field<frmLog>(main, "LogView");
+				Assert.True(log.Visible);
+				Assert.Equal("Fencing View", TestApp.Field<Control>(main, "ultraLabelHead").Text);
+				UltraGrid g = Grid(log);
+				Assert.Equal("1,2,3", Column(g, "TrainingNumber"));
+				Assert.Equal("00:30,00:45,01:15", Column(g, "GeneralExercises"));
+				Assert.Equal("02:30:00", Footer(g, "GeneralExercises"));
+				Assert.Equal("01:25:00", Footer(g, "FreePlay"));
+				Assert.Equal("150.00", Footer(g, "TrainingSuccess"));
+				Assert.True(g.DisplayLayout.Bands[0].Columns["GeneralId"].Hidden);
+			}
+			finally { main.Close(); main.Dispose(); }
+		}
+
+		[Fact]
+		public void NewFencingTrainingFromTheFileMenuIsAddedToTheGridAndTheDatabase()
+		{
+			frmMain main = TestApp.StartMain();
+			try
+			{
+				string title = null;
+				TestApp.Answer<frmEditLog>(f =>
+				{
+					title = f.Text;
+					TestApp.Field<UltraDateTimeEditor>(f, "uDate").Value = new DateTime(2026, 4, 2);
+					TestApp.Field<Control>(f, "txtTrainingNumber").Text = "4";
+					TestApp.Field<UltraDateTimeEditor>(f, "uDateGeneralExercises").Value = new DateTime(2026, 4, 2, 0, 50, 0);
+					Type(f, "dtAttackDirect", "numericEditorUsage", 40);
+					Type(f, "dtAttackDirect", "numericEditorSuccess", 70);
+				});
+				MainTool(main, "menuMain_File_New_Fencing");
+				Assert.Equal("Fencing - New Event", title);
+				Assert.Equal(ActiveView.Log, main.CurrentView);
+				UltraGrid g = Grid(TestApp.Field<frmLog>(main, "LogView"));
+				Assert.Equal("4", Column(g, "TrainingNumber"));
+				Assert.Equal("00:50", Column(g, "GeneralExercises"));
+				Assert.Equal("4|40|70|100|100", TestApp.Sql("SELECT TrainingNumber||'|'||tcAttackDirect||'|'||tcAttackDirect_S||'|'||"
+					+ "(tcAttackDirect+tcAttackWithFeints+tcAttackOnTheBlade+tcAttackCombined)||'|'||"
+					+ "(tcParryRiposte+tcCounterAttack+tcTotalParry+tcAttackOnThePreparation) FROM tblGeneral"));
+			}
+			finally { main.Close(); main.Dispose(); }
+		}
+
+		[Fact]
+		public void EditOpensTheSelectedTrainingFilledInAndDeleteAsksThenRemovesIt()
+		{
+			frmMain main = TestApp.StartMain(ThreeTrainings);
+			try
+			{
+				MainTool(main, "menuMain_Go_Log");
+				frmLog log = TestApp.Field<frmLog>(main, "LogView");
+				UltraGrid g = Grid(log);
+				g.ActiveRow = g.Rows[1];
+				string title = null, number = null, general = null;
+				TestApp.Answer<frmEditLog>(f =>
+				{
+					title = f.Text;
+					number = TestApp.Field<Control>(f, "txtTrainingNumber").Text;
+					general = ((DateTime)TestApp.Field<UltraDateTimeEditor>(f, "uDateGeneralExercises").Value).ToString("HH:mm");
+					TestApp.Field<Control>(f, "txtTrainingNumber").Text = "22";
+				});
+				Tool(log, "ultraToolbarsManagerLog_ToolClick", "Edit");
+				Assert.Equal("Fencing - 10/03/2026|2|00:45", title + "|" + number + "|" + general);
+				Assert.Equal("1,22,3", Column(g, "TrainingNumber"));
+				Assert.Equal(22L, TestApp.Sql("SELECT TrainingNumber FROM tblGeneral WHERE Date LIKE '2026-03-10%'"));
+
+				// A double-click on a row edits that row; Cancel leaves it as it was.
+				g.ActiveRow = g.Rows[2];
+				TestApp.Answer<frmEditLog>(f => { number = TestApp.Field<Control>(f, "txtTrainingNumber").Text; TestApp.Field<Control>(f, "txtTrainingNumber").Text = "9"; }, DialogResult.Cancel);
+				TestApp.Call(log, "ultraGridLog_DoubleClickRow", g, null);
+				Assert.Equal("3", number);
+				Assert.Equal("1,22,3", Column(g, "TrainingNumber"));
+
+				string asked = null;
+				Message(t => asked = t, DialogResult.Cancel);
+				Tool(log, "ultraToolbarsManagerLog_ToolClick", "Delete");
+				Assert.Equal("You have selected 1 row for deletion/ Are you sure?", asked);
+				Assert.Equal(3L, TestApp.Sql("SELECT COUNT(*) FROM tblGeneral"));
+				Message(t => asked = t);
+				Tool(log, "ultraToolbarsManagerLog_ToolClick", "Delete");
+				Assert.Equal("1,22", Column(g, "TrainingNumber"));
+				Assert.Equal("1,22", TestApp.Sql("SELECT group_concat(TrainingNumber) FROM (SELECT TrainingNumber FROM tblGeneral ORDER BY Date)"));
+
+				// Preferences without the confirmation: Delete removes the selected row at once.
+				VirtualTrainerApp.ConfirmationDeleting = 0;
+				g.ActiveRow = g.Rows[0];
+				log.DeleteCurrentNote();
+				Assert.Equal("22", Column(g, "TrainingNumber"));
+				Assert.Equal(1L, TestApp.Sql("SELECT COUNT(*) FROM tblGeneral"));
+			}
+			finally { VirtualTrainerApp.ConfirmationDeleting = 1; main.Close(); main.Dispose(); }
+		}
+
+		[Fact]
+		public void ExportToExcelWritesTheShownRowsWithTheColumnFormatsAndReportsTheCount()
+		{
+			frmMain main = TestApp.StartMain(ThreeTrainings);
+			string file = Path.Combine(Path.GetTempPath(), "vt-log-" + Guid.NewGuid().ToString("N") + ".xls");
+			try
+			{
+				MainTool(main, "menuMain_Go_Log");
+				frmLog log = TestApp.Field<frmLog>(main, "LogView");
+				ApplyDates(main, new DateTime(2026, 3, 5), new DateTime(2026, 3, 31), DateFilter.RangeType.Custom);
+				string said = null;
+				SaveAs(file);
+				Message(t => said = t);
+				Tool(log, "ultraToolbarsManagerLog_ToolClick", "ExportExcel");
+				Assert.StartsWith("Exported 2 rows in ", said);
+				Assert.EndsWith("File: " + file, said);
+				using (FileStream s = File.OpenRead(file))
+				{
+					ISheet sheet = new HSSFWorkbook(s).GetSheetAt(0);
+					IRow head = sheet.GetRow(0);
+					Assert.Equal("Date|Training Number|General Exercises", head.GetCell(0).StringCellValue + "|" + head.GetCell(1).StringCellValue + "|" + head.GetCell(2).StringCellValue);
+					Assert.Equal(2, sheet.LastRowNum);
+					ICell date = sheet.GetRow(1).GetCell(0), time = sheet.GetRow(2).GetCell(2);
+					Assert.Equal(new DateTime(2026, 3, 10, 18, 0, 0), date.DateCellValue);
+					Assert.Equal("[$-409]mmmm d, yyyy;@", date.CellStyle.GetDataFormatString());
+					Assert.Equal(3.0, sheet.GetRow(2).GetCell(1).NumericCellValue);
+					Assert.Equal("01:15", time.DateCellValue.ToString("HH:mm"));
+					Assert.Equal("HH:mm", time.CellStyle.GetDataFormatString());
+				}
+
+				// A file that cannot be written is reported as a bad path.
+				SaveAs(Path.Combine(file, "x.xls"));
+				Message(t => said = t);
+				Tool(log, "ultraToolbarsManagerLog_ToolClick", "ExportExcel");
+				Assert.Equal("Specified Path Does Not Exist", said);
+			}
+			finally { File.Delete(file); main.Close(); main.Dispose(); }
+		}
+
+		[Fact]
+		public void ColumnHeaderMenuSortsRemovesTheSortAndHidesTheColumn()
+		{
+			frmMain main = TestApp.StartMain(ThreeTrainings);
+			try
+			{
+				MainTool(main, "menuMain_Go_Log");
+				frmLog log = TestApp.Field<frmLog>(main, "LogView");
+				UltraGrid g = Grid(log);
+				HeaderMenu(log, "ultraGridLog_MouseDown", "Date", "mnuSortDesc");
+				Assert.Equal("3,2,1", Column(g, "TrainingNumber"));
+				HeaderMenu(log, "ultraGridLog_MouseDown", "Date", "mnuSortAsc");
+				Assert.Equal("1,2,3", Column(g, "TrainingNumber"));
+				HeaderMenu(log, "ultraGridLog_MouseDown", "Training Number", "mnuRemoveSort");
+				Assert.False(TestApp.Field<MenuItem>(log, "mnuRemoveSort").Enabled);
+				HeaderMenu(log, "ultraGridLog_MouseDown", "Date", "mnuRemoveSort");
+				Assert.Equal(0, g.DisplayLayout.Bands[0].SortedColumns.Count);
+				HeaderMenu(log, "ultraGridLog_MouseDown", "Training Number", "mnuRemoveColumn");
+				Assert.True(g.DisplayLayout.Bands[0].Columns["TrainingNumber"].Hidden);
+				Assert.DoesNotContain("Training Number", ((DataGridView)g.Controls[0]).Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
+			}
+			finally { main.Close(); main.Dispose(); }
+		}
+
+		[Fact]
+		public void DateFilterKeepsTheTrainingsInRangeBoundsIncludedAndAllDatesShowsAllAgain()
+		{
+			frmMain main = TestApp.StartMain(ThreeTrainings);
+			try
+			{
+				MainTool(main, "menuMain_Go_Log");
+				UltraGrid g = Grid(TestApp.Field<frmLog>(main, "LogView"));
+				ApplyDates(main, new DateTime(2026, 3, 1), new DateTime(2026, 3, 10), DateFilter.RangeType.Custom);
+				Assert.Equal("1,2", Column(g, "TrainingNumber"));
+				Assert.Equal("01:15:00", Footer(g, "GeneralExercises"));
+				ApplyDates(main, new DateTime(2026, 3, 2), new DateTime(2026, 3, 9), DateFilter.RangeType.Custom);
+				Assert.Equal("", Column(g, "TrainingNumber"));
+				ApplyDates(main, new DateTime(2026, 3, 2), new DateTime(2026, 3, 9), DateFilter.RangeType.AllDate);
+				Assert.Equal("1,2,3", Column(g, "TrainingNumber"));
+				Assert.Equal("02:30:00", Footer(g, "GeneralExercises"));
+			}
+			finally { main.Close(); main.Dispose(); }
+		}
+
+		[Fact]
+		public void PrintPreviewAndPrintTakeTheGridAndAFavouriteRestoresTheSavedLayout()
+		{
+			frmMain main = TestApp.StartMain(ThreeTrainings);
+			try
+			{
+				MainTool(main, "menuMain_Go_Log");
+				frmLog log = TestApp.Field<frmLog>(main, "LogView");
+				UltraGrid g = Grid(log);
+				object shown = null;
+				TestApp.Answer<PrintPreviewDialog>(f => shown = f.Document);
+				MainTool(main, "menuMain_File_PrintPreview");
+				Assert.Same(g, ((UltraGridPrintDocument)shown).Grid);
+				System.Drawing.Printing.PreviewPrintController pages = new System.Drawing.Printing.PreviewPrintController();
+				log.PrintDocument.PrintController = pages;
+				TestApp.Answer<Form>(f => f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick());
+				MainTool(main, "menuMain_File_Print");
+				Assert.NotEmpty(pages.GetPreviewPageInfo());
+
+				g.DisplayLayout.Bands[0].Columns["TrainingNumber"].Hidden = true;
+				TestApp.Answer<frmAddFavourites>(f => TestApp.Field<Control>(f, "txtName").Text = "Short");
+				main.ActivateLogFavouritePage("", FavouriteTypeEvent.Add);
+				string path = (string)Registry.CurrentUser.OpenSubKey(VirtualTrainerApp.RegistryKeyLogFencing).GetValue("Short");
+				Assert.True(File.Exists(path));
+				Assert.Contains("Short", TestApp.Field<TreeView>(TestApp.Field<Control>(main, "explorerBarControlLog"), "TreeViewFavourites").Nodes.Cast<TreeNode>().Select(n => n.Text));
+				g.DisplayLayout.Bands[0].Columns["TrainingNumber"].Hidden = false;
+				main.ActivateLogFavouritePage(path, FavouriteTypeEvent.Active);
+				Assert.True(Grid(log).DisplayLayout.Bands[0].Columns["TrainingNumber"].Hidden);
+				Assert.Equal("10/03/2026", Grid(log).Rows[1].Cells["Date"].Text.Substring(0, 10));
+			}
+			finally { main.Close(); main.Dispose(); }
+		}
+
+		[Fact]
+		public void SportsLogShowsSportNamesAndDurationTotalAndAddsASessionFromTheFileMenu()
+		{
+			frmMain main = TestApp.StartMain(Sports);
+			try
+			{
+				TestApp.Field<UltraOptionSet>(TestApp.Field<Control>(main, "explorerBarControlLog"), "ultraOptionSet1").CheckedIndex = 1;
+				frmLogSport view = TestApp.Field<frmLogSport>(main, "LogSportView");
+				Assert.True(view.Visible);
+				Assert.Equal("Sports View", TestApp.Field<Control>(main, "ultraLabelHead").Text);
+				UltraGrid g = Grid(view);
+				Assert.Equal("pool,park,hills", Column(g, "Note"));
+				Assert.Equal("Swimming,Running,Running", Column(g, "SportId"));
+				Assert.Equal("02:15:00", Footer(g, "Duration"));
+
+				string title = null, sport = null;
+				TestApp.Answer<frmEditSportsLog>(f =>
+				{
+					title = f.Text;
+					sport = TestApp.Field<Control>(f, "cmbSports").Text;
+					TestApp.Field<UltraDateTimeEditor>(f, "uDate").Value = new DateTime(2026, 3, 28);
+					TestApp.Field<UltraCombo>(f, "cmbSports").Value = 2;
+					TestApp.Field<UltraDateTimeEditor>(f, "uDuration").Value = new DateTime(2026, 3, 28, 0, 40, 0);
+					TestApp.Field<Control>(f, "txtNote").Text = "sea";
+				});
+				MainTool(main, "menuMain_File_New_Sports");
+				Assert.Equal("Sports - New Training|Running", title + "|" + sport);
+				Assert.Equal("sea,pool,park,hills", Column(g, "Note"));
+				Assert.Equal("Swimming", g.Rows[0].Cells["SportId"].Text);
+				Assert.Equal("02:55:00", Footer(g, "Duration"));
+				Assert.Equal("2026-03-28|2|00:40", TestApp.Sql("SELECT substr(Date,1,10)||'|'||SportId||'|'||substr(Duration,12,5) FROM tblLogSports WHERE Note='sea'"));
+			}
+			finally { main.Close(); main.Dispose(); }
+		}
+
+		[Fact]
+		public void SportsEditAndDeleteActOnTheSelectedRow()
+		{
+			frmMain main = TestApp.StartMain(Sports);
+			try
+			{
+				main.ActivateLogView(ActiveView.LogSport);
+				frmLogSport view = TestApp.Field<frmLogSport>(main, "LogSportView");
+				UltraGrid g = Grid(view);
+				g.ActiveRow = g.Rows[2];
+				string shown = null;
+				TestApp.Answer<frmEditSportsLog>(f =>
+				{
+					shown = f.Text + "|" + TestApp.Field<Control>(f, "cmbSports").Text + "|" + TestApp.Field<Control>(f, "txtNote").Text;
+					TestApp.Field<UltraCombo>(f, "cmbSports").Value = 2;
+					TestApp.Field<Control>(f, "txtNote").Text = "lake";
+				});
+				Tool(view, "ultraToolbarsManagerLogSport_ToolClick", "Edit");
+				Assert.Equal("Sports - 25/03/2026|Running|hills", shown);
+				Assert.Equal("pool,park,lake", Column(g, "Note"));
+				Assert.Equal("2", TestApp.Sql("SELECT SportId FROM tblLogSports WHERE Note='lake'").ToString());
+
+				g.ActiveRow = g.Rows[1];
+				Tool(view, "ultraToolbarsManagerLogSport_ToolClick", "Delete");
+				Assert.Equal("pool,lake", Column(g, "Note"));
+				Assert.Equal("pool,lake", TestApp.Sql("SELECT group_concat(Note) FROM (SELECT Note FROM tblLogSports ORDER BY Date)"));
+			}
+			finally { main.Close(); main.Dispose(); }
+		}
+
+		[Fact]
+		public void SportsFilterSortAndExportShowTheSessionsInRangeWithSportNames()
+		{
+			frmMain main = TestApp.StartMain(Sports);
+			string file = Path.Combine(Path.GetTempPath(), "vt-sport-" + Guid.NewGuid().ToString("N") + ".xls");
+			try
+			{
+				main.ActivateLogView(ActiveView.LogSport);
+				frmLogSport view = TestApp.Field<frmLogSport>(main, "LogSportView");
+				UltraGrid g = Grid(view);
+				ApplyDates(main, new DateTime(2026, 3, 2), new DateTime(2026, 3, 5), DateFilter.RangeType.Custom);
+				Assert.Equal("pool,park", Column(g, "Note"));
+				Assert.Equal("01:15:00", Footer(g, "Duration"));
+				HeaderMenu(view, "ultraGridLogSports_MouseDown", "Note", "mnuRemoveSort");
+				HeaderMenu(view, "ultraGridLogSports_MouseDown", "Date", "mnuSortDesc");
+				Assert.Equal("pool,park", Column(g, "Note"));
+
+				string said = null;
+				SaveAs(file);
+				Message(t => said = t);
+				Tool(view, "ultraToolbarsManagerLogSport_ToolClick", "ExportExcel");
+				Assert.StartsWith("Exported 2 rows", said);
+				using (FileStream s = File.OpenRead(file))
+				{
+					ISheet sheet = new HSSFWorkbook(s).GetSheetAt(0);
+					Assert.Equal(2, sheet.LastRowNum);
+					Assert.Equal("Sport|Swimming|Running", sheet.GetRow(0).GetCell(1).StringCellValue + "|" + sheet.GetRow(1).GetCell(1).StringCellValue + "|" + sheet.GetRow(2).GetCell(1).StringCellValue);
+					Assert.Equal("00:45", sheet.GetRow(2).GetCell(2).DateCellValue.ToString("HH:mm"));
+					Assert.Equal("HH:mm", sheet.GetRow(2).GetCell(2).CellStyle.GetDataFormatString());
+				}
+				ApplyDates(main, new DateTime(2026, 3, 2), new DateTime(2026, 3, 5), DateFilter.RangeType.AllDate);
+				Assert.Equal("hills,pool,park", Column(g, "Note"));
+			}
+			finally { File.Delete(file); main.Close(); main.Dispose(); }
+		}
+
+		[Fact]
+		public void EditorKeepsEachGroupOfActionsAtAHundredPercent()
+		{
+			frmEditLog f = new frmEditLog();
+			try
+			{
+				f.StartEdition(DataFormEditMode.AddNew, null);
+				f.Show();
+				Type(f, "dtAttackDirect", "numericEditorUsage", 70);
+				Type(f, "dtAttackOnTheBlade", "numericEditorUsage", 20);
+				Type(f, "dtCounterAttack", "numericEditorUsage", 100);
+				string[] tracks = { "dtAttackDirect", "dtAttackWithFeints", "dtAttackOnTheBlade", "dtAttackCombined",
+					"dtParryRiposte", "dtCounterAttack", "dtTotalParry", "dtAttackOnThePreparation" };
+				Assert.Equal("70,10,20,0,0,100,0,0", string.Join(",", tracks.Select(t => TestApp.Field<DoubleTrack>(f, t).Value)));
+			}
+			finally { f.Close(); f.Dispose(); }
+		}
+
+		[Fact]
+		public void SportsFavouriteRestoresItsLayoutWithSportNamesAndTotal()
+		{
+			frmMain main = TestApp.StartMain(Sports);
+			try
+			{
+				TestApp.Field<UltraOptionSet>(TestApp.Field<Control>(main, "explorerBarControlLog"), "ultraOptionSet1").CheckedIndex = 1;
+				UltraGrid g = Grid(TestApp.Field<frmLogSport>(main, "LogSportView"));
+				g.DisplayLayout.Bands[0].Columns["Note"].Hidden = true;
+				TestApp.Answer<frmAddFavourites>(f => TestApp.Field<Control>(f, "txtName").Text = "NoNotes");
+				main.ActivateLogFavouritePage("", FavouriteTypeEvent.Add);
+				string path = (string)Registry.CurrentUser.OpenSubKey(VirtualTrainerApp.RegistryKeyLogSports).GetValue("NoNotes");
+				g.DisplayLayout.Bands[0].Columns["Note"].Hidden = false;
+				main.ActivateLogFavouritePage(path, FavouriteTypeEvent.Active);
+				Assert.True(g.DisplayLayout.Bands[0].Columns["Note"].Hidden);
+				Assert.Equal("Date,Sport,Duration", string.Join(",", ((DataGridView)g.Controls[0]).Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText)));
+				Assert.Equal("Swimming,Running,Running", Column(g, "SportId"));
+				Assert.Equal("02:15:00", Footer(g, "Duration"));
+			}
+			finally { main.Close(); main.Dispose(); }
+		}
+	}
+}

@@ -1,0 +1,357 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinExplorerBar;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinToolbars;
+using Infragistics.Win.UltraWinTree;
+using Microsoft.Win32;
+using Xunit;
+
+namespace VirtualTrainer.Tests
+{
+	// The main window's own jobs (views, menus, side panels, favourites, dialogs, print), through frmMain's handlers.
+	public class MainWindowTests
+	{
+		static void Tool(frmMain main, string key)
+		{
+			UltraToolbarsManager m = TestApp.Field<UltraToolbarsManager>(main, "ultraToolbarsManagerMain");
+			TestApp.Call(main, "ultraToolbarsManagerMain_ToolClick_1", m, new ToolClickEventArgs(m.Tools[key]));
+		}
+
+		static void Group(frmMain main, string key)
+		{
+			UltraExplorerBar bar = TestApp.Field<UltraExplorerBar>(main, "ultraExplorerBarMain");
+			TestApp.Call(main, "ultraExplorerBarMain_GroupClick", bar, new GroupEventArgs(bar.Groups[key]));
+		}
+
+		static string Head(frmMain main) { return TestApp.Field<Control>(main, "ultraLabelHead").Text; }
+		static bool FilterShown(frmMain main) { return TestApp.Field<Control>(main, "dateFilter").Visible; }
+		static T Of<T>(object o, string field) { return TestApp.Field<T>(o, field); }
+
+		/// <summary>Answers the next modal form with the result and hands back its type.</summary>
+		static Type[] Opened(DialogResult result = DialogResult.Cancel)
+		{
+			Type[] seen = new Type[1];
+			TestApp.Answer<Form>(f => seen[0] = f.GetType(), result);
+			return seen;
+		}
+
+		static readonly string[] Views = { "TrainingPlannerView", "LogView", "LogSportView", "TrainingChartView", "ReportsView",
+			"JournalListView", "OpponentView", "TestsView", "PicturesView" };
+
+		/// <summary>The view shown (the help form stays open behind the others and is not counted).</summary>
+		static string Showing(frmMain main)
+		{
+			string shown = null;
+			foreach (string v in Views)
+				if (Of<Form>(main, v).Visible) { Assert.Null(shown); shown = v; }
+			return shown;
+		}
+
+		[Fact]
+		public void SplashShowsItsPictureAndTheOwnerDialogStoresTheOwner()
+		{
+			frmSplashScreen splash = new frmSplashScreen();
+			splash.Show();
+			Assert.NotNull(Of<PictureBox>(splash, "pictureBox1").Image);
+			splash.Close(); splash.Dispose();
+
+			frmMain main = TestApp.StartMain();
+			try
+			{
+				Registry.CurrentUser.DeleteSubKeyTree(VirtualTrainerApp.RegistryKeyOwner);
+				Assert.Equal("", VirtualTrainerApp.OwnerName);
+				TestApp.Answer<frmOwner>(f =>
+				{
+					Of<Control>(f, "txtFirstName").Text = "Lena";
+					Of<Control>(f, "txtLastName").Text = "Marsh";
+					Of<UltraDateTimeEditor>(f, "uBirthDay").Value = new DateTime(1991, 7, 30);
+					Of<Button>(f, "btnOk").PerformClick();
+				});
+				Tool(main, "menuMain_File_Owner");
+				Assert.Equal("Lena Marsh", VirtualTrainerApp.OwnerName);
+				Assert.Equal("30/07/1991", VirtualTrainerApp.OwnerBirthDay);
+
+				string[] shown = new string[3];
+				TestApp.Answer<frmOwner>(f =>
+				{
+					shown[0] = Of<Control>(f, "txtFirstName").Text;
+					shown[1] = Of<Control>(f, "txtLastName").Text;
+					shown[2] = ((DateTime)Of<UltraDateTimeEditor>(f, "uBirthDay").Value).ToShortDateString();
+					Of<Control>(f, "txtFirstName").Text = "X";
+				}, DialogResult.Cancel);
+				Tool(main, "menuMain_File_Owner");
+				Assert.Equal(new[] { "Lena", "Marsh", "30/07/1991" }, shown);
+				Assert.Equal("Lena Marsh", VirtualTrainerApp.OwnerName);
+			}
+			finally { main.Close(); main.Dispose(); }
+		}
+
+		[Fact]
+		public void GroupsAndTheGoMenuSwitchTheViewHeaderAndDateFilter()
+		{
+			object[][] table = {
+				new object[] { "Training Log", "menuMain_Go_Log", "LogView", "Fencing View", true },
+				new object[] { "Training Chart", "menuMain_Go_Chart", "TrainingChartView", "Training Chart", false },
+				new object[] { "Reports", "menuMain_Go_Reports", "ReportsView", "Reports View", true },
+				new object[] { "Journal", "menuMain_Go_Journal", "JournalListView", "Journal View", true },
+				new object[] { "Opponents", "menuMain_Go_Opponents", "OpponentView", "Opponents View", false },
+				new object[] { "Tests", "menuMain_Go_Tests", "TestsView", "Tests View", true },
+				new object[] { "Pictures", "menuMain_Go_Pictures", "PicturesView", "Picture Show", false },
+				new object[] { "Training Planner", "menuMain_Go_Planner", "TrainingPlannerView", "Training Planner", false } };
+			frmMain main = TestApp.StartMain();
+			try
+			{
+				UltraExplorerBar bar = Of<UltraExplorerBar>(main, "ultraExplorerBarMain");
+				foreach (object[] row in table)
+				{
+					Group(main, (string)row[0]);
+					Assert.Equal((string)row[2], Showing(main));
+					Assert.Equal((string)row[3], Head(main));
+					Assert.Equal((bool)row[4], FilterShown(main));
+					Group(main, "Help and Support");
+					Assert.Equal(ActiveView.Help, main.CurrentView);
+					Assert.Null(Showing(main));
+					Assert.True(Of<Form>(main, "HelpView").Visible);
+					Tool(main, (string)row[1]);
+					Assert.Equal((string)row[2], Showing(main));
+					Assert.Equal((string)row[3], Head(main));
+					Assert.Equal((bool)row[4], FilterShown(main));
+					Assert.Equal((string)row[0], bar.SelectedGroup.Key);
+				}
+
+				// F1 brings the help page forward over the planner, which stays the current view.
+				Tool(main, "menuMain_Help_Help");
+				Assert.Equal("Help and Support", Head(main));
+				Assert.Equal(ActiveView.Planner, main.CurrentView);
+				Assert.Equal("Help and Support", bar.SelectedGroup.Key);
+
+				// The log panel's option switches between the two logs and their favourites.
+				Group(main, "Training Log");
+				UltraOptionSet logs = Of<UltraOptionSet>(Of<Control>(main, "explorerBarControlLog"), "ultraOptionSet1");
+				logs.CheckedIndex = 1;
+				Assert.Equal("LogSportView", Showing(main));
+				Assert.Equal("Sports View", Head(main));
+				Group(main, "Journal");
+				Tool(main, "menuMain_Go_Log");
+				Assert.Equal("LogSportView", Showing(main));
+				logs.CheckedIndex = 0;
+				Assert.Equal("LogView", Showing(main));
+				Assert.Equal(ActiveView.Log, main.CurrentView);
+			}
+			finally { main.Close(); main.Dispose(); }
+		}
+
+		[Fact]
+		public void NewCommandsSwitchToTheirViewAndOpenItsEditor()
+		{
+			object[][] table = {
+				new object[] { "menuMain_File_New_Fencing", typeof(frmEditLog), "LogView", "Fencing View" },
+				new object[] { "menuMain_File_New_Sports", typeof(frmEditSportsLog), "LogSportView", "Sports View" },
+				new object[] { "menuMain_File_New_Day", typeof(frmEditJournal), "JournalListView", "Journal View" },
+				new object[] { "menuMain_File_New_Opponent", typeof(frmEditOpponent), "OpponentView", "Opponents View" },
+				new object[] { "menuMain_NewTest", typeof(frmEditTest), "TestsView", "Tests" } };
+			frmMain main = TestApp.StartMain();
+			try
+			{
+				UltraExplorerBar bar = Of<UltraExplorerBar>(main, "ultraExplorerBarMain");
+				foreach (object[] row in table)
+				{
+					Type[] editor = Opened();
+					Tool(main, (string)row[0]);
+					Assert.Equal((Type)row[1], editor[0]);
+					Assert.Equal((string)row[2], Showing(main));
+					Assert.Equal((string)row[3], Head(main));
+				}
+				Assert.Equal("Tests", bar.SelectedGroup.Key);
+
+				// The toolbar's New menu: Photograph Album adds the album to the database and the tree.
+				TestApp.Answer<frmEditAlbum>(f => Of<Control>(f, "txtName").Text = "Summer camp");
+				ToolStripDropDownButton newMenu = null;
+				foreach (Control c in Of<Control>(main, "_frmMain_Toolbars_Dock_Area_Top").Controls)
+					foreach (ToolStripItem item in ((ToolStrip)c).Items)
+						if (item is ToolStripDropDownButton) newMenu = (ToolStripDropDownButton)item;
+				foreach (ToolStripItem item in newMenu.DropDownItems)
+					if (item.Text == "Photograph Album") item.PerformClick();
+				Assert.Equal("PicturesView", Showing(main));
+				Assert.Equal("Pictures", bar.SelectedGroup.Key);
+				Assert.Equal("Summer camp", TestApp.Sql("SELECT Name FROM tblAlbums"));
+				Assert.Equal("Summer camp", Of<UltraTree>(main, "ultraTreeAlbums").Nodes[0].Text);
+			}
+			finally { main.Close(); main.Dispose(); }
+		}
+
+		[Fact]
+		public void PreferencesAreStoredReadBackAtTheNextStartAndShownAtOnce()
+		{
+			frmMain main = TestApp.StartMain("INSERT INTO tblSports (SportName) VALUES ('Swimming')");
+			try
+			{
+				// Cancel keeps every colour (a first start has stored none yet).
+				TrainingChart chart = Of<TrainingChart>(main, "TrainingChartView");
+				Color first = chart.trainingParameters.GetColor(0);
+				TestApp.Answer<frmPreferences>(f => PickColour(f, 3, Color.FromArgb(10, 20, 30)), DialogResult.Cancel);
+				Tool(main, "menuMain_Tools_Preferences");
+				for (int n = 0; n <= 30; n++)
+					Assert.IsType<Color>(chart.trainingParameters.ColorTable.Rows[n]["Color"]);
+				Assert.Equal(first, chart.trainingParameters.GetColor(0));
+
+				TestApp.Answer<frmPreferences>(f =>
+				{
+					for (int i = 1; i <= 5; i++) Of<Control>(f, "txtTestName" + i).Text = "Run " + i;
+					Of<CheckBox>(f, "chkConfirmation").Checked = false;
+					PickColour(f, 3, Color.FromArgb(10, 20, 30));
+					Of<Control>(f, "txtSport").Text = "Cycling";
+					Of<Button>(f, "btnAddSport").PerformClick();
+					Of<Button>(f, "btnOk").PerformClick();
+				});
+				Tool(main, "menuMain_Tools_Preferences");
+				Assert.Equal("Run 1", Of<UltraGrid>(Of<Form>(main, "TestsView"), "ultraGrid").DisplayLayout.Bands[0].Columns["Test_1"].Header.Caption);
+				Assert.Equal("Run 5", Of<UltraGrid>(Of<Form>(main, "TestsView"), "ultraGrid").DisplayLayout.Bands[0].Columns["Test_5"].Header.Caption);
+				Assert.Equal(Color.FromArgb(10, 20, 30), chart.trainingParameters.GetColor(3));
+				Assert.Equal("Swimming,Cycling", TestApp.Sql("SELECT group_concat(SportName) FROM tblSports"));
+
+				RegistryKey prefs = Registry.CurrentUser.OpenSubKey(VirtualTrainerApp.RegistryKeyPreferences);
+				Assert.Equal(RegistryValueKind.DWord, prefs.GetValueKind("ConfirmationDeleting"));
+				Assert.Equal(Color.FromArgb(10, 20, 30).ToString(), prefs.OpenSubKey("Colors").GetValue("Par3"));
+				Assert.Equal(31, prefs.OpenSubKey("Colors").ValueCount);
+
+				VirtualTrainerApp.NameOfTest2 = "?";
+				VirtualTrainerApp.ConfirmationDeleting = 1;
+				TestApp.Call(typeof(VirtualTrainerApp), "InitRegistry");
+				Assert.Equal("Run 2", VirtualTrainerApp.NameOfTest2);
+				Assert.Equal(0, VirtualTrainerApp.ConfirmationDeleting);
+				Assert.Equal(Color.FromArgb(10, 20, 30), new TrainingParameters().GetColor(3));
+			}
+			finally
+			{
+				VirtualTrainerApp.ConfirmationDeleting = 1;
+				main.Close(); main.Dispose();
+			}
+		}
+
+		/// <summary>Double-clicks the colour row and picks the colour in the colour dialog opened over the preferences.</summary>
+		static void PickColour(frmPreferences f, int row, Color colour)
+		{
+			UltraGrid grid = Of<UltraGrid>(f, "ultraGridColors");
+			grid.ActiveRow = grid.Rows[row];
+			Timer timer = new Timer();
+			timer.Interval = 50;
+			timer.Tick += delegate
+			{
+				Form d = Application.OpenForms[Application.OpenForms.Count - 1];
+				if (d == f || !d.Modal) return;
+				timer.Dispose();
+				ColorDialog dialog = (ColorDialog)typeof(Form).Assembly.GetType("System.Windows.Forms.CommonDialog+DialogForm")
+					.GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d);
+				dialog.Color = colour;
+				Of<Button>(dialog, "okButton").PerformClick();
+			};
+			timer.Start();
+			TestApp.Call(f, "ultraGridColors_DoubleClickRow", grid, null);
+		}
+
+		[Fact]
+		public void AboutShowsTheProgramNameAndVersion()
+		{
+			frmMain main = TestApp.StartMain();
+			try
+			{
+				string text = null;
+				TestApp.Answer<frmAbout>(f => text = Of<Control>(f, "ultraLabelName").Text + " " + Of<Control>(f, "ultraLabelVersion").Text);
+				Tool(main, "menuMain_Help_About");
+				Assert.Equal("Virtual Trainer Version " + Application.ProductVersion, text);
+			}
+			finally { main.Close(); main.Dispose(); }
+		}
+
+		/// <summary>A handler of the favourites panel (private in the base class).</summary>
+		static void Panel(FavouriteBarListControl panel, string handler, object sender, EventArgs e)
+		{
+			typeof(FavouriteBarListControl).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { sender, e });
+		}
+
+		[Fact]
+		public void LogFavouritesAreAddedOpenedAndDeletedFromThePanel()
+		{
+			frmMain main = TestApp.StartMain();
+			string file = Path.Combine(Application.StartupPath, "Views", "LogFencing", "Short.vtv");
+			try
+			{
+				Group(main, "Training Log");
+				FavouriteBarListControl panel = Of<FavouriteBarListControl>(main, "explorerBarControlLog");
+				UltraTree tree = Of<UltraTree>(panel, "TreeViewFavourites");
+				UltraGrid grid = Of<UltraGrid>(Of<Form>(main, "LogView"), "ultraGridLog");
+				UltraGridColumn column = grid.DisplayLayout.Bands[0].Columns[0];
+				bool hidden = column.Hidden;
+
+				TestApp.Answer<frmAddFavourites>(f => Of<Control>(f, "txtName").Text = "Short");
+				Panel(panel, "ultraLabelAdd_DoubleClick", Of<Control>(panel, "ultraLabelAdd"), EventArgs.Empty);
+				Assert.True(File.Exists(file));
+				Assert.Equal("Short", tree.Nodes[0].Text);
+				Assert.NotNull(Registry.CurrentUser.OpenSubKey(VirtualTrainerApp.RegistryKeyLogFencing).GetValue("Short"));
+
+				// The sports log keeps its own list.
+				Of<UltraOptionSet>(panel, "ultraOptionSet1").CheckedIndex = 1;
+				Assert.Equal(0, tree.Nodes.Count);
+				Of<UltraOptionSet>(panel, "ultraOptionSet1").CheckedIndex = 0;
+				Assert.Equal(1, tree.Nodes.Count);
+
+				column.Hidden = !hidden;
+				Rectangle at = tree.Nodes[0].Bounds;
+				Panel(panel, "TreeViewFavourites_MouseDown", tree, new MouseEventArgs(MouseButtons.Left, 2, at.X + 2, at.Y + 2, 0));
+				Panel(panel, "TreeViewFavourites_DoubleClick", tree, EventArgs.Empty);
+				Assert.Equal(hidden, column.Hidden);
+
+				tree.ActiveNode = tree.Nodes[0];
+				TestApp.Answer<Form>(null, DialogResult.OK);
+				Panel(panel, "ultraLabelDel_DoubleClick", Of<Control>(panel, "ultraLabelDel"), EventArgs.Empty);
+				Assert.False(File.Exists(file));
+				Assert.Equal(0, tree.Nodes.Count);
+				Assert.Null(Registry.CurrentUser.OpenSubKey(VirtualTrainerApp.RegistryKeyLogFencing).GetValue("Short"));
+			}
+			finally { File.Delete(file); main.Close(); main.Dispose(); }
+		}
+
+		[Fact]
+		public void PrintPrintsOnlyWhenItsDialogSaysOkAndPreviewShowsTheView()
+		{
+			frmMain main = TestApp.StartMain();
+			try
+			{
+				Tool(main, "menuMain_Go_Tests");
+				PrintDocument doc = Of<frmTests>(main, "TestsView").PrintDocument;
+				doc.PrintController = new PreviewPrintController();
+				int printed = 0;
+				doc.EndPrint += delegate { printed++; };
+				TestApp.Answer<Form>(null, DialogResult.Cancel);
+				Tool(main, "menuMain_File_Print");
+				Assert.Equal(0, printed);
+				TestApp.Answer<Form>(null, DialogResult.OK);
+				Tool(main, "tblMain_Print");
+				Assert.Equal(1, printed);
+
+				PrintDocument previewed = null;
+				TestApp.Answer<PrintPreviewDialog>(f => previewed = f.Document);
+				Tool(main, "menuMain_File_PrintPreview");
+				Assert.Same(doc, previewed);
+
+				// Status bar: blank, four key states and the date.
+				StatusStrip status = Of<StatusStrip>(main, "ultraStatusBarMain");
+				Assert.Equal(6, status.Items.Count);
+				Assert.Equal(DateTime.Today.ToShortDateString(), status.Items[5].Text);
+
+				Tool(main, "menuMain_File_Exit");
+				Assert.False(main.Visible);
+				Assert.False(Of<Form>(main, "TestsView").Visible);
+			}
+			finally { main.Dispose(); }
+		}
+	}
+}

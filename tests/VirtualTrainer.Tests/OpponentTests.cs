@@ -1,0 +1,398 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinToolbars;
+using Infragistics.Win.UltraWinTree;
+using Microsoft.Win32;
+using NPOI.HSSF.UserModel;
+using Xunit;
+
+namespace VirtualTrainer.Tests
+{
+	public class OpponentTests
+	{
+		static readonly string[] Seed = {
+			"INSERT INTO tblOpponents (OpponentsId, FirstName, LastName, City, BirthDate, Photo) VALUES (1, 'Ivan', 'Petrov', 'Sofia', '1990-05-04 00:00:00', X'" + BitConverter.ToString(Photo()).Replace("-", "") + "')",
+			"INSERT INTO tblOpponents (OpponentsId, FirstName, LastName, City) VALUES (2, 'Marco', 'Rossi', 'Roma')",
+			"INSERT INTO tblOpponentsOfBouts (OpponentsOfBoutsId, OpponentsId, Data, HisActions) VALUES (7, 1, '2026-03-01 00:00:00', 'fleche')",
+			"INSERT INTO tblOpponentsOfBouts (OpponentsOfBoutsId, OpponentsId, Data, HisActions) VALUES (8, 1, '2026-03-05 00:00:00', 'parry')" };
+
+		/// <summary>A red picture, as a file's bytes.</summary>
+		static byte[] Photo()
+		{
+			using (Bitmap b = new Bitmap(30, 40))
+			using (MemoryStream s = new MemoryStream())
+			{
+				using (Graphics g = Graphics.FromImage(b)) g.Clear(Color.Red);
+				b.Save(s, ImageFormat.Png);
+				return s.ToArray();
+			}
+		}
+
+		static frmMain Start()
+		{
+			frmMain main = TestApp.StartMain(Seed);
+			JournalTests.MainTool(main, "menuMain_Go_Opponents");
+			return main;
+		}
+
+		static frmOpponent View(frmMain main) { return TestApp.Field<frmOpponent>(main, "OpponentView"); }
+		static UltraGrid Grid(frmMain main) { return TestApp.Field<UltraGrid>(View(main), "ultraGrid"); }
+
+		static void Tool(frmMain main, string key)
+		{
+			UltraToolbarsManager m = TestApp.Field<UltraToolbarsManager>(View(main), "ultraToolbarsManagerOpponent");
+			TestApp.Call(View(main), "ultraToolbarsManagerOpponent_ToolClick", m, new ToolClickEventArgs(m.Tools[key]));
+		}
+
+		/// <summary>The panes the grid shows: 0 the opponents, 1 the bouts of the active opponent.</summary>
+		static DataGridView Pane(frmMain main, int band)
+		{
+			Grid(main).Rows.GetEnumerator();
+			int n = 0;
+			foreach (Control c in Grid(main).Controls)
+				if (c is DataGridView && n++ == band) return (DataGridView)c;
+			return null;
+		}
+
+		/// <summary>A click on a cell of a pane, as the user makes it.</summary>
+		static void Click(frmMain main, int band, int row, int column = 0)
+		{
+			DataGridView p = Pane(main, band);
+			p.CurrentCell = p[column, row];
+		}
+
+		static string Cell(DataGridView pane, int row, string header)
+		{
+			foreach (DataGridViewColumn c in pane.Columns)
+				if (c.HeaderText == header) return (string)pane[c.Index, row].Value;
+			return null;
+		}
+
+		/// <summary>A handler of the explorer panel's base class (the favourites list).</summary>
+		static void Panel(Control panel, string handler, params object[] args)
+		{
+			typeof(FavouriteBarListControl).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(panel, args);
+		}
+
+		static object Db(string sql) { return TestApp.Sql(sql); }
+
+		/// <summary>Answers the next Open dialog (shown over the editor, so found by its Open button) with the path.</summary>
+		static void OpenFile(string path)
+		{
+			Timer timer = new Timer();
+			timer.Interval = 50;
+			timer.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms)
+					foreach (Control c in f.Controls)
+						if (f.Visible && c is Button && c.Text == "Open")
+						{
+							timer.Dispose();
+							foreach (Control b in f.Controls)
+								if (b is ComboBox && b.Text == "") b.Text = path;
+							((Button)c).PerformClick();
+							return;
+						}
+			};
+			timer.Start();
+		}
+
+		[Fact]
+		public void OpponentsShowWithTheirBoutsAndTheLayoutsSwitch()
+		{
+			frmMain main = Start();
+			try
+			{
+				Assert.True(View(main).Visible);
+				Assert.Equal("Opponents View", TestApp.Field<Control>(main, "ultraLabelHead").Text);
+				UltraGrid grid = Grid(main);
+				Assert.Equal(2, grid.Rows.Count);
+				Assert.Equal("tblOpponents_tblBouts", grid.DisplayLayout.Bands[1].Key);
+				Assert.Equal(2, Pane(main, 1).RowCount);
+				Assert.Equal("parry", Cell(Pane(main, 1), 1, "HisActions"));
+				Click(main, 0, 1);
+				Assert.Equal(0, Pane(main, 1).RowCount);
+
+				UltraOptionSet layouts = TestApp.Field<UltraOptionSet>(TestApp.Field<Control>(main, "explorerBarControlOpponent"), "OptionSet");
+				layouts.CheckedIndex = 1;
+				Assert.True(grid.DisplayLayout.Bands[0].Columns["City"].Hidden);
+				Assert.False(grid.DisplayLayout.Bands[0].Columns["LastName"].Hidden);
+
+				layouts.CheckedIndex = 2;
+				Assert.True(grid.DisplayLayout.Bands[0].CardView);
+				DataGridView cards = Pane(main, 0);
+				Assert.Equal("Ivan Petrov", cards.Columns[0].HeaderText);
+				Assert.Equal("Marco Rossi", cards.Columns[1].HeaderText);
+				int photo = -1;
+				for (int i = 0; i < cards.RowCount; i++) if ((string)cards.Rows[i].HeaderCell.Value == "Photo") photo = i;
+				cards.FirstDisplayedScrollingRowIndex = photo;
+				using (Bitmap shot = new Bitmap(cards.Width, cards.Height))
+				{
+					cards.DrawToBitmap(shot, new Rectangle(Point.Empty, cards.Size));
+					Rectangle cell = cards.GetCellDisplayRectangle(0, photo, false);
+					Assert.Equal(Color.Red.ToArgb(), shot.GetPixel(cell.X + cell.Width / 2, cell.Y + cell.Height / 2).ToArgb());
+				}
+			}
+			finally { main.Close(); main.Dispose(); }
+		}
+			[Fact]
+		public void NewOpponentFromTheFileMenuKeepsEveryFieldAndThePhoto()
+		{
+			frmMain main = TestApp.StartMain();
+			string file = Path.Combine(Path.GetTempPath(), "vt-opponent.png");
+			List<string> seen = new List<string>();
+			try
+			{
+				File.WriteAllBytes(file, Photo());
+				TestApp.Answer<frmEditOpponent>(f =>
+				{
+					seen.Add(f.Text + "|" + TestApp.Field<Control>(f, "btnNewBout").Enabled);
+					TestApp.Field<Control>(f, "txtFirstName").Text = "Nadia";
+					TestApp.Field<Control>(f, "txtLastName").Text = "Kov";
+					TestApp.Field<Control>(f, "txtEmail").Text = "n@k.org";
+					TestApp.Field<Control>(f, "txtHisActions").Text = "fast feints";
+					TestApp.Field<UltraDateTimeEditor>(f, "uBirthDate").Value = new DateTime(1995, 2, 3);
+					OpenFile(file);
+					((Button)TestApp.Field<Control>(f, "btnSelectPhoto")).PerformClick();
+					seen.Add((TestApp.Field<PictureBox>(f, "ultraPictureBoxPhoto").Image != null).ToString());
+				});
+				JournalTests.MainTool(main, "menuMain_File_New_Opponent");
+				Assert.Equal(new[] { "Opponent - New Opponent|False", "True" }, seen);
+
+				Assert.Equal(ActiveView.Opponents, main.CurrentView);
+				Assert.Equal("Nadia", Grid(main).Rows[0].Cells["FirstName"].Text);
+				Assert.Equal("Kov|n@k.org|fast feints|1995-02-03 00:00:00|" + file, Db("SELECT LastName || '|' || Email || '|' || HisActions || '|' || BirthDate || '|' || PhotoFile FROM tblOpponents"));
+				Assert.Equal(Photo(), (byte[])Db("SELECT Photo FROM tblOpponents"));
+				Assert.Equal(Convert.ToInt64(Db("SELECT OpponentsId FROM tblOpponents")), Convert.ToInt64(Grid(main).Rows[0].Cells["OpponentsId"].Value));
+
+				// Cancel adds nothing.
+				TestApp.Answer<frmEditOpponent>(f => TestApp.Field<Control>(f, "txtFirstName").Text = "No", DialogResult.Cancel);
+				View(main).AddNewOpponent();
+				Assert.Equal(1, Grid(main).Rows.Count);
+			}
+			finally { File.Delete(file); main.Close(); main.Dispose(); }
+		}
+
+		[Fact]
+		public void EditingAnOpponentShowsItsBoutsAndAddsANewOne()
+		{
+			frmMain main = Start();
+			List<string> seen = new List<string>();
+			try
+			{
+				TestApp.Answer<frmEditOpponent>(f =>
+				{
+					UltraGrid bouts = TestApp.Field<UltraGrid>(f, "ultraGridBouts");
+					seen.Add(f.Text + "|" + TestApp.Field<Control>(f, "txtCity").Text + "|" + (TestApp.Field<PictureBox>(f, "ultraPictureBoxPhoto").Image != null) + "|" + bouts.Rows.Count);
+					TestApp.Answer<frmEditBouts>(b =>
+					{
+						seen.Add(b.Text);
+						TestApp.Field<UltraDateTimeEditor>(b, "uDate").Value = new DateTime(2026, 4, 1);
+						TestApp.Field<Control>(b, "txtMyActions").Text = "stop hit";
+					});
+					TestApp.Field<TabControl>(f, "ultraTab").SelectedIndex = 2;
+					((Button)TestApp.Field<Control>(f, "btnNewBout")).PerformClick();
+					seen.Add(bouts.Rows.Count.ToString());
+					TestApp.Field<Control>(f, "txtCity").Text = "Varna";
+				});
+				Tool(main, "Edit");
+				Assert.Equal(new[] { "Opponent - Ivan Petrov|Sofia|True|2", "Bouts - Ivan Petrov New Bout", "3" }, seen);
+
+				Assert.Equal("Varna", Grid(main).Rows[0].Cells["City"].Text);
+				Assert.Equal("Varna", Db("SELECT City FROM tblOpponents WHERE OpponentsId = 1"));
+				Assert.Equal("1|2026-04-01 00:00:00", Db("SELECT OpponentsId || '|' || Data FROM tblOpponentsOfBouts WHERE MyActions = 'stop hit'"));
+				Assert.Equal(3, Pane(main, 1).RowCount);
+
+				// A double-click on the second opponent's row opens it; Cancel changes nothing.
+				Click(main, 0, 1);
+				TestApp.Answer<frmEditOpponent>(f =>
+				{
+					seen.Add(f.Text);
+					TestApp.Field<Control>(f, "txtCity").Text = "Milano";
+				}, DialogResult.Cancel);
+				TestApp.Call(Pane(main, 0), "OnCellDoubleClick", new DataGridViewCellEventArgs(0, 1));
+				Assert.Equal("Opponent - Marco Rossi", seen[3]);
+				Assert.Equal("Roma", Db("SELECT City FROM tblOpponents WHERE OpponentsId = 2"));
+			}
+			finally { main.Close(); main.Dispose(); }
+		}
+
+		[Fact]
+		public void EditingABoutRowOpensTheBoutEditor()
+		{
+			frmMain main = Start();
+			try
+			{
+				Click(main, 1, 1);
+				Assert.Equal(1, Grid(main).ActiveRow.Band.Index);
+				string seen = null;
+				TestApp.Answer<frmEditBouts>(b =>
+				{
+					seen = TestApp.Field<Control>(b, "txtHisActions").Text + "|" + TestApp.Field<UltraDateTimeEditor>(b, "uDate").Value;
+					TestApp.Field<Control>(b, "txtHisActions").Text = "parry 4";
+				});
+				Tool(main, "Edit");
+				Assert.Equal("parry|" + new DateTime(2026, 3, 5), seen);
+				Assert.Equal("parry 4", Db("SELECT HisActions FROM tblOpponentsOfBouts WHERE OpponentsOfBoutsId = 8"));
+				Assert.Equal("parry 4", Cell(Pane(main, 1), 1, "HisActions"));
+			}
+			finally { main.Close(); main.Dispose(); }
+		}
+
+		[Fact]
+		public void DeleteAsksFirstThenRemovesTheBoutOrTheOpponent()
+		{
+			frmMain main = Start();
+			List<string> seen = new List<string>();
+			try
+			{
+				Click(main, 1, 0);
+				JournalTests.Message(seen, DialogResult.Cancel);
+				Tool(main, "Delete");
+				Assert.Equal("You have selected 1 row for deletion/ Are you sure?", seen[0]);
+				Assert.Equal(2L, Db("SELECT COUNT(*) FROM tblOpponentsOfBouts"));
+
+				Click(main, 1, 0);
+				JournalTests.Message(seen);
+				Tool(main, "Delete");
+				Assert.Equal(8L, Db("SELECT OpponentsOfBoutsId FROM tblOpponentsOfBouts"));
+				Assert.Equal(1, Pane(main, 1).RowCount);
+
+				Click(main, 0, 1);
+				VirtualTrainerApp.ConfirmationDeleting = 0;
+				Tool(main, "Delete");
+				Assert.Equal(1, Grid(main).Rows.Count);
+				Assert.Equal("Petrov", Db("SELECT group_concat(LastName) FROM tblOpponents"));
+				Assert.Equal(2, seen.Count);
+			}
+			finally { VirtualTrainerApp.ConfirmationDeleting = 1; main.Close(); main.Dispose(); }
+		}
+
+		[Fact]
+		public void FindLooksInTheSelectedColumnOrAllOfThem()
+		{
+			frmMain main = Start();
+			List<string> seen = new List<string>();
+			try
+			{
+				Tool(main, "Find");
+				frmSearchInfo find = TestApp.Field<frmSearchInfo>(View(main), "m_searchForm");
+				Assert.True(find.Visible);
+				ComboBox lookIn = TestApp.Field<ComboBox>(find, "cboLookIn");
+				Assert.Equal("LastName", lookIn.Text);
+				TestApp.Field<Control>(find, "cboFindWhat").Text = "ross";
+				((Button)TestApp.Field<Control>(find, "cmdFindNext")).PerformClick();
+				Assert.Equal("Rossi", Grid(main).ActiveCell.Text);
+
+				// A click on the City header makes it the column looked in; "sofia" is found by wrapping round.
+				DataGridView pane = Pane(main, 0);
+				int city = -1;
+				foreach (DataGridViewColumn c in pane.Columns) if (c.HeaderText == "City") city = c.Index;
+				TestApp.Call(pane, "OnColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(city, -1, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)));
+				Tool(main, "Find");
+				Assert.Equal("City", lookIn.Text);
+				TestApp.Field<ComboBox>(find, "cboSearchDirection").SelectedIndex = (int)SearchDirectionEnum.All;
+				TestApp.Field<Control>(find, "cboFindWhat").Text = "sofia";
+				((Button)TestApp.Field<Control>(find, "cmdFindNext")).PerformClick();
+				Assert.Equal("Sofia", Grid(main).ActiveCell.Text);
+				Assert.Equal(0, Grid(main).ActiveRow.Index);
+
+				// Whole field: "Rom" is not the whole of "Roma".
+				TestApp.Field<ComboBox>(find, "cboMatch").SelectedIndex = (int)SearchContentEnum.WholeField;
+				TestApp.Field<Control>(find, "cboFindWhat").Text = "Rom";
+				JournalTests.Message(seen);
+				((Button)TestApp.Field<Control>(find, "cmdFindNext")).PerformClick();
+				Assert.Equal("UltraGrid has searched all the records. The search item 'Rom' was not found.", seen[0]);
+
+				lookIn.SelectedIndex = 1;
+				TestApp.Field<Control>(find, "cboFindWhat").Text = "marco";
+				((Button)TestApp.Field<Control>(find, "cmdFindNext")).PerformClick();
+				Assert.Equal("Marco", Grid(main).ActiveCell.Text);
+				find.Dispose();
+			}
+			finally { main.Close(); main.Dispose(); }
+		}
+
+		[Fact]
+		public void ExportWritesTheOpponentsToExcel()
+		{
+			frmMain main = Start();
+			string path = Path.Combine(Path.GetTempPath(), "vt-opponents.xls");
+			List<string> seen = new List<string>();
+			try
+			{
+				File.Delete(path);
+				JournalTests.SaveAs(path, seen);
+				Tool(main, "ExportExcel");
+				Assert.StartsWith("Exported 2 rows in ", seen[0]);
+				using (FileStream s = File.OpenRead(path))
+				{
+					NPOI.SS.UserModel.ISheet sheet = new HSSFWorkbook(s).GetSheetAt(0);
+					string all = "";
+					for (int r = 0; r <= sheet.LastRowNum; r++)
+						foreach (NPOI.SS.UserModel.ICell c in sheet.GetRow(r)) all += c.ToString() + "|";
+					Assert.Contains("LastName|", all);
+					Assert.Contains("Petrov|", all);
+					Assert.Contains("Rossi|", all);
+				}
+
+				JournalTests.SaveAs("/no/such/dir/x.xls", seen);
+				Tool(main, "ExportExcel");
+				Assert.Equal("Specified Path Does Not Exist", seen[1]);
+			}
+			finally { File.Delete(path); main.Close(); main.Dispose(); }
+		}
+
+		[Fact]
+		public void PrintPreviewAndPrintShowTheOpponents()
+		{
+			frmMain main = Start();
+			try
+			{
+				int pages = 0;
+				View(main).PrintDocument.PrintPage += delegate { pages++; };
+				TestApp.Answer<PrintPreviewDialog>(p => p.Refresh());
+				JournalTests.MainTool(main, "tblMain_PrintPreview");
+				int previewed = pages;
+				Assert.True(previewed > 0);
+
+				TestApp.Answer<Form>(null, DialogResult.OK);
+				JournalTests.MainTool(main, "tblMain_Print");
+				Assert.Equal(2 * previewed, pages);
+			}
+			finally { main.Close(); main.Dispose(); }
+		}
+
+		[Fact]
+		public void FavouriteKeepsTheLayoutAndOpensIt()
+		{
+			frmMain main = Start();
+			string file = Path.Combine(Application.StartupPath, "Views", "Opponents", "Cards.vtv");
+			try
+			{
+				Control panel = TestApp.Field<Control>(main, "explorerBarControlOpponent");
+				TestApp.Field<UltraOptionSet>(panel, "OptionSet").CheckedIndex = 2;
+				TestApp.Answer<frmAddFavourites>(f => TestApp.Field<Control>(f, "txtName").Text = "Cards");
+				Panel(panel, "ultraLabelAdd_DoubleClick", panel, EventArgs.Empty);
+				Assert.True(File.Exists(file));
+				Assert.NotNull(Registry.CurrentUser.OpenSubKey(VirtualTrainerApp.RegistryKeyOpponents).GetValue("Cards"));
+
+				TestApp.Field<UltraOptionSet>(panel, "OptionSet").CheckedIndex = 0;
+				Assert.False(Grid(main).DisplayLayout.Bands[0].CardView);
+				UltraTree tree = TestApp.Field<UltraTree>(panel, "TreeViewFavourites");
+				Rectangle at = tree.Nodes[0].Bounds;
+				Panel(panel, "TreeViewFavourites_MouseDown", tree, new MouseEventArgs(MouseButtons.Left, 2, at.X + 2, at.Y + 2, 0));
+				Panel(panel, "TreeViewFavourites_DoubleClick", tree, EventArgs.Empty);
+				Assert.True(Grid(main).DisplayLayout.Bands[0].CardView);
+				Assert.NotNull(Grid(main).DisplayLayout.Bands[0].Columns["Photo"].Editor);
+			}
+			finally { File.Delete(file); main.Close(); main.Dispose(); }
+		}
+	}
+}

@@ -1,0 +1,215 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinToolbars;
+using NPOI.HSSF.UserModel;
+using Xunit;
+
+namespace VirtualTrainer.Tests
+{
+	public class TestsViewTests
+	{
+		static string Test(string date, string t1, string t2)
+		{
+			return "INSERT INTO tblTests (Date, Test_1, Test_2, Test_3, Test_4, Test_5) VALUES ('" + date + " 00:00:00', '2005-06-22 "
+				+ t1 + "', '2005-06-22 " + t2 + "', '2005-06-22 00:00:10', '2005-06-22 00:00:20', '2005-06-22 01:00:00')";
+		}
+		static readonly string[] Seed = { Test("2024-03-01", "00:01:30", "00:10:00"), Test("2024-03-05", "00:02:00", "00:09:45"), Test("2024-04-01", "00:01:45", "00:11:00") };
+
+		/// <summary>The main window on the Tests view (Go > Tests), the tests named as in Preferences.</summary>
+		static frmMain Start(params string[] seed)
+		{
+			Names("Sprint", "Jump", "Mile", "Swim", "Row");
+			frmMain main = TestApp.StartMain(seed);
+			JournalTests.MainTool(main, "menuMain_Go_Tests");
+			return main;
+		}
+
+		static void Names(params string[] n)
+		{
+			VirtualTrainerApp.NameOfTest1 = n[0]; VirtualTrainerApp.NameOfTest2 = n[1]; VirtualTrainerApp.NameOfTest3 = n[2];
+			VirtualTrainerApp.NameOfTest4 = n[3]; VirtualTrainerApp.NameOfTest5 = n[4];
+		}
+
+		static void End(frmMain main)
+		{
+			Names("Test_1", "Test_2", "Test_3", "Test_4", "Test_5");
+			VirtualTrainerApp.ConfirmationDeleting = 1;
+			main.Close(); main.Dispose();
+		}
+
+		static frmTests View(frmMain main) { return TestApp.Field<frmTests>(main, "TestsView"); }
+		static UltraGrid Grid(frmMain main) { return TestApp.Field<UltraGrid>(View(main), "ultraGrid"); }
+
+		static void Tool(frmMain main, string key)
+		{
+			UltraToolbarsManager m = TestApp.Field<UltraToolbarsManager>(View(main), "ultraToolbarsManager");
+			TestApp.Call(View(main), "ultraToolbarsManager_ToolClick", m, new ToolClickEventArgs(m.Tools[key]));
+		}
+
+		static DateTime Time(int h, int m, int s) { return new DateTime(2005, 6, 22, h, m, s); }
+
+		[Fact]
+		public void TestsViewCaptionsTheColumnsWithTheTestNamesAndTotalsEachColumn()
+		{
+			frmMain main = Start(Seed);
+			try
+			{
+				UltraGrid grid = Grid(main);
+				Assert.Equal("Tests View", TestApp.Field<Control>(main, "ultraLabelHead").Text);
+				Assert.True(View(main).Visible);
+				Assert.Equal(3, grid.Rows.Count);
+				Assert.True(grid.DisplayLayout.Bands[0].Columns["TestId"].Hidden);
+				Assert.Equal("Sprint", grid.DisplayLayout.Bands[0].Columns["Test_1"].Header.Caption);
+				Assert.Equal("Row", grid.DisplayLayout.Bands[0].Columns["Test_5"].Header.Caption);
+				Assert.Equal(Time(0, 1, 30).ToLongTimeString(), grid.Rows[0].Cells["Test_1"].Text);
+				Assert.Equal(new[] { "00:05:15", "00:30:45", "00:00:30", "00:01:00", "03:00:00" }, JournalTests.Footer(grid).ToArray());
+
+				// Tools > Preferences renames the columns.
+				TestApp.Answer<frmPreferences>(f =>
+				{
+					TestApp.Field<UltraTextEditor>(f, "txtTestName1").Text = "Sprint 30m";
+					TestApp.Field<Button>(f, "btnOk").PerformClick();
+				});
+				JournalTests.MainTool(main, "menuMain_Tools_Preferences");
+				Assert.Equal("Sprint 30m", grid.DisplayLayout.Bands[0].Columns["Test_1"].Header.Caption);
+			}
+			finally { End(main); }
+		}
+
+		[Fact]
+		public void NewTestFromTheFileMenuAddsTheTimesToGridAndDatabase()
+		{
+			frmMain main = TestApp.StartMain();
+			Names("Sprint", "Jump", "Mile", "Swim", "Row");
+			try
+			{
+				string title = null, label5 = null;
+				TestApp.Answer<frmEditTest>(f =>
+				{
+					title = f.Text;
+					label5 = TestApp.Field<Control>(f, "uLabel5").Text;
+					TestApp.Field<UltraDateTimeEditor>(f, "uDate").Value = new DateTime(2024, 5, 6);
+					TestApp.Field<UltraDateTimeEditor>(f, "uTime1").Value = Time(0, 2, 15);
+					TestApp.Field<UltraDateTimeEditor>(f, "uTime5").Value = Time(1, 5, 0);
+				});
+				JournalTests.MainTool(main, "menuMain_NewTest");
+				Assert.Equal("Tests - New Test", title);
+				Assert.Equal("Row", label5);
+				Assert.Equal(ActiveView.Tests, main.CurrentView);
+				Assert.Equal("2024-05-06|00:02:15|01:05:00", TestApp.Sql("SELECT substr(Date,1,10)||'|'||substr(Test_1,12)||'|'||substr(Test_5,12) FROM tblTests"));
+				UltraGrid grid = Grid(main);
+				Assert.Equal(1, grid.Rows.Count);
+				Assert.Equal(Convert.ToInt32(TestApp.Sql("SELECT TestId FROM tblTests")), grid.Rows[0].Cells["TestId"].Value);
+				Assert.Equal("00:02:15", JournalTests.Footer(grid)[0]);
+			}
+			finally { End(main); }
+		}
+
+		[Fact]
+		public void EditAndDeleteActOnTheSelectedTest()
+		{
+			frmMain main = Start(Seed);
+			try
+			{
+				UltraGrid grid = Grid(main);
+				grid.ActiveRow = grid.Rows[1];
+				string title = null;
+				object time2 = null;
+				TestApp.Answer<frmEditTest>(f =>
+				{
+					title = f.Text;
+					time2 = TestApp.Field<UltraDateTimeEditor>(f, "uTime2").Value;
+					TestApp.Field<UltraDateTimeEditor>(f, "uTime1").Value = Time(0, 1, 50);
+				});
+				Tool(main, "Edit");
+				Assert.Equal("Tests - " + new DateTime(2024, 3, 5).ToShortDateString(), title);
+				Assert.Equal(Time(0, 9, 45), time2);
+				Assert.Equal("00:01:50", TestApp.Sql("SELECT substr(Test_1,12) FROM tblTests WHERE Date LIKE '2024-03-05%'"));
+				Assert.Equal("00:05:05", JournalTests.Footer(grid)[0]);
+
+				VirtualTrainerApp.ConfirmationDeleting = 1;
+				List<string> seen = new List<string>();
+				JournalTests.Message(seen);
+				Tool(main, "Delete");
+				Assert.Equal("You have selected 1 row for deletion/ Are you sure?", seen[0]);
+				Assert.Equal(0L, TestApp.Sql("SELECT COUNT(*) FROM tblTests WHERE Date LIKE '2024-03-05%'"));
+				Assert.Equal(2, grid.Rows.Count);
+				Assert.Equal("00:03:15", JournalTests.Footer(grid)[0]);
+			}
+			finally { End(main); }
+		}
+
+		[Fact]
+		public void ExportWritesTheTimesToExcel()
+		{
+			frmMain main = Start(Seed);
+			string path = Path.Combine(Path.GetTempPath(), "vt-tests.xls");
+			try
+			{
+				File.Delete(path);
+				List<string> seen = new List<string>();
+				JournalTests.SaveAs(path, seen);
+				Tool(main, "ExportExcel");
+				Assert.StartsWith("Exported 3 rows in ", seen[0]);
+				using (FileStream s = File.OpenRead(path))
+				{
+					NPOI.SS.UserModel.ISheet sheet = new HSSFWorkbook(s).GetSheetAt(0);
+					Assert.Equal(3, sheet.LastRowNum);
+					Assert.Equal(new[] { "Date", "Sprint", "Jump", "Mile", "Swim", "Row" }, new[] { sheet.GetRow(0).GetCell(0).StringCellValue,
+						sheet.GetRow(0).GetCell(1).StringCellValue, sheet.GetRow(0).GetCell(2).StringCellValue, sheet.GetRow(0).GetCell(3).StringCellValue,
+						sheet.GetRow(0).GetCell(4).StringCellValue, sheet.GetRow(0).GetCell(5).StringCellValue });
+					NPOI.SS.UserModel.ICell t = sheet.GetRow(2).GetCell(2);
+					Assert.Equal("HH:mm:ss", t.CellStyle.GetDataFormatString());
+					Assert.Equal(Time(0, 9, 45).TimeOfDay, t.DateCellValue.TimeOfDay);
+				}
+			}
+			finally { File.Delete(path); End(main); }
+		}
+
+		[Fact]
+		public void DateFilterPrintPreviewAndFavouritesWorkOnTheTests()
+		{
+			frmMain main = Start(Seed);
+			string fav = VirtualTrainerApp.FavouriteDirectoryTests + "\\No rowing.vtv";
+			try
+			{
+				UltraGrid grid = Grid(main);
+				DraleVik.DateFilter filter = TestApp.Field<DraleVik.DateFilter>(main, "dateFilter");
+				filter.SetRange(new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), DraleVik.DateFilter.RangeType.Custom);
+				TestApp.Field<Button>(filter, "buttonApply").PerformClick();
+				Assert.Equal(2, JournalTests.Shown(grid));
+				Assert.Equal("00:03:30", JournalTests.Footer(grid)[0]);
+
+				int pages = 0;
+				TestApp.Answer<PrintPreviewDialog>(f =>
+				{
+					Assert.Same(View(main).PrintDocument, f.Document);
+					f.Document.PrintController = new System.Drawing.Printing.PreviewPrintController();
+					f.Document.PrintPage += (s, e) => pages++;
+					f.Document.Print();
+				});
+				JournalTests.MainTool(main, "menuMain_File_PrintPreview");
+				Assert.Equal(1, pages);
+
+				grid.DisplayLayout.Bands[0].Columns["Test_5"].Hidden = true;
+				TestApp.Answer<frmAddFavourites>(f => TestApp.Field<UltraTextEditor>(f, "txtName").Text = "No rowing");
+				main.ActivateTestsFavouritePage(VirtualTrainerApp.RegistryKeyTests, FavouriteTypeEvent.Add);
+				Assert.Equal(fav, Microsoft.Win32.Registry.CurrentUser.OpenSubKey(VirtualTrainerApp.RegistryKeyTests).GetValue("No rowing"));
+				grid.DisplayLayout.Bands[0].Columns["Test_5"].Hidden = false;
+				main.ActivateTestsFavouritePage(fav, FavouriteTypeEvent.Active);
+				Assert.True(grid.DisplayLayout.Bands[0].Columns["Test_5"].Hidden);
+				Assert.Equal("Sprint", grid.DisplayLayout.Bands[0].Columns["Test_1"].Header.Caption);
+				Assert.Equal(new[] { "00:03:30", "00:19:45", "00:00:20", "00:00:40", "02:00:00" }, JournalTests.Footer(grid).ToArray());
+
+				filter.SetRange(DateTime.Today, DateTime.Today, DraleVik.DateFilter.RangeType.AllDate);
+				TestApp.Field<Button>(filter, "buttonApply").PerformClick();
+				Assert.Equal(3, JournalTests.Shown(grid));
+			}
+			finally { File.Delete(fav); End(main); }
+		}
+	}
+}
