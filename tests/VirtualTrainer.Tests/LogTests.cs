@@ -86,17 +86,12 @@ namespace VirtualTrainer.Tests
 			int i = dgv.Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == caption).Index;
 			Rectangle r = dgv.GetCellDisplayRectangle(i, -1, false);
 			MenuItem pick = TestApp.Field<MenuItem>(view, item);
-			// The menu runs its own loop: pick the item from there, as the user's click does.
-			new System.Threading.Thread(delegate()
+			// The menu runs its own message loop: the item is picked from there, as the user's click does.
+			g.BeginInvoke(new MethodInvoker(delegate
 			{
-				System.Threading.Thread.Sleep(300);
-				g.BeginInvoke(new MethodInvoker(delegate
-				{
-					object tracker = typeof(Menu).GetField("tracker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pick.Parent);
-					TestApp.Call(tracker, "Deactivate");
-					if (pick.Enabled) pick.PerformClick();
-				}));
-			}).Start();
+				TestApp.Call(typeof(Menu).GetField("tracker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pick.Parent), "Deactivate");
+				if (pick.Enabled) pick.PerformClick();
+			}));
 			TestApp.Call(view, handler, g, new MouseEventArgs(MouseButtons.Right, 1, dgv.Left + r.X + 5, dgv.Top + r.Y + 5, 0));
 		}
 
@@ -160,6 +155,11 @@ namespace VirtualTrainer.Tests
 				Assert.Equal("4|40|70|100|100", TestApp.Sql("SELECT TrainingNumber||'|'||tcAttackDirect||'|'||tcAttackDirect_S||'|'||"
 					+ "(tcAttackDirect+tcAttackWithFeints+tcAttackOnTheBlade+tcAttackCombined)||'|'||"
 					+ "(tcParryRiposte+tcCounterAttack+tcTotalParry+tcAttackOnThePreparation) FROM tblGeneral"));
+
+				// The new training, all its columns as the dialog wrote them, can be edited at once.
+				TestApp.Answer<frmEditLog>(f => TestApp.Field<Control>(f, "txtTrainingNumber").Text = "5");
+				Tool(TestApp.Field<frmLog>(main, "LogView"), "ultraToolbarsManagerLog_ToolClick", "Edit");
+				Assert.Equal(5L, TestApp.Sql("SELECT TrainingNumber FROM tblGeneral"));
 			}
 			finally { main.Close(); main.Dispose(); }
 		}
@@ -361,6 +361,10 @@ namespace VirtualTrainer.Tests
 				Assert.Equal("Swimming", g.Rows[0].Cells["SportId"].Text);
 				Assert.Equal("02:55:00", Footer(g, "Duration"));
 				Assert.Equal("2026-03-28|2|00:40", TestApp.Sql("SELECT substr(Date,1,10)||'|'||SportId||'|'||substr(Duration,12,5) FROM tblLogSports WHERE Note='sea'"));
+				g.ActiveRow = g.Rows[0];
+				TestApp.Answer<frmEditSportsLog>(f => TestApp.Field<Control>(f, "txtNote").Text = "bay");
+				view.EditCurrentNote();
+				Assert.Equal(1L, TestApp.Sql("SELECT COUNT(*) FROM tblLogSports WHERE Note='bay' AND SportId=2"));
 			}
 			finally { main.Close(); main.Dispose(); }
 		}

@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
@@ -34,11 +33,11 @@ namespace VirtualTrainer.Tests
 		static bool FilterShown(frmMain main) { return TestApp.Field<Control>(main, "dateFilter").Visible; }
 		static T Of<T>(object o, string field) { return TestApp.Field<T>(o, field); }
 
-		/// <summary>Answers the next modal form with the result and hands back its type.</summary>
-		static Type[] Opened(DialogResult result = DialogResult.Cancel)
+		/// <summary>Cancels the next modal form and hands back its type.</summary>
+		static Type[] Opened()
 		{
 			Type[] seen = new Type[1];
-			TestApp.Answer<Form>(f => seen[0] = f.GetType(), result);
+			TestApp.Answer<Form>(f => seen[0] = f.GetType(), DialogResult.Cancel);
 			return seen;
 		}
 
@@ -278,54 +277,73 @@ namespace VirtualTrainer.Tests
 		}
 
 		[Fact]
-		public void LogFavouritesAreAddedOpenedAndDeletedFromThePanel()
+		public void FavouritesAreAddedOpenedAndDeletedFromEachPanel()
 		{
+			string[][] table = {
+				new[] { "Training Log", "explorerBarControlLog", "LogView", "ultraGridLog", "LogFencing" },
+				new[] { "Journal", "explorerBarControlJournal", "JournalListView", "ultraGridFull", "Journal" },
+				new[] { "Opponents", "explorerBarControlOpponent", "OpponentView", "ultraGrid", "Opponents" },
+				new[] { "Tests", "explorerBarControlTests1", "TestsView", "ultraGrid", "Tests" } };
 			frmMain main = TestApp.StartMain();
-			string file = Path.Combine(Application.StartupPath, "Views", "LogFencing", "Short.vtv");
+			string file = null;
 			try
 			{
-				Group(main, "Training Log");
-				FavouriteBarListControl panel = Of<FavouriteBarListControl>(main, "explorerBarControlLog");
-				UltraTree tree = Of<UltraTree>(panel, "TreeViewFavourites");
-				UltraGrid grid = Of<UltraGrid>(Of<Form>(main, "LogView"), "ultraGridLog");
-				UltraGridColumn column = grid.DisplayLayout.Bands[0].Columns[0];
-				bool hidden = column.Hidden;
+				foreach (string[] row in table)
+				{
+					file = Path.Combine(Application.StartupPath, "Views", row[4], "Short.vtv");
+					string key = TestApp.RegistryRoot + @"\Views\" + row[4];
+					Group(main, row[0]);
+					FavouriteBarListControl panel = Of<FavouriteBarListControl>(main, row[1]);
+					UltraTree tree = Of<UltraTree>(panel, "TreeViewFavourites");
+					UltraGridColumn column = Of<UltraGrid>(Of<Form>(main, row[2]), row[3]).DisplayLayout.Bands[0].Columns[1];
+					bool hidden = column.Hidden;
 
-				TestApp.Answer<frmAddFavourites>(f => Of<Control>(f, "txtName").Text = "Short");
-				Panel(panel, "ultraLabelAdd_DoubleClick", Of<Control>(panel, "ultraLabelAdd"), EventArgs.Empty);
-				Assert.True(File.Exists(file));
-				Assert.Equal("Short", tree.Nodes[0].Text);
-				Assert.NotNull(Registry.CurrentUser.OpenSubKey(VirtualTrainerApp.RegistryKeyLogFencing).GetValue("Short"));
+					TestApp.Answer<frmAddFavourites>(f => Of<Control>(f, "txtName").Text = "Short");
+					Panel(panel, "ultraLabelAdd_DoubleClick", Of<Control>(panel, "ultraLabelAdd"), EventArgs.Empty);
+					Assert.True(File.Exists(file), file);
+					Assert.Equal("Short", tree.Nodes[0].Text);
+					Assert.NotNull(Registry.CurrentUser.OpenSubKey(key).GetValue("Short"));
 
-				// The sports log keeps its own list.
-				Of<UltraOptionSet>(panel, "ultraOptionSet1").CheckedIndex = 1;
-				Assert.Equal(0, tree.Nodes.Count);
-				Of<UltraOptionSet>(panel, "ultraOptionSet1").CheckedIndex = 0;
-				Assert.Equal(1, tree.Nodes.Count);
+					if (row[4] == "LogFencing")
+					{
+						// The sports log keeps its own list.
+						Of<UltraOptionSet>(panel, "ultraOptionSet1").CheckedIndex = 1;
+						Assert.Equal(0, tree.Nodes.Count);
+						Of<UltraOptionSet>(panel, "ultraOptionSet1").CheckedIndex = 0;
+						Assert.Equal(1, tree.Nodes.Count);
+					}
 
-				column.Hidden = !hidden;
-				Rectangle at = tree.Nodes[0].Bounds;
-				Panel(panel, "TreeViewFavourites_MouseDown", tree, new MouseEventArgs(MouseButtons.Left, 2, at.X + 2, at.Y + 2, 0));
-				Panel(panel, "TreeViewFavourites_DoubleClick", tree, EventArgs.Empty);
-				Assert.Equal(hidden, column.Hidden);
+					column.Hidden = !hidden;
+					Rectangle at = tree.Nodes[0].Bounds;
+					Panel(panel, "TreeViewFavourites_MouseDown", tree, new MouseEventArgs(MouseButtons.Left, 2, at.X + 2, at.Y + 2, 0));
+					Panel(panel, "TreeViewFavourites_DoubleClick", tree, EventArgs.Empty);
+					Assert.Equal(hidden, Of<UltraGrid>(Of<Form>(main, row[2]), row[3]).DisplayLayout.Bands[0].Columns[1].Hidden);
 
-				tree.ActiveNode = tree.Nodes[0];
-				TestApp.Answer<Form>(null, DialogResult.OK);
-				Panel(panel, "ultraLabelDel_DoubleClick", Of<Control>(panel, "ultraLabelDel"), EventArgs.Empty);
-				Assert.False(File.Exists(file));
-				Assert.Equal(0, tree.Nodes.Count);
-				Assert.Null(Registry.CurrentUser.OpenSubKey(VirtualTrainerApp.RegistryKeyLogFencing).GetValue("Short"));
+					tree.ActiveNode = tree.Nodes[0];
+					TestApp.Answer<Form>(null, DialogResult.OK);
+					Panel(panel, "ultraLabelDel_DoubleClick", Of<Control>(panel, "ultraLabelDel"), EventArgs.Empty);
+					Assert.False(File.Exists(file));
+					Assert.Equal(0, tree.Nodes.Count);
+					Assert.Null(Registry.CurrentUser.OpenSubKey(key).GetValue("Short"));
+				}
 			}
 			finally { File.Delete(file); main.Close(); main.Dispose(); }
 		}
 
 		[Fact]
-		public void PrintPrintsOnlyWhenItsDialogSaysOkAndPreviewShowsTheView()
+		public void DateFilterPrintPreviewStatusBarAndExitWorkOnTheCurrentView()
 		{
-			frmMain main = TestApp.StartMain();
+			frmMain main = TestApp.StartMain("INSERT INTO tblTests (Date) VALUES ('2024-03-01 00:00:00'), ('2024-05-01 00:00:00')");
 			try
 			{
 				Tool(main, "menuMain_Go_Tests");
+				DraleVik.DateFilter filter = Of<DraleVik.DateFilter>(main, "dateFilter");
+				filter.SetRange(new DateTime(2024, 4, 1), new DateTime(2024, 6, 1), DraleVik.DateFilter.RangeType.Custom);
+				Of<Button>(filter, "buttonApply").PerformClick();
+				int shown = 0;
+				foreach (UltraGridRow r in Of<UltraGrid>(Of<Form>(main, "TestsView"), "ultraGrid").Rows) if (!r.IsFilteredOut) shown++;
+				Assert.Equal(1, shown);
+
 				PrintDocument doc = Of<frmTests>(main, "TestsView").PrintDocument;
 				doc.PrintController = new PreviewPrintController();
 				int printed = 0;

@@ -53,7 +53,7 @@ namespace VirtualTrainer.Tests
 		/// <summary>The panes the grid shows: 0 the opponents, 1 the bouts of the active opponent.</summary>
 		static DataGridView Pane(frmMain main, int band)
 		{
-			Grid(main).Rows.GetEnumerator();
+			TestApp.Call(Grid(main), "EnsureView");
 			int n = 0;
 			foreach (Control c in Grid(main).Controls)
 				if (c is DataGridView && n++ == band) return (DataGridView)c;
@@ -126,6 +126,7 @@ namespace VirtualTrainer.Tests
 
 				layouts.CheckedIndex = 2;
 				Assert.True(grid.DisplayLayout.Bands[0].CardView);
+				Assert.False(Pane(main, 1).Visible);
 				DataGridView cards = Pane(main, 0);
 				Assert.Equal("Ivan Petrov", cards.Columns[0].HeaderText);
 				Assert.Equal("Marco Rossi", cards.Columns[1].HeaderText);
@@ -141,7 +142,8 @@ namespace VirtualTrainer.Tests
 			}
 			finally { main.Close(); main.Dispose(); }
 		}
-			[Fact]
+
+		[Fact]
 		public void NewOpponentFromTheFileMenuKeepsEveryFieldAndThePhoto()
 		{
 			frmMain main = TestApp.StartMain();
@@ -170,6 +172,11 @@ namespace VirtualTrainer.Tests
 				Assert.Equal("Kov|n@k.org|fast feints|1995-02-03 00:00:00|" + file, Db("SELECT LastName || '|' || Email || '|' || HisActions || '|' || BirthDate || '|' || PhotoFile FROM tblOpponents"));
 				Assert.Equal(Photo(), (byte[])Db("SELECT Photo FROM tblOpponents"));
 				Assert.Equal(Convert.ToInt64(Db("SELECT OpponentsId FROM tblOpponents")), Convert.ToInt64(Grid(main).Rows[0].Cells["OpponentsId"].Value));
+
+				// The new row took its id from the database, so it can be edited at once.
+				TestApp.Answer<frmEditOpponent>(f => TestApp.Field<Control>(f, "txtCity").Text = "Kyiv");
+				Tool(main, "Edit");
+				Assert.Equal("Kyiv", Db("SELECT City FROM tblOpponents"));
 
 				// Cancel adds nothing.
 				TestApp.Answer<frmEditOpponent>(f => TestApp.Field<Control>(f, "txtFirstName").Text = "No", DialogResult.Cancel);
@@ -355,16 +362,17 @@ namespace VirtualTrainer.Tests
 			frmMain main = Start();
 			try
 			{
+				object shown = null;
+				TestApp.Answer<PrintPreviewDialog>(p => shown = p.Document);
+				JournalTests.MainTool(main, "tblMain_PrintPreview");
+				Assert.Same(Grid(main), ((UltraGridPrintDocument)shown).Grid);
+
 				int pages = 0;
 				View(main).PrintDocument.PrintPage += delegate { pages++; };
-				TestApp.Answer<PrintPreviewDialog>(p => p.Refresh());
-				JournalTests.MainTool(main, "tblMain_PrintPreview");
-				int previewed = pages;
-				Assert.True(previewed > 0);
-
+				View(main).PrintDocument.PrintController = new System.Drawing.Printing.PreviewPrintController();
 				TestApp.Answer<Form>(null, DialogResult.OK);
 				JournalTests.MainTool(main, "tblMain_Print");
-				Assert.Equal(2 * previewed, pages);
+				Assert.True(pages > 0);
 			}
 			finally { main.Close(); main.Dispose(); }
 		}

@@ -34,6 +34,12 @@ namespace Infragistics.Win.Misc
 			set { base.Padding = new Padding(value.Width, value.Height, value.Width, value.Height); }
 		}
 
+		/// <summary>Mono draws no text in a label lower than its font's line, so such a label grows to fit the line.</summary>
+		protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+		{
+			base.SetBoundsCore(x, y, width, System.Math.Max(height, Font.Height + 1), specified);
+		}
+
 		protected override void OnMouseEnter(System.EventArgs e)
 		{
 			hot = HotTracking && HotTrackAppearance != null;

@@ -333,7 +333,8 @@ namespace Infragistics.Win.UltraWinGrid
 
 		private void ShowDetail()
 		{
-			bool has = childRelation != null && layout.Bands.Count > 1;
+			// A hidden relation column in band 0 hides the child band (as the opponents' card layout does).
+			bool has = childRelation != null && layout.Bands.Count > 1 && !layout.Bands[0].Columns[childRelation.Name].Hidden;
 			detail.Dgv.Visible = splitter.Visible = has;
 			if (!has) return;
 			UltraGridRow parent = activeRow == null ? null : activeRow.ParentRow ?? activeRow;

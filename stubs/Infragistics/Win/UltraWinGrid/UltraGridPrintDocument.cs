@@ -10,7 +10,6 @@ namespace Infragistics.Win.UltraWinGrid
 	public class UltraGridPrintDocument : PrintDocument
 	{
 		private int next, group;
-		private static StringFormat cellFormat = new StringFormat(StringFormatFlags.NoWrap) { Trimming = StringTrimming.EllipsisCharacter };
 
 		public UltraGridPrintDocument() { }
 		public UltraGridPrintDocument(IContainer container) { container.Add(this); }
@@ -78,6 +77,19 @@ namespace Infragistics.Win.UltraWinGrid
 
 		private static float Width(UltraGridColumn c, float page) { return Math.Min(page, c.Width > 0 ? c.Width : 100); }
 
+		/// <summary>
+		/// The text cut to the cell's width and drawn from its corner: Mono's printing drops text drawn
+		/// into a layout rectangle or through a clip.
+		/// </summary>
+		private static void DrawCell(Graphics g, string text, Font font, RectangleF r)
+		{
+			text = text.Split('\r', '\n')[0];
+			float w = g.MeasureString(text, font).Width;
+			if (w > r.Width) text = text.Substring(0, Math.Min(text.Length, (int)(text.Length * r.Width / w) + 1));
+			while (text.Length > 0 && g.MeasureString(text, font).Width > r.Width) text = text.Substring(0, text.Length - 1);
+			g.DrawString(text, font, Brushes.Black, r.X, r.Y);
+		}
+
 		private static void DrawLine(Graphics g, List<UltraGridColumn> cols, UltraGridRow row, Font font, Rectangle m, float y, float h)
 		{
 			float x = m.Left;
@@ -85,9 +97,9 @@ namespace Infragistics.Win.UltraWinGrid
 			{
 				float w = Width(c, m.Width);
 				RectangleF r = new RectangleF(x, y, w - 4, h);
-				if (row == null) g.DrawString(c.Header.Caption, font, Brushes.Black, r, cellFormat);
+				if (row == null) DrawCell(g, c.Header.Caption, font, r);
 				else if (c.Editor != null) c.Editor.Draw(g, row.Cells[c].Value, Rectangle.Round(r));
-				else g.DrawString(row.Cells[c].Text, font, Brushes.Black, r, cellFormat);
+				else DrawCell(g, row.Cells[c].Text, font, r);
 				x += w;
 			}
 		}
