@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using System.Windows.Forms;
 using Infragistics.Win.UltraWinSchedule;
-using Infragistics.Win.UltraWinToolbars;
-using Mono.Data.Sqlite;
 using Xunit;
 
 namespace VirtualTrainer.Tests
@@ -116,14 +113,16 @@ namespace VirtualTrainer.Tests
 			File.Delete(TestApp.DataFile("VirtualTrainerDB.mdb"));
 			foreach (object[] c in Classes())
 			{
-				List<string> shown = Answers(Ok);
+				List<string> shown = new List<string>();
+				TestApp.AnswerMessage(shown.Add);
 				object data = Activator.CreateInstance((Type)c[0]);
 				Assert.StartsWith("Could not find file", Assert.Single(shown));
 				Assert.False((bool)TestApp.Call(data, "get_DBExists"));
 				Assert.Empty(((DataTable)TestApp.Call(data, "Get_" + c[1])).Rows);
 			}
 			File.WriteAllText(TestApp.DataFile("VirtualTrainerDB.mdb"), "not a database");
-			List<string> unreadable = Answers(Ok);
+			List<string> unreadable = new List<string>();
+			TestApp.AnswerMessage(unreadable.Add);
 			Assert.False((bool)TestApp.Call(new clsJournal(), "get_DBExists"));
 			Assert.Single(unreadable);
 		}
@@ -136,19 +135,22 @@ namespace VirtualTrainer.Tests
 			frmMain main = TestApp.StartMain(Seed);
 			try
 			{
-				List<string> shown = Answers(Choose(backup));
-				Tool(main, "menuMain_Tools_MakeBackup");
+				List<string> shown = new List<string>();
+				TestApp.ChooseFile(backup);
+				TestApp.Tool(main, "menuMain_Tools_MakeBackup");
 				Assert.Empty(shown);
 				foreach (string table in new[] { "tblJournal", "tblOpponents", "tblPlan" })
-					Assert.Equal(1L, Scalar(backup, "SELECT count(*) FROM " + table));
-				Assert.Equal("kept", Scalar(backup, "SELECT [Note] FROM tblJournal"));
+					Assert.Equal(1L, TestApp.Sql("SELECT count(*) FROM " + table, backup));
+				Assert.Equal("kept", TestApp.Sql("SELECT [Note] FROM tblJournal", backup));
 
 				TestApp.Sql("DELETE FROM tblJournal");
-				shown = Answers(Choose(backup), Ok, Ok);
-				Tool(main, "menuMain_Tools_MakeBackup");
+				TestApp.ChooseFile(backup);
+				TestApp.AnswerMessage(shown.Add);
+				TestApp.AnswerMessage(shown.Add);
+				TestApp.Tool(main, "menuMain_Tools_MakeBackup");
 				Assert.Equal(2, shown.Count);
 				Assert.Contains("already exists", shown[1]);
-				Assert.Equal(1L, Scalar(backup, "SELECT count(*) FROM tblJournal"));
+				Assert.Equal(1L, TestApp.Sql("SELECT count(*) FROM tblJournal", backup));
 			}
 			finally { main.Close(); main.Dispose(); File.Delete(backup); }
 		}
@@ -161,23 +163,28 @@ namespace VirtualTrainer.Tests
 			frmMain main = TestApp.StartMain(Seed);
 			try
 			{
-				Answers(Choose(backup));
-				Tool(main, "menuMain_Tools_MakeBackup");
+				TestApp.ChooseFile(backup);
+				TestApp.Tool(main, "menuMain_Tools_MakeBackup");
 				TestApp.Sql("DELETE FROM tblJournal");
-				List<string> shown = Answers(Ok, Choose(backup), Ok);
-				Tool(main, "menuMain_Tools_RestoreBackup");
+				List<string> shown = new List<string>();
+				TestApp.AnswerMessage(shown.Add);
+				TestApp.ChooseFile(backup);
+				TestApp.AnswerMessage(shown.Add);
+				TestApp.Tool(main, "menuMain_Tools_RestoreBackup");
 				Assert.Equal(2, shown.Count);
 				Assert.True(main.IsDisposed);
 
-				main = Start();
+				main = TestApp.Restart();
 				Assert.Equal("kept", TestApp.Field<clsJournal>(main, "m_clsJournal").Get_tblJournal().Rows[0]["Note"]);
 				Assert.Single(TestApp.Field<clsOpponent>(main, "m_clsOpponent").Get_tblOpponents().Rows);
-				shown = Answers(Ok, Ok);
-				Tool(main, "menuMain_Tools_CreateNewDataBase");
+				shown = new List<string>();
+				TestApp.AnswerMessage(shown.Add);
+				TestApp.AnswerMessage(shown.Add);
+				TestApp.Tool(main, "menuMain_Tools_CreateNewDataBase");
 				Assert.Equal(2, shown.Count);
 				Assert.True(main.IsDisposed);
 
-				main = Start();
+				main = TestApp.Restart();
 				Assert.Empty(TestApp.Field<clsJournal>(main, "m_clsJournal").Get_tblJournal().Rows);
 				Assert.Empty(TestApp.Field<clsOpponent>(main, "m_clsOpponent").Get_tblOpponents().Rows);
 			}
@@ -188,71 +195,5 @@ namespace VirtualTrainer.Tests
 			"INSERT INTO tblJournal ([Date], Weight, [Note]) VALUES ('2026-01-05 00:00:00', 70.5, 'kept')",
 			"INSERT INTO tblOpponents (FirstName, LastName) VALUES ('Ivo', 'Kern')",
 			"INSERT INTO tblPlan ([Date], [Time], [Text], Type) VALUES ('2026-03-04 00:00:00', '1899-12-30 18:30:00', 'Cup', 1)" };
-
-		/// <summary>The next start of the program on the database as it is (Main's steps after the licence check, without Fresh).</summary>
-		static frmMain Start()
-		{
-			frmSplashScreen spl = new frmSplashScreen();
-			spl.Show(); spl.Update();
-			frmMain main = new frmMain();
-			main.InitializeMainForm();
-			main.Show(); main.Update();
-			spl.Close(); spl.Dispose();
-			return main;
-		}
-
-		static void Tool(frmMain main, string key)
-		{
-			UltraToolbarsManager manager = TestApp.Field<UltraToolbarsManager>(main, "ultraToolbarsManagerMain");
-			TestApp.Call(main, "ultraToolbarsManagerMain_ToolClick_1", manager, new ToolClickEventArgs(manager.Tools[key]));
-		}
-
-		static readonly Func<Form, DialogResult> Ok = f => DialogResult.OK;
-
-		/// <summary>Answers a file dialog as a user does: types the file's name and presses its OK button (after the timer's tick, so a question over it is answered too).</summary>
-		static Func<Form, DialogResult> Choose(string file)
-		{
-			return f =>
-			{
-				FileDialog dialog = TestApp.Field<FileDialog>(f, "owner");
-				TestApp.Field<ComboBox>(dialog, "fileNameComboBox").Text = file;
-				f.BeginInvoke((MethodInvoker)TestApp.Field<Button>(dialog, "openSaveButton").PerformClick);
-				return DialogResult.None;
-			};
-		}
-
-		/// <summary>
-		/// Answers the coming modal forms in turn, the newest first (a file dialog's question comes over it): each step
-		/// fills its form and gives the button pressed. Gives the texts of the message boxes answered.
-		/// </summary>
-		static List<string> Answers(params Func<Form, DialogResult>[] steps)
-		{
-			List<string> texts = new List<string>();
-			List<Form> answered = new List<Form>();
-			Timer timer = new Timer();
-			timer.Interval = 50;
-			timer.Tick += delegate
-			{
-				Form top = null;
-				foreach (Form f in Application.OpenForms)
-					if (f.Visible && f.Modal && !answered.Contains(f)) top = f;
-				if (top == null) return;
-				answered.Add(top);
-				if (answered.Count == steps.Length) { timer.Stop(); timer.Dispose(); }
-				if (top.GetType().Name == "MessageBoxForm") texts.Add(TestApp.Field<string>(top, "msgbox_text"));
-				top.DialogResult = steps[answered.Count - 1](top);
-			};
-			timer.Start();
-			return texts;
-		}
-
-		static object Scalar(string file, string sql)
-		{
-			using (SqliteConnection c = new SqliteConnection("Data Source=" + file))
-			{
-				c.Open();
-				using (SqliteCommand cmd = new SqliteCommand(sql, c)) return cmd.ExecuteScalar();
-			}
-		}
 	}
 }

@@ -5,7 +5,6 @@ using System.IO;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinToolbars;
 using NPOI.HSSF.UserModel;
 using Xunit;
 
@@ -21,28 +20,10 @@ namespace VirtualTrainer.Tests
 		static readonly string[] Days = { Day("2024-03-01", 70, 60.5, "", "Morning Run"), Day("2024-03-02", 74, 61.5, "Knee", "run"),
 			Day("2024-03-03", 72, 61, "Running knee", "Bouts"), Day("2024-03-04", 71, 60, "", "Long run") };
 
-		/// <summary>The main window on the Journal view (Go > Journal).</summary>
-		static frmMain Start(params string[] seed)
-		{
-			frmMain main = TestApp.StartMain(seed);
-			MainTool(main, "menuMain_Go_Journal");
-			return main;
-		}
-
 		static frmJournalList View(frmMain main) { return TestApp.Field<frmJournalList>(main, "JournalListView"); }
 		static UltraGrid Grid(frmMain main) { return TestApp.Field<UltraGrid>(View(main), "ultraGridFull"); }
 
-		internal static void MainTool(frmMain main, string key)
-		{
-			UltraToolbarsManager m = TestApp.Field<UltraToolbarsManager>(main, "ultraToolbarsManagerMain");
-			TestApp.Call(main, "ultraToolbarsManagerMain_ToolClick_1", m, new ToolClickEventArgs(m.Tools[key]));
-		}
-
-		static void Tool(frmMain main, string key)
-		{
-			UltraToolbarsManager m = TestApp.Field<UltraToolbarsManager>(View(main), "ultraToolbarsManagerJournalList");
-			TestApp.Call(View(main), "ultraToolbarsManagerJournalList_ToolClick", m, new ToolClickEventArgs(m.Tools[key]));
-		}
+		static void Tool(frmMain main, string key) { TestApp.Tool(View(main), "ultraToolbarsManagerJournalList", key); }
 
 		/// <summary>The summary lines under the grid.</summary>
 		internal static List<string> Footer(UltraGrid grid)
@@ -53,36 +34,12 @@ namespace VirtualTrainer.Tests
 			return l;
 		}
 
-		internal static int Shown(UltraGrid grid)
-		{
-			int n = 0;
-			foreach (UltraGridRow r in grid.Rows) if (!r.IsFilteredOut) n++;
-			return n;
-		}
-
-		/// <summary>Answers the next MessageBox and hands back its text.</summary>
-		internal static void Message(List<string> seen, DialogResult result = DialogResult.OK)
-		{
-			TestApp.Answer<Form>(f => seen.Add(TestApp.Field<string>(f, "msgbox_text")), result);
-		}
-
-		/// <summary>Answers the next Save As dialog with the path (typed in, then Save), and the message that follows.</summary>
-		internal static void SaveAs(string path, List<string> seen)
-		{
-			TestApp.Answer<Form>(f =>
-			{
-				foreach (Control c in f.Controls)
-					if (c is ComboBox && c.Text == "") c.Text = path;
-				foreach (Control c in f.Controls)
-					if (c is Button && c.Text == "Save") ((Button)c).PerformClick();
-				Message(seen);
-			});
-		}
+		internal static int Shown(UltraGrid grid) { return TestApp.Pane(grid).RowCount; }
 
 		[Fact]
 		public void JournalViewShowsTheDaysInAllDetailsWithLabelledAverages()
 		{
-			frmMain main = Start(Days[0], Days[1]);
+			frmMain main = TestApp.StartMainOn("menuMain_Go_Journal", Days[0], Days[1]);
 			try
 			{
 				UltraGrid grid = Grid(main);
@@ -103,7 +60,7 @@ namespace VirtualTrainer.Tests
 		[Fact]
 		public void ThePanelOptionsSwitchTheStoredLayoutsWithoutPilingUpSummaries()
 		{
-			frmMain main = Start(Days[0], Days[1]);
+			frmMain main = TestApp.StartMainOn("menuMain_Go_Journal", Days[0], Days[1]);
 			try
 			{
 				UltraGrid grid = Grid(main);
@@ -143,7 +100,7 @@ namespace VirtualTrainer.Tests
 					TestApp.Field<DraleVik.SingleTrack>(f, "singleTrackLevelOfStress").Value = 8;
 					TestApp.Field<UltraTextEditor>(f, "txtNote").Text = "Footwork";
 				});
-				MainTool(main, "menuMain_File_New_Day");
+				TestApp.Tool(main, "menuMain_File_New_Day");
 				Assert.Equal("Journal - New Day", title);
 				Assert.Equal(new[] { "General", "Medical", "Psychology" }, tabs);
 				Assert.Equal(ActiveView.Journal, main.CurrentView);
@@ -159,7 +116,7 @@ namespace VirtualTrainer.Tests
 		[Fact]
 		public void EditAndDeleteActOnTheSelectedDay()
 		{
-			frmMain main = Start(Days[0], Days[1], Days[2]);
+			frmMain main = TestApp.StartMainOn("menuMain_Go_Journal", Days[0], Days[1], Days[2]);
 			try
 			{
 				UltraGrid grid = Grid(main);
@@ -184,10 +141,10 @@ namespace VirtualTrainer.Tests
 
 				VirtualTrainerApp.ConfirmationDeleting = 1;
 				List<string> seen = new List<string>();
-				Message(seen, DialogResult.Cancel);
+				TestApp.AnswerMessage(seen.Add, DialogResult.Cancel);
 				Tool(main, "Delete");
 				Assert.Equal(3L, TestApp.Sql("SELECT COUNT(*) FROM tblJournal"));
-				Message(seen);
+				TestApp.AnswerMessage(seen.Add);
 				Tool(main, "Delete");
 				Assert.Equal("You have selected 1 row for deletion/ Are you sure?", seen[1]);
 				Assert.Equal(0L, TestApp.Sql("SELECT COUNT(*) FROM tblJournal WHERE Injury='Knee'"));
@@ -212,16 +169,16 @@ namespace VirtualTrainer.Tests
 			TestApp.Field<CheckBox>(f, "chkMatchCase").Checked = matchCase;
 			TestApp.Field<ComboBox>(f, "cboLookIn").SelectedIndex = allColumns ? 1 : 0;
 			List<string> seen = new List<string>();
-			if (!found) Message(seen);
+			if (!found) TestApp.AnswerMessage(seen.Add);
 			TestApp.Field<Button>(f, "cmdFindNext").PerformClick();
 			UltraGridCell cell = Grid(main).ActiveCell;
-			return found ? cell.Row.Index + " " + cell.Column.Key : seen[0];
+			return found ? TestApp.Pane(Grid(main)).CurrentCell.RowIndex + " " + cell.Column.Key : seen[0];
 		}
 
 		[Fact]
 		public void FindSelectsTheNextMatchingCellByTheSearchRules()
 		{
-			frmMain main = Start(Days);
+			frmMain main = TestApp.StartMainOn("menuMain_Go_Journal", Days);
 			try
 			{
 				UltraGrid grid = Grid(main);
@@ -250,13 +207,14 @@ namespace VirtualTrainer.Tests
 		[Fact]
 		public void ExportWritesTheShownDaysToExcel()
 		{
-			frmMain main = Start(Days[0], Days[1]);
+			frmMain main = TestApp.StartMainOn("menuMain_Go_Journal", Days[0], Days[1]);
 			string path = Path.Combine(Path.GetTempPath(), "vt-journal.xls");
 			try
 			{
 				File.Delete(path);
 				List<string> seen = new List<string>();
-				SaveAs(path, seen);
+				TestApp.ChooseFile(path);
+				TestApp.AnswerMessage(seen.Add);
 				Tool(main, "ExportExcel");
 				Assert.StartsWith("Exported 2 rows in ", seen[0]);
 				using (FileStream s = File.OpenRead(path))
@@ -280,7 +238,7 @@ namespace VirtualTrainer.Tests
 		[Fact]
 		public void DateFilterPrintPreviewAndFavouritesWorkOnTheJournal()
 		{
-			frmMain main = Start(Days);
+			frmMain main = TestApp.StartMainOn("menuMain_Go_Journal", Days);
 			string fav = VirtualTrainerApp.FavouriteDirectoryJournal + "\\Medical view.vtv";
 			try
 			{
@@ -299,7 +257,7 @@ namespace VirtualTrainer.Tests
 					f.Document.PrintPage += (s, e) => pages++;
 					f.Document.Print();
 				});
-				MainTool(main, "tblMain_PrintPreview");
+				TestApp.Tool(main, "tblMain_PrintPreview");
 				Assert.True(pages > 0);
 
 				TestApp.Field<UltraOptionSet>(TestApp.Field<Control>(main, "explorerBarControlJournal"), "OptionSet").CheckedIndex = 2;

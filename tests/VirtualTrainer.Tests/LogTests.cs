@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using DraleVik;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinToolbars;
 using Microsoft.Win32;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
@@ -30,19 +29,14 @@ namespace VirtualTrainer.Tests
 				+ " ('2026-03-05 00:00:00', '1899-12-30 00:30:00', 'pool', 2), ('2026-03-25 00:00:00', '1899-12-30 01:00:00', 'hills', 1)" };
 
 		#region helpers
-		static void Tool(object target, string handler, string key)
-		{
-			TestApp.Call(target, handler, null, new ToolClickEventArgs(new ButtonTool(key)));
-		}
-
-		static void MainTool(frmMain main, string key) { Tool(main, "ultraToolbarsManagerMain_ToolClick_1", key); }
-
 		static UltraGrid Grid(Form view) { return TestApp.Field<UltraGrid>(view, view is frmLog ? "ultraGridLog" : "ultraGridLogSports"); }
 
 		/// <summary>The texts of a column in the rows the grid shows, top to bottom.</summary>
 		static string Column(UltraGrid g, string key)
 		{
-			return string.Join(",", g.Rows.Cast<UltraGridRow>().Where(r => !r.IsFilteredOut).Select(r => r.Cells[key].Text));
+			DataGridView pane = TestApp.Pane(g);
+			int c = pane.Columns.Cast<DataGridViewColumn>().First(d => d.HeaderText == g.DisplayLayout.Bands[0].Columns[key].Header.Caption).Index;
+			return string.Join(",", Enumerable.Range(0, pane.RowCount).Select(r => pane[c, r].FormattedValue));
 		}
 
 		/// <summary>The footer text under a column.</summary>
@@ -50,32 +44,6 @@ namespace VirtualTrainer.Tests
 		{
 			g.Rows.ToString();
 			return TestApp.Field<List<string[]>>(g, "footerTexts").First(t => t[0] == key)[1];
-		}
-
-		/// <summary>Answers the next message box with OK, handing its text to the test.</summary>
-		static void Message(Action<string> read, DialogResult result = DialogResult.OK)
-		{
-			Timer timer = new Timer();
-			timer.Interval = 50;
-			timer.Tick += delegate
-			{
-				Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
-				if (box == null) return;
-				timer.Stop(); timer.Dispose();
-				read(TestApp.Field<string>(box, "msgbox_text"));
-				box.DialogResult = result;
-			};
-			timer.Start();
-		}
-
-		/// <summary>Types the file name into the next Save As dialog and presses Save.</summary>
-		static void SaveAs(string path)
-		{
-			TestApp.Answer<Form>(f =>
-			{
-				f.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = path;
-				f.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
-			});
 		}
 
 		/// <summary>Right-clicks the header of a column and picks a menu item of the context menu it opens.</summary>
@@ -100,13 +68,6 @@ namespace VirtualTrainer.Tests
 		{
 			TestApp.Field<UltraNumericEditor>(TestApp.Field<Control>(f, track), editor).Value = value;
 		}
-
-		static void ApplyDates(frmMain main, DateTime start, DateTime end, DateFilter.RangeType type)
-		{
-			DateFilter filter = TestApp.Field<DateFilter>(main, "dateFilter");
-			filter.SetRange(start, end, type);
-			TestApp.Call(filter, "buttonApply_Click", null, EventArgs.Empty);
-		}
 		#endregion
 
 		[Fact]
@@ -115,7 +76,7 @@ namespace VirtualTrainer.Tests
 			frmMain main = TestApp.StartMain(ThreeTrainings);
 			try
 			{
-				MainTool(main, "menuMain_Go_Log");
+				TestApp.Tool(main, "menuMain_Go_Log");
 				frmLog log = TestApp.Field<frmLog>(main, "LogView");
 				Assert.True(log.Visible);
 				Assert.Equal("Fencing View", TestApp.Field<Control>(main, "ultraLabelHead").Text);
@@ -146,7 +107,7 @@ namespace VirtualTrainer.Tests
 					Type(f, "dtAttackDirect", "numericEditorUsage", 40);
 					Type(f, "dtAttackDirect", "numericEditorSuccess", 70);
 				});
-				MainTool(main, "menuMain_File_New_Fencing");
+				TestApp.Tool(main, "menuMain_File_New_Fencing");
 				Assert.Equal("Fencing - New Event", title);
 				Assert.Equal(ActiveView.Log, main.CurrentView);
 				UltraGrid g = Grid(TestApp.Field<frmLog>(main, "LogView"));
@@ -158,7 +119,7 @@ namespace VirtualTrainer.Tests
 
 				// The new training, all its columns as the dialog wrote them, can be edited at once.
 				TestApp.Answer<frmEditLog>(f => TestApp.Field<Control>(f, "txtTrainingNumber").Text = "5");
-				Tool(TestApp.Field<frmLog>(main, "LogView"), "ultraToolbarsManagerLog_ToolClick", "Edit");
+				TestApp.Tool(TestApp.Field<frmLog>(main, "LogView"), "ultraToolbarsManagerLog", "Edit");
 				Assert.Equal(5L, TestApp.Sql("SELECT TrainingNumber FROM tblGeneral"));
 			}
 			finally { main.Close(); main.Dispose(); }
@@ -170,7 +131,7 @@ namespace VirtualTrainer.Tests
 			frmMain main = TestApp.StartMain(ThreeTrainings);
 			try
 			{
-				MainTool(main, "menuMain_Go_Log");
+				TestApp.Tool(main, "menuMain_Go_Log");
 				frmLog log = TestApp.Field<frmLog>(main, "LogView");
 				UltraGrid g = Grid(log);
 				g.ActiveRow = g.Rows[1];
@@ -182,7 +143,7 @@ namespace VirtualTrainer.Tests
 					general = ((DateTime)TestApp.Field<UltraDateTimeEditor>(f, "uDateGeneralExercises").Value).ToString("HH:mm");
 					TestApp.Field<Control>(f, "txtTrainingNumber").Text = "22";
 				});
-				Tool(log, "ultraToolbarsManagerLog_ToolClick", "Edit");
+				TestApp.Tool(log, "ultraToolbarsManagerLog", "Edit");
 				Assert.Equal("Fencing - 10/03/2026|2|00:45", title + "|" + number + "|" + general);
 				Assert.Equal("1,22,3", Column(g, "TrainingNumber"));
 				Assert.Equal(22L, TestApp.Sql("SELECT TrainingNumber FROM tblGeneral WHERE Date LIKE '2026-03-10%'"));
@@ -195,12 +156,12 @@ namespace VirtualTrainer.Tests
 				Assert.Equal("1,22,3", Column(g, "TrainingNumber"));
 
 				string asked = null;
-				Message(t => asked = t, DialogResult.Cancel);
-				Tool(log, "ultraToolbarsManagerLog_ToolClick", "Delete");
+				TestApp.AnswerMessage(t => asked = t, DialogResult.Cancel);
+				TestApp.Tool(log, "ultraToolbarsManagerLog", "Delete");
 				Assert.Equal("You have selected 1 row for deletion/ Are you sure?", asked);
 				Assert.Equal(3L, TestApp.Sql("SELECT COUNT(*) FROM tblGeneral"));
-				Message(t => asked = t);
-				Tool(log, "ultraToolbarsManagerLog_ToolClick", "Delete");
+				TestApp.AnswerMessage(t => asked = t);
+				TestApp.Tool(log, "ultraToolbarsManagerLog", "Delete");
 				Assert.Equal("1,22", Column(g, "TrainingNumber"));
 				Assert.Equal("1,22", TestApp.Sql("SELECT group_concat(TrainingNumber) FROM (SELECT TrainingNumber FROM tblGeneral ORDER BY Date)"));
 
@@ -221,13 +182,13 @@ namespace VirtualTrainer.Tests
 			string file = Path.Combine(Path.GetTempPath(), "vt-log-" + Guid.NewGuid().ToString("N") + ".xls");
 			try
 			{
-				MainTool(main, "menuMain_Go_Log");
+				TestApp.Tool(main, "menuMain_Go_Log");
 				frmLog log = TestApp.Field<frmLog>(main, "LogView");
-				ApplyDates(main, new DateTime(2026, 3, 5), new DateTime(2026, 3, 31), DateFilter.RangeType.Custom);
+				TestApp.ApplyDates(main, new DateTime(2026, 3, 5), new DateTime(2026, 3, 31), DateFilter.RangeType.Custom);
 				string said = null;
-				SaveAs(file);
-				Message(t => said = t);
-				Tool(log, "ultraToolbarsManagerLog_ToolClick", "ExportExcel");
+				TestApp.ChooseFile(file);
+				TestApp.AnswerMessage(t => said = t);
+				TestApp.Tool(log, "ultraToolbarsManagerLog", "ExportExcel");
 				Assert.StartsWith("Exported 2 rows in ", said);
 				Assert.EndsWith("File: " + file, said);
 				using (FileStream s = File.OpenRead(file))
@@ -245,9 +206,9 @@ namespace VirtualTrainer.Tests
 				}
 
 				// A file that cannot be written is reported as a bad path.
-				SaveAs(Path.Combine(file, "x.xls"));
-				Message(t => said = t);
-				Tool(log, "ultraToolbarsManagerLog_ToolClick", "ExportExcel");
+				TestApp.ChooseFile(Path.Combine(file, "x.xls"));
+				TestApp.AnswerMessage(t => said = t);
+				TestApp.Tool(log, "ultraToolbarsManagerLog", "ExportExcel");
 				Assert.Equal("Specified Path Does Not Exist", said);
 			}
 			finally { File.Delete(file); main.Close(); main.Dispose(); }
@@ -259,7 +220,7 @@ namespace VirtualTrainer.Tests
 			frmMain main = TestApp.StartMain(ThreeTrainings);
 			try
 			{
-				MainTool(main, "menuMain_Go_Log");
+				TestApp.Tool(main, "menuMain_Go_Log");
 				frmLog log = TestApp.Field<frmLog>(main, "LogView");
 				UltraGrid g = Grid(log);
 				HeaderMenu(log, "ultraGridLog_MouseDown", "Date", "mnuSortDesc");
@@ -283,14 +244,14 @@ namespace VirtualTrainer.Tests
 			frmMain main = TestApp.StartMain(ThreeTrainings);
 			try
 			{
-				MainTool(main, "menuMain_Go_Log");
+				TestApp.Tool(main, "menuMain_Go_Log");
 				UltraGrid g = Grid(TestApp.Field<frmLog>(main, "LogView"));
-				ApplyDates(main, new DateTime(2026, 3, 1), new DateTime(2026, 3, 10), DateFilter.RangeType.Custom);
+				TestApp.ApplyDates(main, new DateTime(2026, 3, 1), new DateTime(2026, 3, 10), DateFilter.RangeType.Custom);
 				Assert.Equal("1,2", Column(g, "TrainingNumber"));
 				Assert.Equal("01:15:00", Footer(g, "GeneralExercises"));
-				ApplyDates(main, new DateTime(2026, 3, 2), new DateTime(2026, 3, 9), DateFilter.RangeType.Custom);
+				TestApp.ApplyDates(main, new DateTime(2026, 3, 2), new DateTime(2026, 3, 9), DateFilter.RangeType.Custom);
 				Assert.Equal("", Column(g, "TrainingNumber"));
-				ApplyDates(main, new DateTime(2026, 3, 2), new DateTime(2026, 3, 9), DateFilter.RangeType.AllDate);
+				TestApp.ApplyDates(main, new DateTime(2026, 3, 2), new DateTime(2026, 3, 9), DateFilter.RangeType.AllDate);
 				Assert.Equal("1,2,3", Column(g, "TrainingNumber"));
 				Assert.Equal("02:30:00", Footer(g, "GeneralExercises"));
 			}
@@ -303,17 +264,17 @@ namespace VirtualTrainer.Tests
 			frmMain main = TestApp.StartMain(ThreeTrainings);
 			try
 			{
-				MainTool(main, "menuMain_Go_Log");
+				TestApp.Tool(main, "menuMain_Go_Log");
 				frmLog log = TestApp.Field<frmLog>(main, "LogView");
 				UltraGrid g = Grid(log);
 				object shown = null;
 				TestApp.Answer<PrintPreviewDialog>(f => shown = f.Document);
-				MainTool(main, "menuMain_File_PrintPreview");
+				TestApp.Tool(main, "menuMain_File_PrintPreview");
 				Assert.Same(g, ((UltraGridPrintDocument)shown).Grid);
 				System.Drawing.Printing.PreviewPrintController pages = new System.Drawing.Printing.PreviewPrintController();
 				log.PrintDocument.PrintController = pages;
 				TestApp.Answer<Form>(f => f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick());
-				MainTool(main, "menuMain_File_Print");
+				TestApp.Tool(main, "menuMain_File_Print");
 				Assert.NotEmpty(pages.GetPreviewPageInfo());
 
 				g.DisplayLayout.Bands[0].Columns["TrainingNumber"].Hidden = true;
@@ -355,7 +316,7 @@ namespace VirtualTrainer.Tests
 					TestApp.Field<UltraDateTimeEditor>(f, "uDuration").Value = new DateTime(2026, 3, 28, 0, 40, 0);
 					TestApp.Field<Control>(f, "txtNote").Text = "sea";
 				});
-				MainTool(main, "menuMain_File_New_Sports");
+				TestApp.Tool(main, "menuMain_File_New_Sports");
 				Assert.Equal("Sports - New Training|Running", title + "|" + sport);
 				Assert.Equal("sea,pool,park,hills", Column(g, "Note"));
 				Assert.Equal("Swimming", g.Rows[0].Cells["SportId"].Text);
@@ -386,13 +347,13 @@ namespace VirtualTrainer.Tests
 					TestApp.Field<UltraCombo>(f, "cmbSports").Value = 2;
 					TestApp.Field<Control>(f, "txtNote").Text = "lake";
 				});
-				Tool(view, "ultraToolbarsManagerLogSport_ToolClick", "Edit");
+				TestApp.Tool(view, "ultraToolbarsManagerLogSport", "Edit");
 				Assert.Equal("Sports - 25/03/2026|Running|hills", shown);
 				Assert.Equal("pool,park,lake", Column(g, "Note"));
 				Assert.Equal("2", TestApp.Sql("SELECT SportId FROM tblLogSports WHERE Note='lake'").ToString());
 
 				g.ActiveRow = g.Rows[1];
-				Tool(view, "ultraToolbarsManagerLogSport_ToolClick", "Delete");
+				TestApp.Tool(view, "ultraToolbarsManagerLogSport", "Delete");
 				Assert.Equal("pool,lake", Column(g, "Note"));
 				Assert.Equal("pool,lake", TestApp.Sql("SELECT group_concat(Note) FROM (SELECT Note FROM tblLogSports ORDER BY Date)"));
 			}
@@ -409,7 +370,7 @@ namespace VirtualTrainer.Tests
 				main.ActivateLogView(ActiveView.LogSport);
 				frmLogSport view = TestApp.Field<frmLogSport>(main, "LogSportView");
 				UltraGrid g = Grid(view);
-				ApplyDates(main, new DateTime(2026, 3, 2), new DateTime(2026, 3, 5), DateFilter.RangeType.Custom);
+				TestApp.ApplyDates(main, new DateTime(2026, 3, 2), new DateTime(2026, 3, 5), DateFilter.RangeType.Custom);
 				Assert.Equal("pool,park", Column(g, "Note"));
 				Assert.Equal("01:15:00", Footer(g, "Duration"));
 				HeaderMenu(view, "ultraGridLogSports_MouseDown", "Note", "mnuRemoveSort");
@@ -417,9 +378,9 @@ namespace VirtualTrainer.Tests
 				Assert.Equal("pool,park", Column(g, "Note"));
 
 				string said = null;
-				SaveAs(file);
-				Message(t => said = t);
-				Tool(view, "ultraToolbarsManagerLogSport_ToolClick", "ExportExcel");
+				TestApp.ChooseFile(file);
+				TestApp.AnswerMessage(t => said = t);
+				TestApp.Tool(view, "ultraToolbarsManagerLogSport", "ExportExcel");
 				Assert.StartsWith("Exported 2 rows", said);
 				using (FileStream s = File.OpenRead(file))
 				{
@@ -429,7 +390,7 @@ namespace VirtualTrainer.Tests
 					Assert.Equal("00:45", sheet.GetRow(2).GetCell(2).DateCellValue.ToString("HH:mm"));
 					Assert.Equal("HH:mm", sheet.GetRow(2).GetCell(2).CellStyle.GetDataFormatString());
 				}
-				ApplyDates(main, new DateTime(2026, 3, 2), new DateTime(2026, 3, 5), DateFilter.RangeType.AllDate);
+				TestApp.ApplyDates(main, new DateTime(2026, 3, 2), new DateTime(2026, 3, 5), DateFilter.RangeType.AllDate);
 				Assert.Equal("hills,pool,park", Column(g, "Note"));
 			}
 			finally { File.Delete(file); main.Close(); main.Dispose(); }

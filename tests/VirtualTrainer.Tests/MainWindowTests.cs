@@ -2,12 +2,10 @@ using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
 using Microsoft.Win32;
 using Xunit;
@@ -17,18 +15,6 @@ namespace VirtualTrainer.Tests
 	// The main window's own jobs (views, menus, side panels, favourites, dialogs, print), through frmMain's handlers.
 	public class MainWindowTests
 	{
-		static void Tool(frmMain main, string key)
-		{
-			UltraToolbarsManager m = TestApp.Field<UltraToolbarsManager>(main, "ultraToolbarsManagerMain");
-			TestApp.Call(main, "ultraToolbarsManagerMain_ToolClick_1", m, new ToolClickEventArgs(m.Tools[key]));
-		}
-
-		static void Group(frmMain main, string key)
-		{
-			UltraExplorerBar bar = TestApp.Field<UltraExplorerBar>(main, "ultraExplorerBarMain");
-			TestApp.Call(main, "ultraExplorerBarMain_GroupClick", bar, new GroupEventArgs(bar.Groups[key]));
-		}
-
 		static string Head(frmMain main) { return TestApp.Field<Control>(main, "ultraLabelHead").Text; }
 		static bool FilterShown(frmMain main) { return TestApp.Field<Control>(main, "dateFilter").Visible; }
 		static T Of<T>(object o, string field) { return TestApp.Field<T>(o, field); }
@@ -73,7 +59,7 @@ namespace VirtualTrainer.Tests
 					Of<UltraDateTimeEditor>(f, "uBirthDay").Value = new DateTime(1991, 7, 30);
 					Of<Button>(f, "btnOk").PerformClick();
 				});
-				Tool(main, "menuMain_File_Owner");
+				TestApp.Tool(main, "menuMain_File_Owner");
 				Assert.Equal("Lena Marsh", VirtualTrainerApp.OwnerName);
 				Assert.Equal("30/07/1991", VirtualTrainerApp.OwnerBirthDay);
 
@@ -85,7 +71,7 @@ namespace VirtualTrainer.Tests
 					shown[2] = ((DateTime)Of<UltraDateTimeEditor>(f, "uBirthDay").Value).ToShortDateString();
 					Of<Control>(f, "txtFirstName").Text = "X";
 				}, DialogResult.Cancel);
-				Tool(main, "menuMain_File_Owner");
+				TestApp.Tool(main, "menuMain_File_Owner");
 				Assert.Equal(new[] { "Lena", "Marsh", "30/07/1991" }, shown);
 				Assert.Equal("Lena Marsh", VirtualTrainerApp.OwnerName);
 			}
@@ -110,15 +96,15 @@ namespace VirtualTrainer.Tests
 				UltraExplorerBar bar = Of<UltraExplorerBar>(main, "ultraExplorerBarMain");
 				foreach (object[] row in table)
 				{
-					Group(main, (string)row[0]);
+					TestApp.Group(main, (string)row[0]);
 					Assert.Equal((string)row[2], Showing(main));
 					Assert.Equal((string)row[3], Head(main));
 					Assert.Equal((bool)row[4], FilterShown(main));
-					Group(main, "Help and Support");
+					TestApp.Group(main, "Help and Support");
 					Assert.Equal(ActiveView.Help, main.CurrentView);
 					Assert.Null(Showing(main));
 					Assert.True(Of<Form>(main, "HelpView").Visible);
-					Tool(main, (string)row[1]);
+					TestApp.Tool(main, (string)row[1]);
 					Assert.Equal((string)row[2], Showing(main));
 					Assert.Equal((string)row[3], Head(main));
 					Assert.Equal((bool)row[4], FilterShown(main));
@@ -126,19 +112,19 @@ namespace VirtualTrainer.Tests
 				}
 
 				// F1 brings the help page forward over the planner, which stays the current view.
-				Tool(main, "menuMain_Help_Help");
+				TestApp.Tool(main, "menuMain_Help_Help");
 				Assert.Equal("Help and Support", Head(main));
 				Assert.Equal(ActiveView.Planner, main.CurrentView);
 				Assert.Equal("Help and Support", bar.SelectedGroup.Key);
 
 				// The log panel's option switches between the two logs and their favourites.
-				Group(main, "Training Log");
+				TestApp.Group(main, "Training Log");
 				UltraOptionSet logs = Of<UltraOptionSet>(Of<Control>(main, "explorerBarControlLog"), "ultraOptionSet1");
 				logs.CheckedIndex = 1;
 				Assert.Equal("LogSportView", Showing(main));
 				Assert.Equal("Sports View", Head(main));
-				Group(main, "Journal");
-				Tool(main, "menuMain_Go_Log");
+				TestApp.Group(main, "Journal");
+				TestApp.Tool(main, "menuMain_Go_Log");
 				Assert.Equal("LogSportView", Showing(main));
 				logs.CheckedIndex = 0;
 				Assert.Equal("LogView", Showing(main));
@@ -163,7 +149,7 @@ namespace VirtualTrainer.Tests
 				foreach (object[] row in table)
 				{
 					Type[] editor = Opened();
-					Tool(main, (string)row[0]);
+					TestApp.Tool(main, (string)row[0]);
 					Assert.Equal((Type)row[1], editor[0]);
 					Assert.Equal((string)row[2], Showing(main));
 					Assert.Equal((string)row[3], Head(main));
@@ -196,7 +182,7 @@ namespace VirtualTrainer.Tests
 				TrainingChart chart = Of<TrainingChart>(main, "TrainingChartView");
 				Color first = chart.trainingParameters.GetColor(0);
 				TestApp.Answer<frmPreferences>(f => PickColour(f, 3, Color.FromArgb(10, 20, 30)), DialogResult.Cancel);
-				Tool(main, "menuMain_Tools_Preferences");
+				TestApp.Tool(main, "menuMain_Tools_Preferences");
 				for (int n = 0; n <= 30; n++)
 					Assert.IsType<Color>(chart.trainingParameters.ColorTable.Rows[n]["Color"]);
 				Assert.Equal(first, chart.trainingParameters.GetColor(0));
@@ -210,7 +196,7 @@ namespace VirtualTrainer.Tests
 					Of<Button>(f, "btnAddSport").PerformClick();
 					Of<Button>(f, "btnOk").PerformClick();
 				});
-				Tool(main, "menuMain_Tools_Preferences");
+				TestApp.Tool(main, "menuMain_Tools_Preferences");
 				Assert.Equal("Run 1", Of<UltraGrid>(Of<Form>(main, "TestsView"), "ultraGrid").DisplayLayout.Bands[0].Columns["Test_1"].Header.Caption);
 				Assert.Equal("Run 5", Of<UltraGrid>(Of<Form>(main, "TestsView"), "ultraGrid").DisplayLayout.Bands[0].Columns["Test_5"].Header.Caption);
 				Assert.Equal(Color.FromArgb(10, 20, 30), chart.trainingParameters.GetColor(3));
@@ -247,8 +233,7 @@ namespace VirtualTrainer.Tests
 				Form d = Application.OpenForms[Application.OpenForms.Count - 1];
 				if (d == f || !d.Modal) return;
 				timer.Dispose();
-				ColorDialog dialog = (ColorDialog)typeof(Form).Assembly.GetType("System.Windows.Forms.CommonDialog+DialogForm")
-					.GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d);
+				ColorDialog dialog = Of<ColorDialog>(d, "owner");
 				dialog.Color = colour;
 				Of<Button>(dialog, "okButton").PerformClick();
 			};
@@ -264,16 +249,10 @@ namespace VirtualTrainer.Tests
 			{
 				string text = null;
 				TestApp.Answer<frmAbout>(f => text = Of<Control>(f, "ultraLabelName").Text + " " + Of<Control>(f, "ultraLabelVersion").Text);
-				Tool(main, "menuMain_Help_About");
+				TestApp.Tool(main, "menuMain_Help_About");
 				Assert.Equal("Virtual Trainer Version " + Application.ProductVersion, text);
 			}
 			finally { main.Close(); main.Dispose(); }
-		}
-
-		/// <summary>A handler of the favourites panel (private in the base class).</summary>
-		static void Panel(FavouriteBarListControl panel, string handler, object sender, EventArgs e)
-		{
-			typeof(FavouriteBarListControl).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { sender, e });
 		}
 
 		[Fact]
@@ -292,14 +271,14 @@ namespace VirtualTrainer.Tests
 				{
 					file = Path.Combine(Application.StartupPath, "Views", row[4], "Short.vtv");
 					string key = TestApp.RegistryRoot + @"\Views\" + row[4];
-					Group(main, row[0]);
+					TestApp.Group(main, row[0]);
 					FavouriteBarListControl panel = Of<FavouriteBarListControl>(main, row[1]);
 					UltraTree tree = Of<UltraTree>(panel, "TreeViewFavourites");
 					UltraGridColumn column = Of<UltraGrid>(Of<Form>(main, row[2]), row[3]).DisplayLayout.Bands[0].Columns[1];
 					bool hidden = column.Hidden;
 
 					TestApp.Answer<frmAddFavourites>(f => Of<Control>(f, "txtName").Text = "Short");
-					Panel(panel, "ultraLabelAdd_DoubleClick", Of<Control>(panel, "ultraLabelAdd"), EventArgs.Empty);
+					TestApp.Call(panel, "ultraLabelAdd_DoubleClick", Of<Control>(panel, "ultraLabelAdd"), EventArgs.Empty);
 					Assert.True(File.Exists(file), file);
 					Assert.Equal("Short", tree.Nodes[0].Text);
 					Assert.NotNull(Registry.CurrentUser.OpenSubKey(key).GetValue("Short"));
@@ -315,13 +294,13 @@ namespace VirtualTrainer.Tests
 
 					column.Hidden = !hidden;
 					Rectangle at = tree.Nodes[0].Bounds;
-					Panel(panel, "TreeViewFavourites_MouseDown", tree, new MouseEventArgs(MouseButtons.Left, 2, at.X + 2, at.Y + 2, 0));
-					Panel(panel, "TreeViewFavourites_DoubleClick", tree, EventArgs.Empty);
+					TestApp.Call(panel, "TreeViewFavourites_MouseDown", tree, new MouseEventArgs(MouseButtons.Left, 2, at.X + 2, at.Y + 2, 0));
+					TestApp.Call(panel, "TreeViewFavourites_DoubleClick", tree, EventArgs.Empty);
 					Assert.Equal(hidden, Of<UltraGrid>(Of<Form>(main, row[2]), row[3]).DisplayLayout.Bands[0].Columns[1].Hidden);
 
 					tree.ActiveNode = tree.Nodes[0];
 					TestApp.Answer<Form>(null, DialogResult.OK);
-					Panel(panel, "ultraLabelDel_DoubleClick", Of<Control>(panel, "ultraLabelDel"), EventArgs.Empty);
+					TestApp.Call(panel, "ultraLabelDel_DoubleClick", Of<Control>(panel, "ultraLabelDel"), EventArgs.Empty);
 					Assert.False(File.Exists(file));
 					Assert.Equal(0, tree.Nodes.Count);
 					Assert.Null(Registry.CurrentUser.OpenSubKey(key).GetValue("Short"));
@@ -336,28 +315,26 @@ namespace VirtualTrainer.Tests
 			frmMain main = TestApp.StartMain("INSERT INTO tblTests (Date) VALUES ('2024-03-01 00:00:00'), ('2024-05-01 00:00:00')");
 			try
 			{
-				Tool(main, "menuMain_Go_Tests");
+				TestApp.Tool(main, "menuMain_Go_Tests");
 				DraleVik.DateFilter filter = Of<DraleVik.DateFilter>(main, "dateFilter");
 				filter.SetRange(new DateTime(2024, 4, 1), new DateTime(2024, 6, 1), DraleVik.DateFilter.RangeType.Custom);
 				Of<Button>(filter, "buttonApply").PerformClick();
-				int shown = 0;
-				foreach (UltraGridRow r in Of<UltraGrid>(Of<Form>(main, "TestsView"), "ultraGrid").Rows) if (!r.IsFilteredOut) shown++;
-				Assert.Equal(1, shown);
+				Assert.Equal(1, TestApp.Pane(Of<UltraGrid>(Of<Form>(main, "TestsView"), "ultraGrid")).RowCount);
 
 				PrintDocument doc = Of<frmTests>(main, "TestsView").PrintDocument;
 				doc.PrintController = new PreviewPrintController();
 				int printed = 0;
 				doc.EndPrint += delegate { printed++; };
 				TestApp.Answer<Form>(null, DialogResult.Cancel);
-				Tool(main, "menuMain_File_Print");
+				TestApp.Tool(main, "menuMain_File_Print");
 				Assert.Equal(0, printed);
 				TestApp.Answer<Form>(null, DialogResult.OK);
-				Tool(main, "tblMain_Print");
+				TestApp.Tool(main, "tblMain_Print");
 				Assert.Equal(1, printed);
 
 				PrintDocument previewed = null;
 				TestApp.Answer<PrintPreviewDialog>(f => previewed = f.Document);
-				Tool(main, "menuMain_File_PrintPreview");
+				TestApp.Tool(main, "menuMain_File_PrintPreview");
 				Assert.Same(doc, previewed);
 
 				// Status bar: blank, four key states and the date.
@@ -365,7 +342,7 @@ namespace VirtualTrainer.Tests
 				Assert.Equal(6, status.Items.Count);
 				Assert.Equal(DateTime.Today.ToShortDateString(), status.Items[5].Text);
 
-				Tool(main, "menuMain_File_Exit");
+				TestApp.Tool(main, "menuMain_File_Exit");
 				Assert.False(main.Visible);
 				Assert.False(Of<Form>(main, "TestsView").Visible);
 			}

@@ -6,7 +6,6 @@ using System.IO;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
 using Microsoft.Win32;
 using NPOI.HSSF.UserModel;
@@ -34,31 +33,13 @@ namespace VirtualTrainer.Tests
 			}
 		}
 
-		static frmMain Start()
-		{
-			frmMain main = TestApp.StartMain(Seed);
-			JournalTests.MainTool(main, "menuMain_Go_Opponents");
-			return main;
-		}
-
 		static frmOpponent View(frmMain main) { return TestApp.Field<frmOpponent>(main, "OpponentView"); }
 		static UltraGrid Grid(frmMain main) { return TestApp.Field<UltraGrid>(View(main), "ultraGrid"); }
 
-		static void Tool(frmMain main, string key)
-		{
-			UltraToolbarsManager m = TestApp.Field<UltraToolbarsManager>(View(main), "ultraToolbarsManagerOpponent");
-			TestApp.Call(View(main), "ultraToolbarsManagerOpponent_ToolClick", m, new ToolClickEventArgs(m.Tools[key]));
-		}
+		static void Tool(frmMain main, string key) { TestApp.Tool(View(main), "ultraToolbarsManagerOpponent", key); }
 
 		/// <summary>The panes the grid shows: 0 the opponents, 1 the bouts of the active opponent.</summary>
-		static DataGridView Pane(frmMain main, int band)
-		{
-			TestApp.Call(Grid(main), "EnsureView");
-			int n = 0;
-			foreach (Control c in Grid(main).Controls)
-				if (c is DataGridView && n++ == band) return (DataGridView)c;
-			return null;
-		}
+		static DataGridView Pane(frmMain main, int band) { return TestApp.Pane(Grid(main), band); }
 
 		/// <summary>A click on a cell of a pane, as the user makes it.</summary>
 		static void Click(frmMain main, int band, int row, int column = 0)
@@ -74,39 +55,12 @@ namespace VirtualTrainer.Tests
 			return null;
 		}
 
-		/// <summary>A handler of the explorer panel's base class (the favourites list).</summary>
-		static void Panel(Control panel, string handler, params object[] args)
-		{
-			typeof(FavouriteBarListControl).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(panel, args);
-		}
-
 		static object Db(string sql) { return TestApp.Sql(sql); }
-
-		/// <summary>Answers the next Open dialog (shown over the editor, so found by its Open button) with the path.</summary>
-		static void OpenFile(string path)
-		{
-			Timer timer = new Timer();
-			timer.Interval = 50;
-			timer.Tick += delegate
-			{
-				foreach (Form f in Application.OpenForms)
-					foreach (Control c in f.Controls)
-						if (f.Visible && c is Button && c.Text == "Open")
-						{
-							timer.Dispose();
-							foreach (Control b in f.Controls)
-								if (b is ComboBox && b.Text == "") b.Text = path;
-							((Button)c).PerformClick();
-							return;
-						}
-			};
-			timer.Start();
-		}
 
 		[Fact]
 		public void OpponentsShowWithTheirBoutsAndTheLayoutsSwitch()
 		{
-			frmMain main = Start();
+			frmMain main = TestApp.StartMainOn("menuMain_Go_Opponents", Seed);
 			try
 			{
 				Assert.True(View(main).Visible);
@@ -160,11 +114,11 @@ namespace VirtualTrainer.Tests
 					TestApp.Field<Control>(f, "txtEmail").Text = "n@k.org";
 					TestApp.Field<Control>(f, "txtHisActions").Text = "fast feints";
 					TestApp.Field<UltraDateTimeEditor>(f, "uBirthDate").Value = new DateTime(1995, 2, 3);
-					OpenFile(file);
+					TestApp.ChooseFile(file);
 					((Button)TestApp.Field<Control>(f, "btnSelectPhoto")).PerformClick();
 					seen.Add((TestApp.Field<PictureBox>(f, "ultraPictureBoxPhoto").Image != null).ToString());
 				});
-				JournalTests.MainTool(main, "menuMain_File_New_Opponent");
+				TestApp.Tool(main, "menuMain_File_New_Opponent");
 				Assert.Equal(new[] { "Opponent - New Opponent|False", "True" }, seen);
 
 				Assert.Equal(ActiveView.Opponents, main.CurrentView);
@@ -189,7 +143,7 @@ namespace VirtualTrainer.Tests
 		[Fact]
 		public void EditingAnOpponentShowsItsBoutsAndAddsANewOne()
 		{
-			frmMain main = Start();
+			frmMain main = TestApp.StartMainOn("menuMain_Go_Opponents", Seed);
 			List<string> seen = new List<string>();
 			try
 			{
@@ -233,7 +187,7 @@ namespace VirtualTrainer.Tests
 		[Fact]
 		public void EditingABoutRowOpensTheBoutEditor()
 		{
-			frmMain main = Start();
+			frmMain main = TestApp.StartMainOn("menuMain_Go_Opponents", Seed);
 			try
 			{
 				Click(main, 1, 1);
@@ -255,18 +209,18 @@ namespace VirtualTrainer.Tests
 		[Fact]
 		public void DeleteAsksFirstThenRemovesTheBoutOrTheOpponent()
 		{
-			frmMain main = Start();
+			frmMain main = TestApp.StartMainOn("menuMain_Go_Opponents", Seed);
 			List<string> seen = new List<string>();
 			try
 			{
 				Click(main, 1, 0);
-				JournalTests.Message(seen, DialogResult.Cancel);
+				TestApp.AnswerMessage(seen.Add, DialogResult.Cancel);
 				Tool(main, "Delete");
 				Assert.Equal("You have selected 1 row for deletion/ Are you sure?", seen[0]);
 				Assert.Equal(2L, Db("SELECT COUNT(*) FROM tblOpponentsOfBouts"));
 
 				Click(main, 1, 0);
-				JournalTests.Message(seen);
+				TestApp.AnswerMessage(seen.Add);
 				Tool(main, "Delete");
 				Assert.Equal(8L, Db("SELECT OpponentsOfBoutsId FROM tblOpponentsOfBouts"));
 				Assert.Equal(1, Pane(main, 1).RowCount);
@@ -284,7 +238,7 @@ namespace VirtualTrainer.Tests
 		[Fact]
 		public void FindLooksInTheSelectedColumnOrAllOfThem()
 		{
-			frmMain main = Start();
+			frmMain main = TestApp.StartMainOn("menuMain_Go_Opponents", Seed);
 			List<string> seen = new List<string>();
 			try
 			{
@@ -308,12 +262,12 @@ namespace VirtualTrainer.Tests
 				TestApp.Field<Control>(find, "cboFindWhat").Text = "sofia";
 				((Button)TestApp.Field<Control>(find, "cmdFindNext")).PerformClick();
 				Assert.Equal("Sofia", Grid(main).ActiveCell.Text);
-				Assert.Equal(0, Grid(main).ActiveRow.Index);
+				Assert.Equal(0, pane.CurrentCell.RowIndex);
 
 				// Whole field: "Rom" is not the whole of "Roma".
 				TestApp.Field<ComboBox>(find, "cboMatch").SelectedIndex = (int)SearchContentEnum.WholeField;
 				TestApp.Field<Control>(find, "cboFindWhat").Text = "Rom";
-				JournalTests.Message(seen);
+				TestApp.AnswerMessage(seen.Add);
 				((Button)TestApp.Field<Control>(find, "cmdFindNext")).PerformClick();
 				Assert.Equal("UltraGrid has searched all the records. The search item 'Rom' was not found.", seen[0]);
 
@@ -329,13 +283,14 @@ namespace VirtualTrainer.Tests
 		[Fact]
 		public void ExportWritesTheOpponentsToExcel()
 		{
-			frmMain main = Start();
+			frmMain main = TestApp.StartMainOn("menuMain_Go_Opponents", Seed);
 			string path = Path.Combine(Path.GetTempPath(), "vt-opponents.xls");
 			List<string> seen = new List<string>();
 			try
 			{
 				File.Delete(path);
-				JournalTests.SaveAs(path, seen);
+				TestApp.ChooseFile(path);
+				TestApp.AnswerMessage(seen.Add);
 				Tool(main, "ExportExcel");
 				Assert.StartsWith("Exported 2 rows in ", seen[0]);
 				using (FileStream s = File.OpenRead(path))
@@ -349,7 +304,8 @@ namespace VirtualTrainer.Tests
 					Assert.Contains("Rossi|", all);
 				}
 
-				JournalTests.SaveAs("/no/such/dir/x.xls", seen);
+				TestApp.ChooseFile("/no/such/dir/x.xls");
+				TestApp.AnswerMessage(seen.Add);
 				Tool(main, "ExportExcel");
 				Assert.Equal("Specified Path Does Not Exist", seen[1]);
 			}
@@ -359,19 +315,19 @@ namespace VirtualTrainer.Tests
 		[Fact]
 		public void PrintPreviewAndPrintShowTheOpponents()
 		{
-			frmMain main = Start();
+			frmMain main = TestApp.StartMainOn("menuMain_Go_Opponents", Seed);
 			try
 			{
 				object shown = null;
 				TestApp.Answer<PrintPreviewDialog>(p => shown = p.Document);
-				JournalTests.MainTool(main, "tblMain_PrintPreview");
+				TestApp.Tool(main, "tblMain_PrintPreview");
 				Assert.Same(Grid(main), ((UltraGridPrintDocument)shown).Grid);
 
 				int pages = 0;
 				View(main).PrintDocument.PrintPage += delegate { pages++; };
 				View(main).PrintDocument.PrintController = new System.Drawing.Printing.PreviewPrintController();
 				TestApp.Answer<Form>(null, DialogResult.OK);
-				JournalTests.MainTool(main, "tblMain_Print");
+				TestApp.Tool(main, "tblMain_Print");
 				Assert.True(pages > 0);
 			}
 			finally { main.Close(); main.Dispose(); }
@@ -380,14 +336,14 @@ namespace VirtualTrainer.Tests
 		[Fact]
 		public void FavouriteKeepsTheLayoutAndOpensIt()
 		{
-			frmMain main = Start();
+			frmMain main = TestApp.StartMainOn("menuMain_Go_Opponents", Seed);
 			string file = Path.Combine(Application.StartupPath, "Views", "Opponents", "Cards.vtv");
 			try
 			{
 				Control panel = TestApp.Field<Control>(main, "explorerBarControlOpponent");
 				TestApp.Field<UltraOptionSet>(panel, "OptionSet").CheckedIndex = 2;
 				TestApp.Answer<frmAddFavourites>(f => TestApp.Field<Control>(f, "txtName").Text = "Cards");
-				Panel(panel, "ultraLabelAdd_DoubleClick", panel, EventArgs.Empty);
+				TestApp.Call(panel, "ultraLabelAdd_DoubleClick", panel, EventArgs.Empty);
 				Assert.True(File.Exists(file));
 				Assert.NotNull(Registry.CurrentUser.OpenSubKey(VirtualTrainerApp.RegistryKeyOpponents).GetValue("Cards"));
 
@@ -395,8 +351,8 @@ namespace VirtualTrainer.Tests
 				Assert.False(Grid(main).DisplayLayout.Bands[0].CardView);
 				UltraTree tree = TestApp.Field<UltraTree>(panel, "TreeViewFavourites");
 				Rectangle at = tree.Nodes[0].Bounds;
-				Panel(panel, "TreeViewFavourites_MouseDown", tree, new MouseEventArgs(MouseButtons.Left, 2, at.X + 2, at.Y + 2, 0));
-				Panel(panel, "TreeViewFavourites_DoubleClick", tree, EventArgs.Empty);
+				TestApp.Call(panel, "TreeViewFavourites_MouseDown", tree, new MouseEventArgs(MouseButtons.Left, 2, at.X + 2, at.Y + 2, 0));
+				TestApp.Call(panel, "TreeViewFavourites_DoubleClick", tree, EventArgs.Empty);
 				Assert.True(Grid(main).DisplayLayout.Bands[0].CardView);
 				Assert.NotNull(Grid(main).DisplayLayout.Bands[0].Columns["Photo"].Editor);
 			}

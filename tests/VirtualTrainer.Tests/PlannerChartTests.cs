@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DraleVik;
 using Infragistics.Win.UltraWinChart;
 using Infragistics.Win.UltraWinEditors;
-using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinSchedule;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
@@ -46,11 +45,6 @@ namespace VirtualTrainer.Tests
 		static void Click(TrainingPlanner p, DateTime d) { TestApp.Call(Info(p), "ClickDay", d); }
 		static void DoubleClick(TrainingPlanner p, DateTime d) { Click(p, d); TestApp.Call(Info(p), "RequestAppointmentDialog", new object[] { null }); }
 
-		static void Group(frmMain m, string key)
-		{
-			F<Button>(F<UltraExplorerBar>(m, "ultraExplorerBarMain").Groups[key], "Header").PerformClick();
-		}
-
 		static void Template(frmMain m, int type, int hour, string subject)
 		{
 			ExplorerBarControlPlanner bar = F<ExplorerBarControlPlanner>(m, "explorerBarControlPlanner");
@@ -59,27 +53,13 @@ namespace VirtualTrainer.Tests
 			F<UltraTextEditor>(bar, "textEditorSubject").Text = subject;
 		}
 
-		static frmMain Restart()
-		{
-			frmMain main = new frmMain();
-			main.InitializeMainForm();
-			main.Show();
-			return main;
-		}
-
-		static void Tool(frmMain main, string key)
-		{
-			UltraToolbarsManager m = F<UltraToolbarsManager>(main, "ultraToolbarsManagerMain");
-			TestApp.Call(main, "ultraToolbarsManagerMain_ToolClick_1", m, new ToolClickEventArgs(m.Tools[key]));
-		}
-
 		/// <summary>Prints through File > Print (its dialog answered OK) into a preview controller; the first page.</summary>
 		static Bitmap PrintPage(frmMain main, PrintDocument doc)
 		{
 			PreviewPrintController pc = new PreviewPrintController();
 			doc.PrintController = pc;
 			TestApp.Answer<Form>(null, DialogResult.OK);
-			Tool(main, "menuMain_File_Print");
+			TestApp.Tool(main, "menuMain_File_Print");
 			return new Bitmap(pc.GetPreviewPageInfo()[0].Image);
 		}
 
@@ -172,18 +152,18 @@ namespace VirtualTrainer.Tests
 				Click(p, d3);
 				Assert.Empty(Day(p, d3));                     // type None marks nothing
 
-				Group(main, "Training Chart");
+				TestApp.Group(main, "Training Chart");
 				Assert.False(p.Visible);
 				Assert.Equal(1L, TestApp.Sql("SELECT COUNT(*) FROM tblPlan"));
 				Assert.Equal("Run", TestApp.Sql("SELECT [Text] FROM tblPlan WHERE Type = 2 AND [Date] LIKE '" + d1.ToString("yyyy-MM-dd") + "%' AND [Time] LIKE '% 07:15:00'"));
 
-				Group(main, "Training Planner");
+				TestApp.Group(main, "Training Planner");
 				Template(main, 1, 9, "Cup");
 				Click(p, d2);
 			}
 			finally { main.Close(); main.Dispose(); }
 
-			main = Restart();
+			main = TestApp.Restart();
 			try
 			{
 				TrainingPlanner p = Planner(main);
@@ -270,7 +250,7 @@ namespace VirtualTrainer.Tests
 				TestApp.Call(p, "ultraToolbarsManagerPlanner_ToolClick", tools, new ToolClickEventArgs(tools.Tools["Month"]));
 				PrintDocument previewed = null;
 				TestApp.Answer<PrintPreviewDialog>(f => previewed = f.Document);
-				Tool(main, "menuMain_File_PrintPreview");
+				TestApp.Tool(main, "menuMain_File_PrintPreview");
 				Assert.Same(doc, previewed);
 				Assert.Equal(SchedulePrintStyle.Monthly, doc.PrintStyle);
 			}
@@ -285,7 +265,7 @@ namespace VirtualTrainer.Tests
 				General(d0.AddDays(2), 60, 60, 7, 9), General(d0.AddDays(3), 80, 50, 8, 9));
 			try
 			{
-				Group(main, "Training Chart");
+				TestApp.Group(main, "Training Chart");
 				TrainingChart c = F<TrainingChart>(main, "TrainingChartView");
 				UltraChart chart = F<UltraChart>(c, "ultraChart1");
 				Assert.Equal("tblEmpty", ((DataTable)chart.Data.DataSource).TableName);   // nothing chosen yet
@@ -320,7 +300,7 @@ namespace VirtualTrainer.Tests
 				Measure(c, 4).Value = 0;
 				Color mine = Color.FromArgb(1, 2, 250);
 				TestApp.Answer<frmPreferences>(f => f.ColorTable.Rows[9]["Color"] = mine);
-				Tool(main, "menuMain_Tools_Preferences");
+				TestApp.Tool(main, "menuMain_Tools_Preferences");
 				Assert.True(Pixels(Draw(chart), mine) > 20);
 
 				Assert.True(c.PrintDocument.DefaultPageSettings.Landscape);
@@ -335,7 +315,7 @@ namespace VirtualTrainer.Tests
 			frmMain main = TestApp.StartMain();
 			try
 			{
-				Group(main, "Training Chart");
+				TestApp.Group(main, "Training Chart");
 				TrainingChart c = F<TrainingChart>(main, "TrainingChartView");
 				ExplorerBarControlChart bar = F<ExplorerBarControlChart>(main, "explorerBarControlChart");
 				UltraOptionSet presets = F<UltraOptionSet>(bar, "osStandart");
@@ -366,10 +346,10 @@ namespace VirtualTrainer.Tests
 			}
 			finally { main.Close(); main.Dispose(); }
 
-			main = Restart();                                 // the next start lists it
+			main = TestApp.Restart();                                 // the next start lists it
 			try
 			{
-				Group(main, "Training Chart");
+				TestApp.Group(main, "Training Chart");
 				ExplorerBarControlChart bar = F<ExplorerBarControlChart>(main, "explorerBarControlChart");
 				UltraTree tree = F<UltraTree>(bar, "TreeViewFavourites");
 				Assert.Equal("Defence", tree.Nodes[0].Text, ignoreCase: true);   // Mono's registry lists subkeys in lower case

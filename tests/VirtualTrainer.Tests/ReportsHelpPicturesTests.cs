@@ -2,10 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
-using Infragistics.Win.UltraWinExplorerBar;
-using Infragistics.Win.UltraWinToolbars;
 using Xunit;
 
 namespace VirtualTrainer.Tests
@@ -13,18 +10,6 @@ namespace VirtualTrainer.Tests
 	// Reports, help and pictures, each driven through frmMain's own handlers on a fresh database.
 	public class ReportsHelpPicturesTests
 	{
-		static void Group(frmMain main, string key)
-		{
-			UltraExplorerBar bar = TestApp.Field<UltraExplorerBar>(main, "ultraExplorerBarMain");
-			TestApp.Call(main, "ultraExplorerBarMain_GroupClick", bar, new GroupEventArgs(bar.Groups[key]));
-		}
-
-		static void Tool(frmMain main, string key)
-		{
-			UltraToolbarsManager m = TestApp.Field<UltraToolbarsManager>(main, "ultraToolbarsManagerMain");
-			TestApp.Call(main, "ultraToolbarsManagerMain_ToolClick_1", m, new ToolClickEventArgs(m.Tools[key]));
-		}
-
 		static Control Find(Control parent, Predicate<Control> match)
 		{
 			foreach (Control c in parent.Controls)
@@ -49,39 +34,13 @@ namespace VirtualTrainer.Tests
 			}
 		}
 
-		/// <summary>Answers the next file dialog (Mono's own form) as a user would: types the names and presses its Save/Open button.</summary>
-		static void PickFiles(params string[] paths)
-		{
-			Timer timer = new Timer();
-			timer.Interval = 50;
-			int seen = 0;
-			timer.Tick += delegate
-			{
-				Form f = null;
-				foreach (Form open in Application.OpenForms)
-					if (open.GetType().Name == "DialogForm" && open.Visible && open.Modal) f = open;
-				// the dialog lists its folder on a worker thread: let it finish before closing the dialog
-				if (f == null || ++seen < 5) return;
-				timer.Stop(); timer.Dispose();
-				Control label = Find(f, c => c.Text == "File name:");
-				ComboBox name = null;
-				foreach (Control c in f.Controls)
-					if (c.GetType() == typeof(ComboBox) && (name == null || Math.Abs(c.Top - label.Top) < Math.Abs(name.Top - label.Top)))
-						name = (ComboBox)c;
-				name.Text = paths.Length == 1 ? paths[0] : "\"" + string.Join("\" \"", paths) + "\"";
-				((Button)Find(f, c => c is Button && (c.Text == "Save" || c.Text == "Open"))).PerformClick();
-			};
-			timer.Start();
-		}
-
 		/// <summary>Answers the next print dialog with OK; its document's pages are drawn into the list instead of the printer.</summary>
 		static PreviewPageInfo[][] PrintPages()
 		{
 			PreviewPageInfo[][] pages = new PreviewPageInfo[1][];
 			TestApp.Answer<Form>(f =>
 			{
-				PrintDocument doc = ((PrintDialog)typeof(Form).Assembly.GetType("System.Windows.Forms.CommonDialog+DialogForm")
-					.GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Document;
+				PrintDocument doc = TestApp.Field<PrintDialog>(f, "owner").Document;
 				PreviewPrintController preview = new PreviewPrintController();
 				doc.PrintController = preview;
 				doc.EndPrint += delegate { pages[0] = preview.GetPreviewPageInfo(); };
@@ -105,13 +64,6 @@ namespace VirtualTrainer.Tests
 			return Find(viewer, c => c is TextBox).Text;
 		}
 
-		static void Apply(frmMain main, DateTime day, DraleVik.DateFilter.RangeType range, DateTime end = default(DateTime))
-		{
-			DraleVik.DateFilter filter = TestApp.Field<DraleVik.DateFilter>(main, "dateFilter");
-			filter.SetRange(day, end == default(DateTime) ? day : end, range);
-			TestApp.Field<Button>(filter, "buttonApply").PerformClick();
-		}
-
 		[Fact]
 		public void ReportsShowThePeriodsRowsAndOwnerThenExportAndPrint()
 		{
@@ -124,9 +76,9 @@ namespace VirtualTrainer.Tests
 			string file = Path.Combine(Path.GetTempPath(), "rhp-report-" + Guid.NewGuid().ToString("N") + ".txt");
 			try
 			{
-				Group(main, "Reports");
+				TestApp.Group(main, "Reports");
 				Assert.True(TestApp.Field<Control>(main, "dateFilter").Visible);
-				Apply(main, new DateTime(2024, 3, 13), DraleVik.DateFilter.RangeType.Monthly);
+				TestApp.ApplyDates(main, new DateTime(2024, 3, 13), new DateTime(2024, 3, 13), DraleVik.DateFilter.RangeType.Monthly);
 				string text = ReportText(main);
 				Assert.Contains("Training Log Summary", text);
 				Assert.Contains("Monthly", text);
@@ -139,7 +91,7 @@ namespace VirtualTrainer.Tests
 				Assert.DoesNotContain("01/04/2024", text);
 
 				TestApp.Field<ExplorerBarControlReports>(main, "explorerBarControlReports").CurrentReport = ActiveReport.Medical;
-				Apply(main, new DateTime(2024, 3, 10), DraleVik.DateFilter.RangeType.Weekly);
+				TestApp.ApplyDates(main, new DateTime(2024, 3, 10), new DateTime(2024, 3, 10), DraleVik.DateFilter.RangeType.Weekly);
 				text = ReportText(main);
 				Assert.Contains("Medical", text);
 				Assert.Contains("Weekly", text);
@@ -147,12 +99,12 @@ namespace VirtualTrainer.Tests
 				Assert.Contains("wrist", text);
 				Assert.DoesNotContain("knee", text);
 
-				PickFiles(file);
+				TestApp.ChooseFile(file);
 				ClickTool(TestApp.Field<frmReports>(main, "ReportsView"), "Export");
 				Assert.Contains("wrist", File.ReadAllText(file));
 
 				PreviewPageInfo[][] pages = PrintPages();
-				Tool(main, "menuMain_File_Print");
+				TestApp.Tool(main, "menuMain_File_Print");
 				Assert.Single(pages[0]);
 				Assert.True(Inked(pages[0][0].Image));
 			}
@@ -167,15 +119,15 @@ namespace VirtualTrainer.Tests
 				"INSERT INTO tblGeneral (Date, TrainingNumber) VALUES ('2024-04-01 00:00:00', 9)");
 			try
 			{
-				Group(main, "Reports");
-				Apply(main, new DateTime(2024, 3, 26), DraleVik.DateFilter.RangeType.Custom, new DateTime(2024, 4, 1));
+				TestApp.Group(main, "Reports");
+				TestApp.ApplyDates(main, new DateTime(2024, 3, 26), new DateTime(2024, 4, 1), DraleVik.DateFilter.RangeType.Custom);
 				string text = ReportText(main);
 				Assert.Contains("Custom", text);
 				Assert.Contains("26/03/2024 - 01/04/2024", text);
 				Assert.Contains("\n01/04/2024", text);
 				Assert.DoesNotContain("02/01/2020", text);
 
-				Apply(main, new DateTime(2024, 4, 1), DraleVik.DateFilter.RangeType.AllDate);
+				TestApp.ApplyDates(main, new DateTime(2024, 4, 1), new DateTime(2024, 4, 1), DraleVik.DateFilter.RangeType.AllDate);
 				text = ReportText(main);
 				Assert.Contains("All Dates", text);
 				Assert.Contains("\n02/01/2020", text);
@@ -191,7 +143,7 @@ namespace VirtualTrainer.Tests
 			try
 			{
 				frmHelp help = TestApp.Field<frmHelp>(main, "HelpView");
-				Tool(main, "menuMain_Help_Help");
+				TestApp.Tool(main, "menuMain_Help_Help");
 				Assert.True(help.Visible);
 				Assert.Equal("Welcome to Virtual Trainer", help.Text);
 				Assert.Contains("training diary for fencers", Find(help, c => c is TextBox).Text);
@@ -204,7 +156,7 @@ namespace VirtualTrainer.Tests
 				Assert.Equal("Training Chart", help.Text);
 				Assert.Contains("draws up to four measures", Find(help, c => c is TextBox).Text);
 
-				Group(main, "Help and Support");
+				TestApp.Group(main, "Help and Support");
 				Assert.Equal(ActiveView.Help, main.CurrentView);
 				Assert.Equal("Welcome to Virtual Trainer", help.Text);
 				bool previewed = false;
@@ -215,10 +167,10 @@ namespace VirtualTrainer.Tests
 					f.Document.Print();
 					previewed = preview.GetPreviewPageInfo().Length == 1 && Inked(preview.GetPreviewPageInfo()[0].Image);
 				});
-				Tool(main, "menuMain_File_PrintPreview");
+				TestApp.Tool(main, "menuMain_File_PrintPreview");
 				Assert.True(previewed);
 				PreviewPageInfo[][] pages = PrintPages();
-				Tool(main, "menuMain_File_Print");
+				TestApp.Tool(main, "menuMain_File_Print");
 				Assert.Single(pages[0]);
 				Assert.True(Inked(pages[0][0].Image));
 			}
@@ -255,13 +207,13 @@ namespace VirtualTrainer.Tests
 				ContextMenu menu = TestApp.Field<ContextMenu>(main, "DisplayTreeContextMenu");
 				frmPictures view = TestApp.Field<frmPictures>(main, "PicturesView");
 				TestApp.Answer<frmEditAlbum>(f => TestApp.Field<Control>(f, "txtName").Text = "Summer");
-				Tool(main, "menuMain_New_ Photograph_ Album");
+				TestApp.Tool(main, "menuMain_New_ Photograph_ Album");
 				Assert.Equal(ActiveView.Pictures, main.CurrentView);
 				Assert.Equal("Summer", TestApp.Sql("SELECT Name FROM tblAlbums"));
 				Assert.Equal("Summer", tree.Nodes[0].Text);
 
 				tree.ActiveNode = tree.Nodes[0];
-				PickFiles(a, b);
+				TestApp.ChooseFile(a, b);
 				menu.MenuItems[0].PerformClick();
 				Assert.Equal(2L, TestApp.Sql("SELECT COUNT(*) FROM tblPhotos WHERE PhotoFile IN ('" + a + "', '" + b + "')"));
 				Assert.Equal(2, tree.Nodes[0].Nodes.Count);
@@ -271,7 +223,7 @@ namespace VirtualTrainer.Tests
 					TestApp.Field<Control>(f, "txtPhotoName").Text = "Final";
 					TestApp.Field<Control>(f, "txtNote").Text = "won 15:12";
 					TestApp.Field<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(f, "uDate").Value = new DateTime(2024, 6, 2);
-					PickFiles(c);
+					TestApp.ChooseFile(c);
 					TestApp.Field<Button>(f, "btnAddChangeImage").PerformClick();
 				});
 				menu.MenuItems[1].PerformClick();
@@ -291,7 +243,7 @@ namespace VirtualTrainer.Tests
 				Assert.Equal(a, TestApp.Field<Control>(view, "ulName").Text);
 
 				PreviewPageInfo[][] pages = PrintPages();
-				Tool(main, "menuMain_File_Print");
+				TestApp.Tool(main, "menuMain_File_Print");
 				Assert.True(Inked(pages[0][0].Image));
 
 				RightClick(tree, tree.Nodes[0]);
@@ -321,7 +273,7 @@ namespace VirtualTrainer.Tests
 				Assert.Same(tree.Nodes[0].Nodes[0], tree.ActiveNode);
 
 				TestApp.Answer<frmEditAlbum>(f => TestApp.Field<Control>(f, "txtName").Text = "Spare");
-				Tool(main, "menuMain_New_ Photograph_ Album");
+				TestApp.Tool(main, "menuMain_New_ Photograph_ Album");
 				tree.ActiveNode = tree.Nodes[1];
 				menu.MenuItems[3].PerformClick();
 				Assert.Equal(1L, TestApp.Sql("SELECT COUNT(*) FROM tblAlbums"));

@@ -2,6 +2,9 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using Infragistics.Win.UltraWinExplorerBar;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinToolbars;
 using Microsoft.Win32;
 using Mono.Data.Sqlite;
 using VirtualTrainer;
@@ -10,7 +13,7 @@ namespace VirtualTrainer.Tests
 {
 	/// <summary>
 	/// Starts the program the way Main does once the licence check has passed, on a fresh database
-	/// made from the shipped schema and a cleared registry, and answers its modal dialogs.
+	/// made from the shipped schema and a cleared registry, and drives it as a user does: tools, groups, date filter, dialogs.
 	/// </summary>
 	public static class TestApp
 	{
@@ -49,21 +52,35 @@ namespace VirtualTrainer.Tests
 			}
 		}
 
-		/// <summary>Runs SQL straight on the live database (dates as yyyy-MM-dd HH:mm:ss).</summary>
-		public static object Sql(string sql)
+		/// <summary>Runs SQL straight on the live database, or on another database file (dates as yyyy-MM-dd HH:mm:ss).</summary>
+		public static object Sql(string sql, string file = null)
 		{
-			using (SqliteConnection c = new SqliteConnection("Data Source=" + DataFile("VirtualTrainerDB.mdb")))
+			using (SqliteConnection c = new SqliteConnection("Data Source=" + (file ?? DataFile("VirtualTrainerDB.mdb"))))
 			{
 				c.Open();
 				using (SqliteCommand cmd = new SqliteCommand(sql, c)) return cmd.ExecuteScalar();
 			}
 		}
 
-		/// <summary>Main's steps after the licence check: splash, main window, shown.</summary>
+		/// <summary>Main's steps after the licence check on a fresh database with the seed: splash, main window, shown.</summary>
 		public static frmMain StartMain(params string[] seedSql)
 		{
 			Fresh();
 			foreach (string sql in seedSql) Sql(sql);
+			return Restart();
+		}
+
+		/// <summary>StartMain, then the Go menu's tool of a view (e.g. "menuMain_Go_Journal").</summary>
+		public static frmMain StartMainOn(string goTool, params string[] seedSql)
+		{
+			frmMain main = StartMain(seedSql);
+			Tool(main, goTool);
+			return main;
+		}
+
+		/// <summary>The next start of the program, on the database and registry as they are (Main's steps without Fresh).</summary>
+		public static frmMain Restart()
+		{
 			frmSplashScreen spl = new frmSplashScreen();
 			spl.Show(); spl.Update();
 			frmMain main = new frmMain();
@@ -73,11 +90,24 @@ namespace VirtualTrainer.Tests
 			return main;
 		}
 
+		/// <summary>Calls a method of the object (or a static one of the type), private ones of its base classes too.</summary>
 		public static object Call(object target, string method, params object[] args)
 		{
-			Type t = target as Type ?? target.GetType();
-			return t.GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static)
-				.Invoke(target is Type ? null : target, args);
+			for (Type t = target as Type ?? target.GetType(); ; t = t.BaseType)
+			{
+				MethodInfo m = t.GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static);
+				if (m != null) return m.Invoke(target is Type ? null : target, args);
+			}
+		}
+
+		/// <summary>The grid's view of a band (0 the rows, 1 the child rows): the rows the user sees.</summary>
+		public static DataGridView Pane(UltraGrid grid, int band = 0)
+		{
+			Call(grid, "EnsureView");
+			int n = 0;
+			foreach (Control c in grid.Controls)
+				if (c is DataGridView && n++ == band) return (DataGridView)c;
+			return null;
 		}
 
 		public static T Field<T>(object target, string name)
@@ -90,11 +120,35 @@ namespace VirtualTrainer.Tests
 			throw new MissingFieldException(target.GetType().Name, name);
 		}
 
-		/// <summary>
-		/// Answers the next modal form of type T (a MessageBox when T is Form and the form is one)
-		/// while the code under test waits in ShowDialog: fill runs first, then the form closes with result.
-		/// </summary>
-		public static void Answer<T>(Action<T> fill, DialogResult result = DialogResult.OK) where T : Form
+		/// <summary>Clicks the tool with the key on the main window's menus and toolbars, through its ToolClick handler.</summary>
+		public static void Tool(frmMain main, string key)
+		{
+			Tool(main, "ultraToolbarsManagerMain", key, "ultraToolbarsManagerMain_ToolClick_1");
+		}
+
+		/// <summary>Clicks the tool with the key on a form's toolbars manager, through the form's handler (by default the manager's name + "_ToolClick").</summary>
+		public static void Tool(Control form, string manager, string key, string handler = null)
+		{
+			UltraToolbarsManager m = Field<UltraToolbarsManager>(form, manager);
+			Call(form, handler ?? manager + "_ToolClick", m, new ToolClickEventArgs(m.Tools[key]));
+		}
+
+		/// <summary>Clicks the header of a group of the main window's explorer bar, as the user does.</summary>
+		public static void Group(frmMain main, string key)
+		{
+			Field<Button>(Field<UltraExplorerBar>(main, "ultraExplorerBarMain").Groups[key], "Header").PerformClick();
+		}
+
+		/// <summary>Sets the main window's date filter to the range and applies it (through its Apply button's handler, so also while it is hidden).</summary>
+		public static void ApplyDates(frmMain main, DateTime start, DateTime end, DraleVik.DateFilter.RangeType range)
+		{
+			DraleVik.DateFilter filter = Field<DraleVik.DateFilter>(main, "dateFilter");
+			filter.SetRange(start, end, range);
+			Call(filter, "buttonApply_Click", null, EventArgs.Empty);
+		}
+
+		/// <summary>Runs act once on the first visible form that matches, as soon as one is open (checked every 50 ms).</summary>
+		static void When(Predicate<Form> match, Action<Form> act)
 		{
 			Timer timer = new Timer();
 			timer.Interval = 50;
@@ -102,16 +156,54 @@ namespace VirtualTrainer.Tests
 			{
 				foreach (Form f in Application.OpenForms)
 				{
-					if (f is T && f.Visible && f.Modal)
+					if (f.Visible && match(f))
 					{
 						timer.Stop(); timer.Dispose();
-						if (fill != null) fill((T)f);
-						f.DialogResult = result;
+						act(f);
 						return;
 					}
 				}
 			};
 			timer.Start();
+		}
+
+		/// <summary>
+		/// Answers the next modal form of type T (a MessageBox when T is Form and the form is one)
+		/// while the code under test waits in ShowDialog: fill runs first, then the form closes with result.
+		/// </summary>
+		public static void Answer<T>(Action<T> fill, DialogResult result = DialogResult.OK) where T : Form
+		{
+			When(f => f is T && f.Modal, f =>
+			{
+				if (fill != null) fill((T)f);
+				f.DialogResult = result;
+			});
+		}
+
+		/// <summary>Answers the next message box not yet answered with the result, handing its text to read (e.g. a list's Add).</summary>
+		public static void AnswerMessage(Action<string> read, DialogResult result = DialogResult.OK)
+		{
+			When(f => f.GetType().Name == "MessageBoxForm" && f.DialogResult == DialogResult.None, f =>
+			{
+				read(Field<string>(f, "msgbox_text"));
+				f.DialogResult = result;
+			});
+		}
+
+		/// <summary>
+		/// Answers the next Save/Open file dialog (Mono's own form) as a user does: types the file names and presses its button
+		/// (after the timer's tick, so a question over the dialog can be answered too).
+		/// </summary>
+		public static void ChooseFile(params string[] paths)
+		{
+			int ticks = 0;
+			// the dialog lists its folder on a worker thread: let it finish before closing the dialog
+			When(f => f.GetType().Name == "DialogForm" && Field<object>(f, "owner") is FileDialog && ++ticks >= 5, f =>
+			{
+				FileDialog dialog = Field<FileDialog>(f, "owner");
+				Field<ComboBox>(dialog, "fileNameComboBox").Text = paths.Length == 1 ? paths[0] : "\"" + string.Join("\" \"", paths) + "\"";
+				f.BeginInvoke((MethodInvoker)Field<Button>(dialog, "openSaveButton").PerformClick);
+			});
 		}
 	}
 }

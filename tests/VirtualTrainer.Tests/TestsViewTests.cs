@@ -4,7 +4,6 @@ using System.IO;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinToolbars;
 using NPOI.HSSF.UserModel;
 using Xunit;
 
@@ -23,9 +22,7 @@ namespace VirtualTrainer.Tests
 		static frmMain Start(params string[] seed)
 		{
 			Names("Sprint", "Jump", "Mile", "Swim", "Row");
-			frmMain main = TestApp.StartMain(seed);
-			JournalTests.MainTool(main, "menuMain_Go_Tests");
-			return main;
+			return TestApp.StartMainOn("menuMain_Go_Tests", seed);
 		}
 
 		static void Names(params string[] n)
@@ -44,11 +41,7 @@ namespace VirtualTrainer.Tests
 		static frmTests View(frmMain main) { return TestApp.Field<frmTests>(main, "TestsView"); }
 		static UltraGrid Grid(frmMain main) { return TestApp.Field<UltraGrid>(View(main), "ultraGrid"); }
 
-		static void Tool(frmMain main, string key)
-		{
-			UltraToolbarsManager m = TestApp.Field<UltraToolbarsManager>(View(main), "ultraToolbarsManager");
-			TestApp.Call(View(main), "ultraToolbarsManager_ToolClick", m, new ToolClickEventArgs(m.Tools[key]));
-		}
+		static void Tool(frmMain main, string key) { TestApp.Tool(View(main), "ultraToolbarsManager", key); }
 
 		static DateTime Time(int h, int m, int s) { return new DateTime(2005, 6, 22, h, m, s); }
 
@@ -74,7 +67,7 @@ namespace VirtualTrainer.Tests
 					TestApp.Field<UltraTextEditor>(f, "txtTestName1").Text = "Sprint 30m";
 					TestApp.Field<Button>(f, "btnOk").PerformClick();
 				});
-				JournalTests.MainTool(main, "menuMain_Tools_Preferences");
+				TestApp.Tool(main, "menuMain_Tools_Preferences");
 				Assert.Equal("Sprint 30m", grid.DisplayLayout.Bands[0].Columns["Test_1"].Header.Caption);
 			}
 			finally { End(main); }
@@ -96,7 +89,7 @@ namespace VirtualTrainer.Tests
 					TestApp.Field<UltraDateTimeEditor>(f, "uTime1").Value = Time(0, 2, 15);
 					TestApp.Field<UltraDateTimeEditor>(f, "uTime5").Value = Time(1, 5, 0);
 				});
-				JournalTests.MainTool(main, "menuMain_NewTest");
+				TestApp.Tool(main, "menuMain_NewTest");
 				Assert.Equal("Tests - New Test", title);
 				Assert.Equal("Row", label5);
 				Assert.Equal(ActiveView.Tests, main.CurrentView);
@@ -133,7 +126,7 @@ namespace VirtualTrainer.Tests
 
 				VirtualTrainerApp.ConfirmationDeleting = 1;
 				List<string> seen = new List<string>();
-				JournalTests.Message(seen);
+				TestApp.AnswerMessage(seen.Add);
 				Tool(main, "Delete");
 				Assert.Equal("You have selected 1 row for deletion/ Are you sure?", seen[0]);
 				Assert.Equal(0L, TestApp.Sql("SELECT COUNT(*) FROM tblTests WHERE Date LIKE '2024-03-05%'"));
@@ -152,7 +145,8 @@ namespace VirtualTrainer.Tests
 			{
 				File.Delete(path);
 				List<string> seen = new List<string>();
-				JournalTests.SaveAs(path, seen);
+				TestApp.ChooseFile(path);
+				TestApp.AnswerMessage(seen.Add);
 				Tool(main, "ExportExcel");
 				Assert.StartsWith("Exported 3 rows in ", seen[0]);
 				using (FileStream s = File.OpenRead(path))
@@ -192,7 +186,7 @@ namespace VirtualTrainer.Tests
 					f.Document.PrintPage += (s, e) => pages++;
 					f.Document.Print();
 				});
-				JournalTests.MainTool(main, "menuMain_File_PrintPreview");
+				TestApp.Tool(main, "menuMain_File_PrintPreview");
 				Assert.Equal(1, pages);
 
 				grid.DisplayLayout.Bands[0].Columns["Test_5"].Hidden = true;

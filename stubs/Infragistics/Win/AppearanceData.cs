@@ -11,7 +11,6 @@ namespace Infragistics.Win
 		public Color BackColor2 { get; set; }
 		public GradientStyle BackGradientStyle { get; set; }
 		public Color ForeColor { get; set; }
-		public Color BorderColor { get; set; }
 		public object Image { get; set; }
 
 		public FontData FontData
@@ -23,14 +22,5 @@ namespace Infragistics.Win
 	[System.Flags]
 	public enum AppearancePropFlags : long
 	{
-		BackColor = 1,
-		BackColor2 = 2,
-		BackGradientStyle = 4,
-		ForeColor = 8,
-		BorderColor = 16,
-		FontBold = 32,
-		FontName = 64,
-		FontSize = 128,
-		Image = 256
 	}
 }

@@ -5,19 +5,19 @@ namespace Infragistics.Win
 
 	public enum VAlign { Default, Top, Middle, Bottom }
 
-	public enum GradientStyle { Default, None, Vertical, Horizontal, BackwardDiagonal, ForwardDiagonal, VerticalBump, HorizontalBump }
+	public enum GradientStyle { Default, None, Vertical, Horizontal, BackwardDiagonal, VerticalBump, HorizontalBump }
 
-	public enum GradientAlignment { Default, Element, Client, Form }
+	public enum GradientAlignment { Default, Element }
 
-	public enum TextTrimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
+	public enum TextTrimming { Default, EllipsisCharacter, EllipsisWord }
 
-	public enum Alpha { Default, UseAlphaLevel, Opaque, Transparent }
+	public enum Alpha { Default, Transparent }
 
-	public enum UIElementBorderStyle { Default, None, Solid, Dotted, Dashed, Inset, Raised }
+	public enum UIElementBorderStyle { Default, None, Solid, Dotted }
 
-	public enum UIElementButtonStyle { Default, Button, Flat, WindowsXPCommandButton }
+	public enum UIElementButtonStyle { Default, WindowsXPCommandButton }
 
-	public enum ButtonDisplayStyle { Always, OnMouseEnter, OnMouseHover, Never }
+	public enum ButtonDisplayStyle { Always, OnMouseEnter, Never }
 
-	public enum EmbeddableElementDisplayStyle { Default, Standard, Office2003, Office2007 }
+	public enum EmbeddableElementDisplayStyle { Default, Standard }
 }

@@ -13,16 +13,6 @@ namespace Infragistics.Win
 			return list.Count - 1;
 		}
 
-		public int Count
-		{
-			get { return list.Count; }
-		}
-
-		public Appearance this[int index]
-		{
-			get { return list[index]; }
-		}
-
 		public Appearance this[string key]
 		{
 			get

@@ -1,5 +1,5 @@
 // Stand-in for Infragistics.Win.HeaderStyle: how grid headers are drawn (appearance only).
 namespace Infragistics.Win
 {
-	public enum HeaderStyle { Default, Standard, WindowsXPCommand, XPThemed }
+	public enum HeaderStyle { Default, WindowsXPCommand }
 }

@@ -28,12 +28,6 @@ namespace Infragistics.Win
 			OnChanged();
 		}
 
-		public void Clear()
-		{
-			list.Clear();
-			OnChanged();
-		}
-
 		public int Count
 		{
 			get { return list.Count; }

@@ -83,7 +83,6 @@ namespace Infragistics.Win.UltraWinGrid
 		internal FilterConditionsCollection(ColumnFilter filter) { this.filter = filter; }
 
 		public int Count { get { return list.Count; } }
-		public FilterCondition this[int index] { get { return list[index]; } }
 		public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
 
 		public FilterCondition Add(FilterComparisionOperator op, object compareValue)

@@ -31,7 +31,6 @@ namespace Infragistics.Win.UltraWinGrid
 		public SummaryPosition SummaryPosition { get; private set; }
 		public UltraGridColumn SummaryPositionColumn { get; private set; }
 		public string DisplayFormat { get; set; }
-		public Appearance Appearance { get; set; }
 
 		/// <summary>The summary over the given (visible) rows.</summary>
 		internal object Calculate(RowsCollection rows)

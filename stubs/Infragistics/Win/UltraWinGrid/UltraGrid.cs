@@ -76,14 +76,7 @@ namespace Infragistics.Win.UltraWinGrid
 			set { dataMember = value ?? ""; Bind(); }
 		}
 
-		public void SetDataBinding(object dataSource, string dataMember)
-		{
-			this.dataSource = dataSource;
-			this.dataMember = dataMember ?? "";
-			Bind();
-		}
-
-		/// <summary>Band 0's rows in display order (rows a filter hides are in, IsFilteredOut).</summary>
+		/// <summary>Band 0's rows in display order (rows a filter hides are in, marked FilteredOut).</summary>
 		public RowsCollection Rows { get { EnsureView(); return rows; } }
 
 		public UltraGridRow ActiveRow

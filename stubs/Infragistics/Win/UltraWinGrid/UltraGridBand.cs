@@ -48,7 +48,6 @@ namespace Infragistics.Win.UltraWinGrid
 
 		internal ColumnsCollection(UltraGridBand band) { this.band = band; }
 
-		public int Count { get { return list.Count; } }
 		public UltraGridColumn this[int index] { get { return list[index]; } }
 		/// <summary>Keys compare without regard to case; a missing key throws.</summary>
 		public UltraGridColumn this[string key]
@@ -105,7 +104,6 @@ namespace Infragistics.Win.UltraWinGrid
 		internal SortedColumnsCollection(UltraGridBand band) { this.band = band; }
 
 		public int Count { get { return list.Count; } }
-		public UltraGridColumn this[int index] { get { return list[index]; } }
 		public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
 		public bool Contains(UltraGridColumn column) { return list.Contains(column); }
 
@@ -135,11 +133,6 @@ namespace Infragistics.Win.UltraWinGrid
 	public class CardSettings
 	{
 		public CardStyle Style { get; set; }
-		public int Width { get; set; }
-		public int MaxCardAreaCols { get; set; }
-		public int MaxCardAreaRows { get; set; }
-		public bool ShowCaption { get; set; }
-		public string CaptionField { get; set; }
 	}
 
 	/// <summary>Designer row layouts: kept, not used for drawing.</summary>
@@ -147,7 +140,6 @@ namespace Infragistics.Win.UltraWinGrid
 	{
 		private List<RowLayout> list = new List<RowLayout>();
 		public void AddRange(RowLayout[] layouts) { list.AddRange(layouts); }
-		public int Count { get { return list.Count; } }
 	}
 
 	public class RowLayout

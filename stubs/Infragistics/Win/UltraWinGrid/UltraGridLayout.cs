@@ -48,9 +48,7 @@ namespace Infragistics.Win.UltraWinGrid
 
 		/// <summary>Takes the other layout's columns (visibility, captions, widths, order), card view, sort and summaries.</summary>
 		public void CopyFrom(UltraGridLayout source) { Apply(source.ToXml(), false); }
-		public void CopyFrom(UltraGridLayout source, PropertyCategories categories) { CopyFrom(source); }
 
-		public void Save(Stream stream) { Save(stream, PropertyCategories.All); }
 		/// <summary>Writes the layout (one length-prefixed text record, so bytes after it are ignored by Load).</summary>
 		public void Save(Stream stream, PropertyCategories categories)
 		{
@@ -188,7 +186,6 @@ namespace Infragistics.Win.UltraWinGrid
 
 		public int Count { get { return list.Count; } }
 		public UltraGridBand this[int index] { get { return list[index]; } }
-		public UltraGridBand this[string key] { get { return Find(key); } }
 		public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
 		internal int IndexOf(UltraGridBand band) { return list.IndexOf(band); }
 
@@ -213,8 +210,6 @@ namespace Infragistics.Win.UltraWinGrid
 	{
 		private List<UltraGridLayout> list = new List<UltraGridLayout>();
 
-		public int Count { get { return list.Count; } }
-		public UltraGridLayout this[int index] { get { return list[index]; } }
 		public UltraGridLayout this[string key]
 		{
 			get
@@ -239,7 +234,6 @@ namespace Infragistics.Win.UltraWinGrid
 			list.Add(v);
 			return v;
 		}
-		public int Count { get { return list.Count; } }
 	}
 
 	public class UltraGridOverride

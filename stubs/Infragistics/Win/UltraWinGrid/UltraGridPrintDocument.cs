@@ -11,7 +11,6 @@ namespace Infragistics.Win.UltraWinGrid
 	{
 		private int next, group;
 
-		public UltraGridPrintDocument() { }
 		public UltraGridPrintDocument(IContainer container) { container.Add(this); }
 
 		public UltraGrid Grid { get; set; }

@@ -27,8 +27,6 @@ namespace Infragistics.Win.UltraWinGrid
 		public UltraGridRow ParentRow { get; private set; }
 		internal RowsCollection ParentCollection;
 		internal bool FilteredOut;
-		public bool IsFilteredOut { get { return FilteredOut; } }
-		public int Index { get { return ParentCollection == null ? -1 : ParentCollection.IndexOf(this); } }
 		private string cardCaption;
 		public string CardCaption { get { return cardCaption; } set { cardCaption = value; Band.Changed(); } }
 		public CellsCollection Cells { get { return cells ?? (cells = new CellsCollection(this)); } }
@@ -70,7 +68,7 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 	}
 
-	/// <summary>The rows of one band level in display (sorted) order; rows hidden by a filter stay in with IsFilteredOut.</summary>
+	/// <summary>The rows of one band level in display (sorted) order; rows hidden by a filter stay in, marked FilteredOut.</summary>
 	public class RowsCollection : IEnumerable
 	{
 		internal List<UltraGridRow> Items = new List<UltraGridRow>();
@@ -78,7 +76,6 @@ namespace Infragistics.Win.UltraWinGrid
 		public int Count { get { return Items.Count; } }
 		public UltraGridRow this[int index] { get { return Items[index]; } }
 		public IEnumerator GetEnumerator() { return Items.GetEnumerator(); }
-		internal int IndexOf(UltraGridRow row) { return Items.IndexOf(row); }
 
 		/// <summary>The rows a filter leaves.</summary>
 		internal RowsCollection Visible()
@@ -142,7 +139,6 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 		public UltraGridCell this[string key] { get { return this[row.Band.Columns[key]]; } }
 		public UltraGridCell this[int index] { get { return this[row.Band.Columns[index]]; } }
-		public int Count { get { return row.Band.Columns.Count; } }
 	}
 
 	public class UltraGridCell
@@ -211,7 +207,6 @@ namespace Infragistics.Win.UltraWinGrid
 	public class SelectedRowsCollection : IEnumerable
 	{
 		internal List<UltraGridRow> Items = new List<UltraGridRow>();
-		public int Count { get { return Items.Count; } }
 		public UltraGridRow this[int index] { get { return Items[index]; } }
 		public IEnumerator GetEnumerator() { return Items.GetEnumerator(); }
 	}
@@ -219,7 +214,6 @@ namespace Infragistics.Win.UltraWinGrid
 	public class SelectedColsCollection : IEnumerable
 	{
 		internal List<ColumnHeader> Items = new List<ColumnHeader>();
-		public int Count { get { return Items.Count; } }
 		public ColumnHeader this[int index] { get { return Items[index]; } }
 		public IEnumerator GetEnumerator() { return Items.GetEnumerator(); }
 	}

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinStatusBar
 {
-	public enum ViewStyle { Default, Standard, Office2003, Office2007 }
+	public enum ViewStyle { Default, Office2003, Office2007 }
 
 	public enum PanelStyle { Default, KeyState, Date }
 
@@ -73,11 +73,6 @@ namespace Infragistics.Win.UltraWinStatusBar
 			Label.BorderSides = ToolStripStatusLabelBorderSides.All;
 		}
 
-		public PanelStyle Style
-		{
-			get { return style; }
-		}
-
 		public KeyStateInfo KeyStateInfo
 		{
 			get { return keyStateInfo; }
@@ -91,11 +86,6 @@ namespace Infragistics.Win.UltraWinStatusBar
 				sizingMode = value;
 				Label.Spring = value == PanelSizingMode.Spring;
 			}
-		}
-
-		public string Text
-		{
-			get { return Label.Text; }
 		}
 
 		/// <summary>A key-state panel shows the key's name, greyed while the key is off; a date panel shows today.</summary>

@@ -4,15 +4,11 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinTabbedMdi
 {
-	public enum MdiClientBorderStyle { Default, None, Etched }
+	public enum MdiClientBorderStyle { Default, Etched }
 
 	public class UltraTabbedMdiManager : Component, ISupportInitialize
 	{
 		private TabGroupSettings tabGroupSettings = new TabGroupSettings();
-
-		public UltraTabbedMdiManager()
-		{
-		}
 
 		public UltraTabbedMdiManager(IContainer container)
 		{

@@ -3,17 +3,10 @@ namespace Infragistics.Win.UltraWinToolbars
 {
 	public class UltraToolbar
 	{
-		private string key;
 		private ToolsCollection tools = new ToolsCollection();
 
 		public UltraToolbar(string key)
 		{
-			this.key = key;
-		}
-
-		public string Key
-		{
-			get { return key; }
 		}
 
 		public ToolsCollection Tools

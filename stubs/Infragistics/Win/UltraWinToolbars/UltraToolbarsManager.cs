@@ -34,10 +34,6 @@ namespace Infragistics.Win.UltraWinToolbars
 		private List<ToolStripItem> stateItems = new List<ToolStripItem>();
 		internal List<UltraToolbarsDockArea> DockAreas = new List<UltraToolbarsDockArea>();
 
-		public UltraToolbarsManager()
-		{
-		}
-
 		public UltraToolbarsManager(IContainer container)
 		{
 			container.Add(this);

@@ -29,7 +29,6 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport
 	public class UltraGridExcelExporter : Component
 	{
 		public UltraGridExcelExporter() { }
-		public UltraGridExcelExporter(IContainer container) { container.Add(this); }
 
 		public event InitializeColumnEventHandler InitializeColumn;
 		public event EndExportEventHandler EndExport;
