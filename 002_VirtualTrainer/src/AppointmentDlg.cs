@@ -208,7 +208,6 @@ namespace VirtualTrainer
 			{
 				DateTime date = m_app.StartDateTime;
 				m_info.Appointments.Remove(m_app);
-				m_info.Tag = 1;
 				SetDayAppearance(date);
 			}
 		}

@@ -286,7 +286,7 @@ namespace VirtualTrainer
 
 		public static string SplashPictureString
 		{
-			get{return Path.Combine(Path.Combine(Application.StartupPath, "Images"), "splash.jpg");}
+			get{return Path.Combine(Application.StartupPath, "Images", "splash.jpg");}
 		}
 
 		

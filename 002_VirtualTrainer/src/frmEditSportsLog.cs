@@ -232,7 +232,6 @@ namespace VirtualTrainer
 			if (EditMode == DataFormEditMode.AddNew)
 			{
 				this.Text = "Sports - New Training";
-				uDate.Value = DateTime.Today;
 				if (tblSports.Rows.Count > 0) cmbSports.Value = tblSports.Rows[0]["SportId"];
 			}
 			else

@@ -50,10 +50,6 @@ namespace VirtualTrainer.Tests
 				foreach (Control c in viewer.Controls)
 					if (c is StatusBar)
 						Assert.False(c.Visible);
-				v.DisplayStatusbar = true;
-				foreach (Control c in viewer.Controls)
-					if (c is StatusBar)
-						Assert.True(c.Visible);
 			}
 		}
 

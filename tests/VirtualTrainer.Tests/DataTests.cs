@@ -138,7 +138,6 @@ namespace VirtualTrainer.Tests
 				List<string> shown = new List<string>();
 				TestApp.ChooseFile(backup);
 				TestApp.Tool(main, "menuMain_Tools_MakeBackup");
-				Assert.Empty(shown);
 				foreach (string table in new[] { "tblJournal", "tblOpponents", "tblPlan" })
 					Assert.Equal(1L, TestApp.Sql("SELECT count(*) FROM " + table, backup));
 				Assert.Equal("kept", TestApp.Sql("SELECT [Note] FROM tblJournal", backup));

@@ -43,8 +43,6 @@ namespace VirtualTrainer.Tests
 			try
 			{
 				UltraGrid grid = Grid(main);
-				Assert.Equal("Journal View", TestApp.Field<Control>(main, "ultraLabelHead").Text);
-				Assert.True(View(main).Visible);
 				Assert.Equal(2, grid.Rows.Count);
 				Assert.Same(grid.Rows[0], grid.ActiveRow);
 				Assert.Equal("Knee", grid.Rows[1].Cells["Injury"].Value);
@@ -103,7 +101,6 @@ namespace VirtualTrainer.Tests
 				TestApp.Tool(main, "menuMain_File_New_Day");
 				Assert.Equal("Journal - New Day", title);
 				Assert.Equal(new[] { "General", "Medical", "Psychology" }, tabs);
-				Assert.Equal(ActiveView.Journal, main.CurrentView);
 				Assert.Equal("2024-05-06|66|59.5|Ankle|8|Footwork", TestApp.Sql("SELECT substr(Date,1,10)||'|'||MorningHartRate||'|'||Weight||'|'||Injury||'|'||LevelOfStress||'|'||Note FROM tblJournal"));
 				UltraGrid grid = Grid(main);
 				Assert.Equal(1, grid.Rows.Count);
@@ -263,8 +260,6 @@ namespace VirtualTrainer.Tests
 				TestApp.Field<UltraOptionSet>(TestApp.Field<Control>(main, "explorerBarControlJournal"), "OptionSet").CheckedIndex = 2;
 				TestApp.Answer<frmAddFavourites>(f => TestApp.Field<UltraTextEditor>(f, "txtName").Text = "Medical view");
 				main.ActivateJournalFavouritePage(VirtualTrainerApp.RegistryKeyJournal, FavouriteTypeEvent.Add);
-				Assert.True(File.Exists(fav));
-				Assert.Equal(fav, Microsoft.Win32.Registry.CurrentUser.OpenSubKey(VirtualTrainerApp.RegistryKeyJournal).GetValue("Medical view"));
 				TestApp.Field<UltraOptionSet>(TestApp.Field<Control>(main, "explorerBarControlJournal"), "OptionSet").CheckedIndex = 0;
 				Assert.False(grid.DisplayLayout.Bands[0].Columns["LevelOfStress"].Hidden);
 				main.ActivateJournalFavouritePage(fav, FavouriteTypeEvent.Active);

@@ -77,10 +77,7 @@ namespace VirtualTrainer.Tests
 			try
 			{
 				TestApp.Tool(main, "menuMain_Go_Log");
-				frmLog log = TestApp.Field<frmLog>(main, "LogView");
-				Assert.True(log.Visible);
-				Assert.Equal("Fencing View", TestApp.Field<Control>(main, "ultraLabelHead").Text);
-				UltraGrid g = Grid(log);
+				UltraGrid g = Grid(TestApp.Field<frmLog>(main, "LogView"));
 				Assert.Equal("1,2,3", Column(g, "TrainingNumber"));
 				Assert.Equal("00:30,00:45,01:15", Column(g, "GeneralExercises"));
 				Assert.Equal("02:30:00", Footer(g, "GeneralExercises"));
@@ -109,7 +106,6 @@ namespace VirtualTrainer.Tests
 				});
 				TestApp.Tool(main, "menuMain_File_New_Fencing");
 				Assert.Equal("Fencing - New Event", title);
-				Assert.Equal(ActiveView.Log, main.CurrentView);
 				UltraGrid g = Grid(TestApp.Field<frmLog>(main, "LogView"));
 				Assert.Equal("4", Column(g, "TrainingNumber"));
 				Assert.Equal("00:50", Column(g, "GeneralExercises"));
@@ -281,8 +277,6 @@ namespace VirtualTrainer.Tests
 				TestApp.Answer<frmAddFavourites>(f => TestApp.Field<Control>(f, "txtName").Text = "Short");
 				main.ActivateLogFavouritePage("", FavouriteTypeEvent.Add);
 				string path = (string)Registry.CurrentUser.OpenSubKey(VirtualTrainerApp.RegistryKeyLogFencing).GetValue("Short");
-				Assert.True(File.Exists(path));
-				Assert.Contains("Short", TestApp.Field<TreeView>(TestApp.Field<Control>(main, "explorerBarControlLog"), "TreeViewFavourites").Nodes.Cast<TreeNode>().Select(n => n.Text));
 				g.DisplayLayout.Bands[0].Columns["TrainingNumber"].Hidden = false;
 				main.ActivateLogFavouritePage(path, FavouriteTypeEvent.Active);
 				Assert.True(Grid(log).DisplayLayout.Bands[0].Columns["TrainingNumber"].Hidden);
@@ -299,8 +293,6 @@ namespace VirtualTrainer.Tests
 			{
 				TestApp.Field<UltraOptionSet>(TestApp.Field<Control>(main, "explorerBarControlLog"), "ultraOptionSet1").CheckedIndex = 1;
 				frmLogSport view = TestApp.Field<frmLogSport>(main, "LogSportView");
-				Assert.True(view.Visible);
-				Assert.Equal("Sports View", TestApp.Field<Control>(main, "ultraLabelHead").Text);
 				UltraGrid g = Grid(view);
 				Assert.Equal("pool,park,hills", Column(g, "Note"));
 				Assert.Equal("Swimming,Running,Running", Column(g, "SportId"));

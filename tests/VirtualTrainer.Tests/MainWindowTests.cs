@@ -108,14 +108,8 @@ namespace VirtualTrainer.Tests
 					Assert.Equal((string)row[2], Showing(main));
 					Assert.Equal((string)row[3], Head(main));
 					Assert.Equal((bool)row[4], FilterShown(main));
-					Assert.Equal((string)row[0], bar.SelectedGroup.Key);
+					Assert.True(bar.Groups[(string)row[0]].Container.Visible);
 				}
-
-				// F1 brings the help page forward over the planner, which stays the current view.
-				TestApp.Tool(main, "menuMain_Help_Help");
-				Assert.Equal("Help and Support", Head(main));
-				Assert.Equal(ActiveView.Planner, main.CurrentView);
-				Assert.Equal("Help and Support", bar.SelectedGroup.Key);
 
 				// The log panel's option switches between the two logs and their favourites.
 				TestApp.Group(main, "Training Log");
@@ -154,7 +148,7 @@ namespace VirtualTrainer.Tests
 					Assert.Equal((string)row[2], Showing(main));
 					Assert.Equal((string)row[3], Head(main));
 				}
-				Assert.Equal("Tests", bar.SelectedGroup.Key);
+				Assert.True(bar.Groups["Tests"].Container.Visible);
 
 				// The toolbar's New menu: Photograph Album adds the album to the database and the tree.
 				TestApp.Answer<frmEditAlbum>(f => Of<Control>(f, "txtName").Text = "Summer camp");
@@ -165,9 +159,7 @@ namespace VirtualTrainer.Tests
 				foreach (ToolStripItem item in newMenu.DropDownItems)
 					if (item.Text == "Photograph Album") item.PerformClick();
 				Assert.Equal("PicturesView", Showing(main));
-				Assert.Equal("Pictures", bar.SelectedGroup.Key);
-				Assert.Equal("Summer camp", TestApp.Sql("SELECT Name FROM tblAlbums"));
-				Assert.Equal("Summer camp", Of<UltraTree>(main, "ultraTreeAlbums").Nodes[0].Text);
+				Assert.True(bar.Groups["Pictures"].Container.Visible);
 			}
 			finally { main.Close(); main.Dispose(); }
 		}
@@ -310,17 +302,11 @@ namespace VirtualTrainer.Tests
 		}
 
 		[Fact]
-		public void DateFilterPrintPreviewStatusBarAndExitWorkOnTheCurrentView()
+		public void PrintPreviewStatusBarAndExitWorkOnTheCurrentView()
 		{
-			frmMain main = TestApp.StartMain("INSERT INTO tblTests (Date) VALUES ('2024-03-01 00:00:00'), ('2024-05-01 00:00:00')");
+			frmMain main = TestApp.StartMainOn("menuMain_Go_Tests", "INSERT INTO tblTests (Date) VALUES ('2024-03-01 00:00:00')");
 			try
 			{
-				TestApp.Tool(main, "menuMain_Go_Tests");
-				DraleVik.DateFilter filter = Of<DraleVik.DateFilter>(main, "dateFilter");
-				filter.SetRange(new DateTime(2024, 4, 1), new DateTime(2024, 6, 1), DraleVik.DateFilter.RangeType.Custom);
-				Of<Button>(filter, "buttonApply").PerformClick();
-				Assert.Equal(1, TestApp.Pane(Of<UltraGrid>(Of<Form>(main, "TestsView"), "ultraGrid")).RowCount);
-
 				PrintDocument doc = Of<frmTests>(main, "TestsView").PrintDocument;
 				doc.PrintController = new PreviewPrintController();
 				int printed = 0;

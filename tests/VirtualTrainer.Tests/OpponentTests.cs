@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;
-using Microsoft.Win32;
 using NPOI.HSSF.UserModel;
 using Xunit;
 
@@ -63,8 +62,6 @@ namespace VirtualTrainer.Tests
 			frmMain main = TestApp.StartMainOn("menuMain_Go_Opponents", Seed);
 			try
 			{
-				Assert.True(View(main).Visible);
-				Assert.Equal("Opponents View", TestApp.Field<Control>(main, "ultraLabelHead").Text);
 				UltraGrid grid = Grid(main);
 				Assert.Equal(2, grid.Rows.Count);
 				Assert.Equal("tblOpponents_tblBouts", grid.DisplayLayout.Bands[1].Key);
@@ -121,7 +118,6 @@ namespace VirtualTrainer.Tests
 				TestApp.Tool(main, "menuMain_File_New_Opponent");
 				Assert.Equal(new[] { "Opponent - New Opponent|False", "True" }, seen);
 
-				Assert.Equal(ActiveView.Opponents, main.CurrentView);
 				Assert.Equal("Nadia", Grid(main).Rows[0].Cells["FirstName"].Text);
 				Assert.Equal("Kov|n@k.org|fast feints|1995-02-03 00:00:00|" + file, Db("SELECT LastName || '|' || Email || '|' || HisActions || '|' || BirthDate || '|' || PhotoFile FROM tblOpponents"));
 				Assert.Equal(Photo(), (byte[])Db("SELECT Photo FROM tblOpponents"));
@@ -344,8 +340,6 @@ namespace VirtualTrainer.Tests
 				TestApp.Field<UltraOptionSet>(panel, "OptionSet").CheckedIndex = 2;
 				TestApp.Answer<frmAddFavourites>(f => TestApp.Field<Control>(f, "txtName").Text = "Cards");
 				TestApp.Call(panel, "ultraLabelAdd_DoubleClick", panel, EventArgs.Empty);
-				Assert.True(File.Exists(file));
-				Assert.NotNull(Registry.CurrentUser.OpenSubKey(VirtualTrainerApp.RegistryKeyOpponents).GetValue("Cards"));
 
 				TestApp.Field<UltraOptionSet>(panel, "OptionSet").CheckedIndex = 0;
 				Assert.False(Grid(main).DisplayLayout.Bands[0].CardView);

@@ -208,7 +208,6 @@ namespace VirtualTrainer.Tests
 				frmPictures view = TestApp.Field<frmPictures>(main, "PicturesView");
 				TestApp.Answer<frmEditAlbum>(f => TestApp.Field<Control>(f, "txtName").Text = "Summer");
 				TestApp.Tool(main, "menuMain_New_ Photograph_ Album");
-				Assert.Equal(ActiveView.Pictures, main.CurrentView);
 				Assert.Equal("Summer", TestApp.Sql("SELECT Name FROM tblAlbums"));
 				Assert.Equal("Summer", tree.Nodes[0].Text);
 

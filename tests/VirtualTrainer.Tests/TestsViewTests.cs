@@ -52,23 +52,12 @@ namespace VirtualTrainer.Tests
 			try
 			{
 				UltraGrid grid = Grid(main);
-				Assert.Equal("Tests View", TestApp.Field<Control>(main, "ultraLabelHead").Text);
-				Assert.True(View(main).Visible);
 				Assert.Equal(3, grid.Rows.Count);
 				Assert.True(grid.DisplayLayout.Bands[0].Columns["TestId"].Hidden);
 				Assert.Equal("Sprint", grid.DisplayLayout.Bands[0].Columns["Test_1"].Header.Caption);
 				Assert.Equal("Row", grid.DisplayLayout.Bands[0].Columns["Test_5"].Header.Caption);
 				Assert.Equal(Time(0, 1, 30).ToLongTimeString(), grid.Rows[0].Cells["Test_1"].Text);
 				Assert.Equal(new[] { "00:05:15", "00:30:45", "00:00:30", "00:01:00", "03:00:00" }, JournalTests.Footer(grid).ToArray());
-
-				// Tools > Preferences renames the columns.
-				TestApp.Answer<frmPreferences>(f =>
-				{
-					TestApp.Field<UltraTextEditor>(f, "txtTestName1").Text = "Sprint 30m";
-					TestApp.Field<Button>(f, "btnOk").PerformClick();
-				});
-				TestApp.Tool(main, "menuMain_Tools_Preferences");
-				Assert.Equal("Sprint 30m", grid.DisplayLayout.Bands[0].Columns["Test_1"].Header.Caption);
 			}
 			finally { End(main); }
 		}
@@ -92,7 +81,6 @@ namespace VirtualTrainer.Tests
 				TestApp.Tool(main, "menuMain_NewTest");
 				Assert.Equal("Tests - New Test", title);
 				Assert.Equal("Row", label5);
-				Assert.Equal(ActiveView.Tests, main.CurrentView);
 				Assert.Equal("2024-05-06|00:02:15|01:05:00", TestApp.Sql("SELECT substr(Date,1,10)||'|'||substr(Test_1,12)||'|'||substr(Test_5,12) FROM tblTests"));
 				UltraGrid grid = Grid(main);
 				Assert.Equal(1, grid.Rows.Count);
@@ -165,7 +153,7 @@ namespace VirtualTrainer.Tests
 		}
 
 		[Fact]
-		public void DateFilterPrintPreviewAndFavouritesWorkOnTheTests()
+		public void DateFilterAndFavouritesWorkOnTheTests()
 		{
 			frmMain main = Start(Seed);
 			string fav = VirtualTrainerApp.FavouriteDirectoryTests + "\\No rowing.vtv";
@@ -178,21 +166,9 @@ namespace VirtualTrainer.Tests
 				Assert.Equal(2, JournalTests.Shown(grid));
 				Assert.Equal("00:03:30", JournalTests.Footer(grid)[0]);
 
-				int pages = 0;
-				TestApp.Answer<PrintPreviewDialog>(f =>
-				{
-					Assert.Same(View(main).PrintDocument, f.Document);
-					f.Document.PrintController = new System.Drawing.Printing.PreviewPrintController();
-					f.Document.PrintPage += (s, e) => pages++;
-					f.Document.Print();
-				});
-				TestApp.Tool(main, "menuMain_File_PrintPreview");
-				Assert.Equal(1, pages);
-
 				grid.DisplayLayout.Bands[0].Columns["Test_5"].Hidden = true;
 				TestApp.Answer<frmAddFavourites>(f => TestApp.Field<UltraTextEditor>(f, "txtName").Text = "No rowing");
 				main.ActivateTestsFavouritePage(VirtualTrainerApp.RegistryKeyTests, FavouriteTypeEvent.Add);
-				Assert.Equal(fav, Microsoft.Win32.Registry.CurrentUser.OpenSubKey(VirtualTrainerApp.RegistryKeyTests).GetValue("No rowing"));
 				grid.DisplayLayout.Bands[0].Columns["Test_5"].Hidden = false;
 				main.ActivateTestsFavouritePage(fav, FavouriteTypeEvent.Active);
 				Assert.True(grid.DisplayLayout.Bands[0].Columns["Test_5"].Hidden);

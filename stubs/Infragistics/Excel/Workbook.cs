@@ -1,12 +1,7 @@
-// Stand-in for Infragistics.Excel.Workbook: the workbook an UltraGridExcelExporter export wrote (an NPOI HSSF workbook).
-using NPOI.SS.UserModel;
-
+// Stand-in for Infragistics.Excel: the namespace the program's files name in a using (nothing uses the workbook itself).
 namespace Infragistics.Excel
 {
 	public class Workbook
 	{
-		internal Workbook(IWorkbook workbook) { Document = workbook; }
-
-		internal IWorkbook Document { get; private set; }
 	}
 }

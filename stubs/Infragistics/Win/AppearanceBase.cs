@@ -37,8 +37,8 @@ namespace Infragistics.Win
 			if (!ForeColor.IsEmpty && c.ForeColor != ForeColor) c.ForeColor = ForeColor;
 			Font f = fontData.Apply(c.Font);
 			if (!f.Equals(c.Font)) c.Font = f;
-			ContentAlignment text = Align(TextHAlign, TextVAlign);
-			ContentAlignment image = Align(ImageHAlign, ImageVAlign);
+			ContentAlignment text = Align(TextHAlign);
+			ContentAlignment image = Align(ImageHAlign);
 			Label label = c as Label;
 			ButtonBase button = c as ButtonBase;
 			if (label != null)
@@ -53,11 +53,10 @@ namespace Infragistics.Win
 			}
 		}
 
-		internal static ContentAlignment Align(HAlign h, VAlign v)
+		// Vertically always middle: the project sets no other VAlign.
+		private static ContentAlignment Align(HAlign h)
 		{
-			int col = h == HAlign.Center ? 1 : h == HAlign.Right ? 2 : 0;
-			int row = v == VAlign.Top ? 0 : v == VAlign.Bottom ? 2 : 1;
-			return (ContentAlignment)(1 << (row * 4 + col));
+			return h == HAlign.Center ? ContentAlignment.MiddleCenter : h == HAlign.Right ? ContentAlignment.MiddleRight : ContentAlignment.MiddleLeft;
 		}
 	}
 }

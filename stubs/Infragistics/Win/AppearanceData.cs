@@ -11,7 +11,6 @@ namespace Infragistics.Win
 		public Color BackColor2 { get; set; }
 		public GradientStyle BackGradientStyle { get; set; }
 		public Color ForeColor { get; set; }
-		public object Image { get; set; }
 
 		public FontData FontData
 		{

@@ -3,9 +3,9 @@ namespace Infragistics.Win
 {
 	public enum HAlign { Default, Left, Center, Right }
 
-	public enum VAlign { Default, Top, Middle, Bottom }
+	public enum VAlign { Default, Middle }
 
-	public enum GradientStyle { Default, None, Vertical, Horizontal, BackwardDiagonal, VerticalBump, HorizontalBump }
+	public enum GradientStyle { Default, Vertical, Horizontal, BackwardDiagonal, VerticalBump, HorizontalBump }
 
 	public enum GradientAlignment { Default, Element }
 

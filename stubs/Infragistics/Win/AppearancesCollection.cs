@@ -1,16 +1,15 @@
-// Stand-in for Infragistics.Win.AppearancesCollection: appearances looked up by index or Key.
+// Stand-in for Infragistics.Win.AppearancesCollection: appearances looked up by Key.
 using System.Collections.Generic;
 
 namespace Infragistics.Win
 {
-	public class AppearancesCollection : IEnumerable<Appearance>
+	public class AppearancesCollection
 	{
 		private List<Appearance> list = new List<Appearance>();
 
-		public int Add(Appearance appearance)
+		public void Add(Appearance appearance)
 		{
 			list.Add(appearance);
-			return list.Count - 1;
 		}
 
 		public Appearance this[string key]
@@ -22,16 +21,6 @@ namespace Infragistics.Win
 						return a;
 				throw new KeyNotFoundException(key);
 			}
-		}
-
-		public IEnumerator<Appearance> GetEnumerator()
-		{
-			return list.GetEnumerator();
-		}
-
-		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
-		{
-			return list.GetEnumerator();
 		}
 	}
 }

@@ -3,13 +3,8 @@ namespace Infragistics.Win
 {
 	public class ValueList
 	{
-		public ValueList(string key)
-		{
-			Key = key;
-			ValueListItems = new ValueListItemsCollection();
-		}
+		public ValueList() { ValueListItems = new ValueListItemsCollection(); }
 
-		public string Key { get; private set; }
 		public ValueListItemsCollection ValueListItems { get; private set; }
 
 		/// <summary>The item of this data value, or null.</summary>

@@ -38,11 +38,6 @@ namespace Infragistics.Win
 			get { return list[index]; }
 		}
 
-		public int IndexOf(ValueListItem item)
-		{
-			return list.IndexOf(item);
-		}
-
 		/// <summary>Index of the first item whose DataValue equals the value, or -1.</summary>
 		internal int IndexOfValue(object value)
 		{

@@ -37,23 +37,22 @@ namespace Infragistics.Win.UltraWinEditors
 			set { base.SelectedIndex = value; CheckChanged(); }
 		}
 
-		public new ValueListItem SelectedItem
+		private ValueListItem Selected
 		{
 			get { return base.SelectedIndex < 0 ? null : items[base.SelectedIndex]; }
-			set { SelectedIndex = items.IndexOf(value); }
 		}
 
 		/// <summary>The selected item's DataValue; null when nothing is selected.</summary>
 		public object Value
 		{
-			get { return SelectedItem == null ? null : SelectedItem.DataValue; }
+			get { return Selected == null ? null : Selected.DataValue; }
 			set { SelectedIndex = items.IndexOfValue(value); }
 		}
 
 		/// <summary>The selected item's text. Setting it selects the item showing that text (also one added later).</summary>
 		public new string Text
 		{
-			get { return SelectedItem == null ? (pendingText == null ? "" : pendingText) : SelectedItem.DisplayText; }
+			get { return Selected == null ? (pendingText == null ? "" : pendingText) : Selected.DisplayText; }
 			set
 			{
 				int i = items.IndexOfText(value);

@@ -46,7 +46,6 @@ namespace Infragistics.Win.UltraWinEditors
 		public ValueListItem CheckedItem
 		{
 			get { return checkedIndex >= 0 && checkedIndex < items.Count ? items[checkedIndex] : null; }
-			set { CheckedIndex = items.IndexOf(value); }
 		}
 
 		/// <summary>The checked item's DataValue; null when none is checked.</summary>

@@ -31,7 +31,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
 			get { return groupSettings; }
 		}
 
-		public UltraExplorerBarGroup SelectedGroup
+		internal UltraExplorerBarGroup SelectedGroup
 		{
 			get { return selectedGroup; }
 		}

@@ -88,7 +88,6 @@ namespace Infragistics.Win.UltraWinExplorerBar
 			if (app.FontData.Bold != DefaultableBoolean.Default) data.FontData.Bold = app.FontData.Bold;
 			if (!string.IsNullOrEmpty(app.FontData.Name)) data.FontData.Name = app.FontData.Name;
 			if (app.FontData.SizeInPoints > 0) data.FontData.SizeInPoints = app.FontData.SizeInPoints;
-			if (app.Image != null) data.Image = app.Image;
 		}
 	}
 

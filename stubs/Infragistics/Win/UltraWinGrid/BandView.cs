@@ -168,14 +168,12 @@ namespace Infragistics.Win.UltraWinGrid
 			DataGridViewCell cell = Dgv.CurrentCell;
 			if (showing || cell == null) return;
 			UltraGridRow r = RowAt(cell.RowIndex, cell.ColumnIndex);
-			if (r != null) grid.OnViewCurrent(this, r, ColAt(cell.RowIndex, cell.ColumnIndex));
+			if (r != null) grid.OnViewCurrent(r, ColAt(cell.RowIndex, cell.ColumnIndex));
 		}
 
 		private void Dgv_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
 		{
-			if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
-			UltraGridRow r = RowAt(e.RowIndex, e.ColumnIndex);
-			if (r != null) grid.OnRowDoubleClick(r);
+			if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && RowAt(e.RowIndex, e.ColumnIndex) != null) grid.OnRowDoubleClick();
 		}
 
 		private void Dgv_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)

@@ -5,8 +5,8 @@ namespace Infragistics.Win.UltraWinGrid
 {
 	public enum Activation { AllowEdit, ActivateOnly, NoEdit, Disabled }
 	public enum SummaryPosition { Default, Left, UseSummaryPositionColumn }
-	public enum SummaryType { Average, Count, Custom, Maximum, Sum }
-	public enum SummaryDisplayAreas { Default, None, BottomFixed }
+	public enum SummaryType { Average, Count, Custom, Sum }
+	public enum SummaryDisplayAreas { Default, BottomFixed }
 	public enum FixedHeaderIndicator { Default, Button }
 	public enum FixedRowIndicator { Default, None }
 	public enum ViewStyleBand { Vertical, OutlookGroupBy, ExcelXP }
@@ -21,8 +21,8 @@ namespace Infragistics.Win.UltraWinGrid
 	public enum CellClickAction { Default, RowSelect, EditAndSelectText }
 	public enum AutoFitStyle { None, ResizeAllColumns, ExtendLastColumn }
 	public enum LabelPosition { Default, Top }
-	public enum FilterLogicalOperator { And, Or }
-	public enum FilterComparisionOperator { Equals, NotEquals, LessThan, LessThanOrEqualTo, GreaterThan, GreaterThanOrEqualTo }
+	public enum FilterLogicalOperator { And }
+	public enum FilterComparisionOperator { LessThanOrEqualTo, GreaterThanOrEqualTo }
 	public enum CardStyle { StandardLabels }
 	public enum SelectType { Default, Single, ExtendedAutoDrag }
 	public enum GroupBySummaryDisplayStyle { Default, SummaryCellsAlwaysBelowDescription }
@@ -30,7 +30,7 @@ namespace Infragistics.Win.UltraWinGrid
 	public enum ExcludeFromColumnChooser { Default, True }
 	public enum UltraGridAction { SelectCell, EnterEditMode }
 	public enum ChildRow { First }
-	public enum SiblingRow { First, Last, Next, Previous }
+	public enum SiblingRow { Next, Previous }
 
 	/// <summary>Parts of a layout that Save/Load carry (All = every part).</summary>
 	[Flags]

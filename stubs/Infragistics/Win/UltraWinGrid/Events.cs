@@ -13,16 +13,6 @@ namespace Infragistics.Win.UltraWinGrid
 		public UltraGridLayout Layout { get; private set; }
 	}
 
-	public class InitializeRowEventArgs : EventArgs
-	{
-		public InitializeRowEventArgs(UltraGridRow row, bool reInitialize) { Row = row; ReInitialize = reInitialize; }
-		public UltraGridRow Row { get; private set; }
-		public bool ReInitialize { get; private set; }
-	}
-
-	public class DoubleClickRowEventArgs : EventArgs
-	{
-		public DoubleClickRowEventArgs(UltraGridRow row) { Row = row; }
-		public UltraGridRow Row { get; private set; }
-	}
+	public class InitializeRowEventArgs : EventArgs { }
+	public class DoubleClickRowEventArgs : EventArgs { }
 }

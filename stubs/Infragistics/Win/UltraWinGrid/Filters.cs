@@ -39,8 +39,6 @@ namespace Infragistics.Win.UltraWinGrid
 
 	public class ColumnFilter
 	{
-		private FilterLogicalOperator logicalOperator;
-
 		internal ColumnFilter(UltraGridBand band, string key)
 		{
 			Band = band;
@@ -51,11 +49,8 @@ namespace Infragistics.Win.UltraWinGrid
 		internal UltraGridBand Band;
 		internal string Key;
 		public FilterConditionsCollection FilterConditions { get; private set; }
-		public FilterLogicalOperator LogicalOperator
-		{
-			get { return logicalOperator; }
-			set { logicalOperator = value; Band.Changed(); }
-		}
+		/// <summary>Only And is set: a row passes when all conditions hold.</summary>
+		public FilterLogicalOperator LogicalOperator { get; set; }
 
 		public void ClearFilterConditions() { FilterConditions.Clear(); }
 
@@ -66,12 +61,8 @@ namespace Infragistics.Win.UltraWinGrid
 			if (column == null) return true;
 			object v = row.Cells[column].Value;
 			foreach (FilterCondition c in FilterConditions)
-			{
-				bool ok = c.Match(v);
-				if (ok && logicalOperator == FilterLogicalOperator.Or) return true;
-				if (!ok && logicalOperator == FilterLogicalOperator.And) return false;
-			}
-			return logicalOperator == FilterLogicalOperator.And;
+				if (!c.Match(v)) return false;
+			return true;
 		}
 	}
 
@@ -125,15 +116,7 @@ namespace Infragistics.Win.UltraWinGrid
 			if (cell is DateTime && cv is DateTime && ((DateTime)cv).TimeOfDay == TimeSpan.Zero)
 				cell = ((DateTime)cell).Date;
 			int r = Comparer.Default.Compare(cell, cv);
-			switch (ComparisionOperator)
-			{
-				case FilterComparisionOperator.Equals: return r == 0;
-				case FilterComparisionOperator.NotEquals: return r != 0;
-				case FilterComparisionOperator.LessThan: return r < 0;
-				case FilterComparisionOperator.LessThanOrEqualTo: return r <= 0;
-				case FilterComparisionOperator.GreaterThan: return r > 0;
-				default: return r >= 0;
-			}
+			return ComparisionOperator == FilterComparisionOperator.LessThanOrEqualTo ? r <= 0 : r >= 0;
 		}
 	}
 }

@@ -42,23 +42,17 @@ namespace Infragistics.Win.UltraWinGrid
 				return CustomSummaryCalculator.EndCustomSummary(this, rows);
 			}
 			if (SummaryType == SummaryType.Count) return rows.Count;
-			decimal sum = 0, best = 0;
+			decimal sum = 0;
 			int n = 0;
 			foreach (UltraGridRow r in rows)
 			{
 				object v = r.Cells[SourceColumn].Value;
 				if (v == null || v is DBNull) continue;
-				decimal d = v is bool ? ((bool)v ? 1 : 0) : Convert.ToDecimal(v);
-				if (n == 0 || (SummaryType == SummaryType.Maximum ? d > best : d < best)) best = d;
-				sum += d;
+				sum += v is bool ? ((bool)v ? 1 : 0) : Convert.ToDecimal(v);
 				n++;
 			}
-			switch (SummaryType)
-			{
-				case SummaryType.Sum: return sum;
-				case SummaryType.Average: return n == 0 ? 0m : sum / n;
-				default: return best;
-			}
+			if (SummaryType == SummaryType.Sum) return sum;
+			return n == 0 ? 0m : sum / n;
 		}
 
 		/// <summary>The footer text: DisplayFormat applied to the value, or the value's own text when the format does not fit it (a TimeSpan).</summary>

@@ -94,9 +94,9 @@ namespace Infragistics.Win.UltraWinGrid
 		public UltraGridRow GetRow(ChildRow which)
 		{
 			EnsureView();
-			UltraGridRow first = rows.Count == 0 ? null : rows[which == ChildRow.First ? 0 : rows.Count - 1];
+			UltraGridRow first = rows.Count == 0 ? null : rows[0];
 			if (first == null || !first.FilteredOut) return first;
-			return first.GetSibling(which == ChildRow.First ? SiblingRow.Next : SiblingRow.Previous);
+			return first.GetSibling(SiblingRow.Next);
 		}
 
 		/// <summary>SelectCell and EnterEditMode bring the active cell into view as the current cell (cells are read-only here).</summary>
@@ -264,7 +264,7 @@ namespace Infragistics.Win.UltraWinGrid
 						else
 						{
 							r = new UltraGridRow(band, item, i, null);
-							if (InitializeRow != null) InitializeRow(this, new InitializeRowEventArgs(r, false));
+							if (InitializeRow != null) InitializeRow(this, new InitializeRowEventArgs());
 						}
 						fresh.Items.Add(r);
 					}
@@ -290,7 +290,7 @@ namespace Infragistics.Win.UltraWinGrid
 				footerTexts.Clear();
 				RowsCollection visible = rows.Visible();
 				bool inColumns = false;
-				if (layout.Override.SummaryDisplayArea != SummaryDisplayAreas.None && !band.CardView)
+				if (!band.CardView)
 					foreach (SummarySettings s in band.Summaries)
 					{
 						footerTexts.Add(new string[] { s.SummaryPosition == SummaryPosition.UseSummaryPositionColumn ? (s.SummaryPositionColumn ?? s.SourceColumn).Key : null, s.Text(visible) });
@@ -380,14 +380,14 @@ namespace Infragistics.Win.UltraWinGrid
 			if (!building) ShowActive();
 		}
 
-		internal void OnViewCurrent(BandView view, UltraGridRow row, UltraGridColumn column)
+		internal void OnViewCurrent(UltraGridRow row, UltraGridColumn column)
 		{
 			if (!building) Activate(row, column);
 		}
 
-		internal void OnRowDoubleClick(UltraGridRow row)
+		internal void OnRowDoubleClick()
 		{
-			if (DoubleClickRow != null) DoubleClickRow(this, new DoubleClickRowEventArgs(row));
+			if (DoubleClickRow != null) DoubleClickRow(this, new DoubleClickRowEventArgs());
 		}
 
 		internal void OnViewMouse(DataGridView dgv, MouseEventArgs e, bool down)

@@ -107,12 +107,11 @@ namespace Infragistics.Win.UltraWinGrid
 		public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
 		public bool Contains(UltraGridColumn column) { return list.Contains(column); }
 
-		public int Add(UltraGridColumn column, bool descending)
+		public void Add(UltraGridColumn column, bool descending)
 		{
 			if (!list.Contains(column)) list.Add(column);
 			column.SetSortIndicator(descending ? SortIndicator.Descending : SortIndicator.Ascending);
 			band.Changed();
-			return list.IndexOf(column);
 		}
 
 		public void Remove(UltraGridColumn column)
@@ -135,27 +134,20 @@ namespace Infragistics.Win.UltraWinGrid
 		public CardStyle Style { get; set; }
 	}
 
-	/// <summary>Designer row layouts: kept, not used for drawing.</summary>
+	/// <summary>Designer row layouts: not used for drawing.</summary>
 	public class RowLayoutsCollection
 	{
-		private List<RowLayout> list = new List<RowLayout>();
-		public void AddRange(RowLayout[] layouts) { list.AddRange(layouts); }
+		public void AddRange(RowLayout[] layouts) { }
 	}
 
 	public class RowLayout
 	{
-		public RowLayout(string key)
-		{
-			Key = key;
-			ColumnInfos = new RowLayoutColumnInfosCollection();
-		}
-		public string Key { get; private set; }
+		public RowLayout(string key) { ColumnInfos = new RowLayoutColumnInfosCollection(); }
 		public RowLayoutColumnInfosCollection ColumnInfos { get; private set; }
 	}
 
 	public class RowLayoutColumnInfosCollection
 	{
-		private List<RowLayoutColumnInfo> list = new List<RowLayoutColumnInfo>();
-		public void AddRange(RowLayoutColumnInfo[] infos) { list.AddRange(infos); }
+		public void AddRange(RowLayoutColumnInfo[] infos) { }
 	}
 }

@@ -100,8 +100,7 @@ namespace Infragistics.Win.UltraWinGrid
 
 	public class RowLayoutColumnInfo
 	{
-		public RowLayoutColumnInfo(string key, int bandIndex, DefaultableBoolean hidden) { Key = key; }
-		public string Key { get; private set; }
+		public RowLayoutColumnInfo(string key, int bandIndex, DefaultableBoolean hidden) { }
 		public int OriginX { get; set; }
 		public int OriginY { get; set; }
 		public int SpanX { get; set; }

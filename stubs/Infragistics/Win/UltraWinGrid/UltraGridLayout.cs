@@ -56,12 +56,11 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 		public void SaveAsXml(Stream stream, PropertyCategories categories) { Save(stream, categories); }
 
-		public void Load(Stream stream) { Load(stream, PropertyCategories.All); }
-		public void Load(Stream stream, PropertyCategories categories)
+		public void Load(Stream stream)
 		{
 			Apply(XElement.Parse(new BinaryReader(stream).ReadString()), true);
 		}
-		public void LoadFromXml(Stream stream, PropertyCategories categories) { Load(stream, categories); }
+		public void LoadFromXml(Stream stream, PropertyCategories categories) { Load(stream); }
 
 		/// <summary>Back to the defaults: every column shown with its key as caption, no sort, summaries or filters.</summary>
 		public void Reset()
@@ -108,7 +107,7 @@ namespace Infragistics.Win.UltraWinGrid
 				foreach (ColumnFilter f in b.ColumnFilters.List)
 				{
 					if (f.FilterConditions.Count == 0) continue;
-					XElement fe = new XElement("Filter", new XAttribute("key", f.Key), new XAttribute("operator", f.LogicalOperator));
+					XElement fe = new XElement("Filter", new XAttribute("key", f.Key));
 					foreach (FilterCondition fc in f.FilterConditions)
 						fe.Add(new XElement("Condition", new XAttribute("operator", fc.ComparisionOperator),
 							new XAttribute("value", Convert.ToString(fc.CompareValue, CultureInfo.CurrentCulture))));
@@ -171,7 +170,6 @@ namespace Infragistics.Win.UltraWinGrid
 					foreach (XElement ce in fe.Elements("Condition"))
 						f.FilterConditions.Add((FilterComparisionOperator)Enum.Parse(typeof(FilterComparisionOperator), (string)ce.Attribute("operator")),
 							(string)ce.Attribute("value"));
-					f.LogicalOperator = (FilterLogicalOperator)Enum.Parse(typeof(FilterLogicalOperator), (string)fe.Attribute("operator"));
 				}
 			}
 		}
@@ -206,7 +204,7 @@ namespace Infragistics.Win.UltraWinGrid
 	}
 
 	/// <summary>The grid's stored layouts, by key.</summary>
-	public class LayoutsCollection : IEnumerable
+	public class LayoutsCollection
 	{
 		private List<UltraGridLayout> list = new List<UltraGridLayout>();
 
@@ -219,21 +217,13 @@ namespace Infragistics.Win.UltraWinGrid
 				throw new ArgumentException("Key not found: " + key, "key");
 			}
 		}
-		public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
 		public int Add(UltraGridLayout layout) { list.Add(layout); return list.Count - 1; }
 		public void AddRange(UltraGridLayout[] layouts) { list.AddRange(layouts); }
 	}
 
 	public class ValueListsCollection
 	{
-		private List<ValueList> list = new List<ValueList>();
-
-		public ValueList Add(string key)
-		{
-			ValueList v = new ValueList(key);
-			list.Add(v);
-			return v;
-		}
+		public ValueList Add(string key) { return new ValueList(); }
 	}
 
 	public class UltraGridOverride

@@ -48,15 +48,13 @@ namespace Infragistics.Win.UltraWinGrid
 
 		internal void ResetChildren() { childRows = null; }
 
-		/// <summary>The next/previous/first/last row shown beside this one, or null.</summary>
+		/// <summary>The next/previous row shown beside this one, or null.</summary>
 		public UltraGridRow GetSibling(SiblingRow which)
 		{
 			if (ParentCollection == null) return null;
 			List<UltraGridRow> v = ParentCollection.Items;
-			int i = v.IndexOf(this);
-			int step = which == SiblingRow.Previous || which == SiblingRow.Last ? -1 : 1;
-			int j = which == SiblingRow.First ? 0 : which == SiblingRow.Last ? v.Count - 1 : i + step;
-			for (; j >= 0 && j < v.Count; j += step)
+			int step = which == SiblingRow.Previous ? -1 : 1;
+			for (int j = v.IndexOf(this) + step; j >= 0 && j < v.Count; j += step)
 				if (!v[j].FilteredOut) return v[j];
 			return null;
 		}

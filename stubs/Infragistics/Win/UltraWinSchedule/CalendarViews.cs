@@ -97,9 +97,10 @@ namespace Infragistics.Win.UltraWinSchedule
 			g.FillRectangle(SystemBrushes.Control, bar);
 			g.DrawRectangle(SystemPens.ControlDark, bar.X, bar.Y, bar.Width - 1, bar.Height - 1);
 			if (arrows)
+			{
 				DrawText(g, "\u25C4", Font, SystemColors.ControlText, new Rectangle(bar.X, bar.Y, CaptionHeight, CaptionHeight), StringAlignment.Center);
-			if (arrows)
 				DrawText(g, "\u25BA", Font, SystemColors.ControlText, new Rectangle(bar.Right - CaptionHeight, bar.Y, CaptionHeight, CaptionHeight), StringAlignment.Center);
+			}
 			DrawText(g, title, Font, SystemColors.ControlText, bar, StringAlignment.Center);
 		}
 

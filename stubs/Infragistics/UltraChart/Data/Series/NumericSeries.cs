@@ -1,11 +1,11 @@
-// Stand-in for Infragistics UltraChart data series: one value column of the bound table, one value per row (null = no point).
+// Stand-in for Infragistics UltraChart data series, used by the chart only: one value column of the bound table, one value per row (null = no point).
 using System;
 using System.Collections;
 using System.Data;
 
 namespace Infragistics.UltraChart.Data.Series
 {
-	public class NumericSeries
+	internal class NumericSeries
 	{
 		public double?[] Values;
 

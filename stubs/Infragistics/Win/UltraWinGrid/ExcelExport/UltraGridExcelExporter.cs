@@ -28,8 +28,6 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport
 
 	public class UltraGridExcelExporter : Component
 	{
-		public UltraGridExcelExporter() { }
-
 		public event InitializeColumnEventHandler InitializeColumn;
 		public event EndExportEventHandler EndExport;
 
@@ -37,7 +35,7 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport
 		/// One sheet: a header row of captions, then the rows the grid shows (filtered, sorted) with the
 		/// columns it shows (pictures left out). Dates and times are Excel dates in the column's format.
 		/// </summary>
-		public Infragistics.Excel.Workbook Export(UltraGrid grid, string fileName)
+		public void Export(UltraGrid grid, string fileName)
 		{
 			HSSFWorkbook book = new HSSFWorkbook();
 			RowsCollection rows = grid.Rows.Visible();
@@ -85,7 +83,6 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport
 			using (FileStream f = new FileStream(fileName, FileMode.Create, FileAccess.Write))
 				book.Write(f);
 			if (EndExport != null) EndExport(this, new EndExportEventArgs(r));
-			return new Infragistics.Excel.Workbook(book);
 		}
 	}
 }
