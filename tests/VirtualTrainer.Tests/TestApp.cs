@@ -197,13 +197,26 @@ namespace VirtualTrainer.Tests
 		public static void ChooseFile(params string[] paths)
 		{
 			int ticks = 0;
-			// the dialog lists its folder on a worker thread: let it finish before closing the dialog
-			When(f => f.GetType().Name == "DialogForm" && Field<object>(f, "owner") is FileDialog && ++ticks >= 5, f =>
+			Timer timer = new Timer();
+			timer.Interval = 50;
+			timer.Tick += delegate
 			{
-				FileDialog dialog = Field<FileDialog>(f, "owner");
-				Field<ComboBox>(dialog, "fileNameComboBox").Text = paths.Length == 1 ? paths[0] : "\"" + string.Join("\" \"", paths) + "\"";
-				f.BeginInvoke((MethodInvoker)Field<Button>(dialog, "openSaveButton").PerformClick);
-			});
+				Form top = null;
+				foreach (Form f in Application.OpenForms) if (f.Visible) top = f;
+				bool dialog = top != null && top.GetType().Name == "DialogForm" && Field<object>(top, "owner") is FileDialog;
+				if (!dialog)
+				{
+					// gone (or a question stands over it): done once it has been seen
+					if (ticks > 0) { timer.Stop(); timer.Dispose(); }
+					return;
+				}
+				// the dialog lists its folder on a worker thread and may miss an early press: press again every half second
+				if (++ticks % 10 != 5) return;
+				FileDialog owner = Field<FileDialog>(top, "owner");
+				Field<ComboBox>(owner, "fileNameComboBox").Text = paths.Length == 1 ? paths[0] : "\"" + string.Join("\" \"", paths) + "\"";
+				top.BeginInvoke((MethodInvoker)Field<Button>(owner, "openSaveButton").PerformClick);
+			};
+			timer.Start();
 		}
 	}
 }
