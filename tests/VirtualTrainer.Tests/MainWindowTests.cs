@@ -181,6 +181,7 @@ namespace VirtualTrainer.Tests
 
 				TestApp.Answer<frmPreferences>(f =>
 				{
+					Assert.Equal(1, TestApp.Pane(Of<UltraGrid>(f, "ultraGridSports")).DisplayedRowCount(false));
 					for (int i = 1; i <= 5; i++) Of<Control>(f, "txtTestName" + i).Text = "Run " + i;
 					Of<CheckBox>(f, "chkConfirmation").Checked = false;
 					PickColour(f, 3, Color.FromArgb(10, 20, 30));

@@ -198,6 +198,10 @@ namespace VirtualTrainer.Tests
 				Assert.Equal("parry|" + new DateTime(2026, 3, 5), seen);
 				Assert.Equal("parry 4", Db("SELECT HisActions FROM tblOpponentsOfBouts WHERE OpponentsOfBoutsId = 8"));
 				Assert.Equal("parry 4", Cell(Pane(main, 1), 1, "HisActions"));
+
+				// A click on the opponent's row selector makes the opponent the active row again.
+				TestApp.Call(Pane(main, 0), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, Pane(main, 0).ColumnHeadersHeight + 5, 0));
+				Assert.Equal(0, Grid(main).ActiveRow.Band.Index);
 			}
 			finally { main.Close(); main.Dispose(); }
 		}

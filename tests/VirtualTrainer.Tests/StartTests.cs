@@ -16,7 +16,10 @@ namespace VirtualTrainer.Tests
 			{
 				Assert.True(main.Visible);
 				Assert.Equal(ActiveView.Planner, main.CurrentView);
-				Assert.True(TestApp.Field<TrainingPlanner>(main, "TrainingPlannerView").Visible);
+				TrainingPlanner planner = TestApp.Field<TrainingPlanner>(main, "TrainingPlannerView");
+				Assert.True(planner.Visible);
+				Application.DoEvents();
+				Assert.Equal(0, planner.Parent.Controls.GetChildIndex(planner));
 				Assert.Equal("Training Planner", TestApp.Field<Control>(main, "ultraLabelHead").Text);
 				foreach (string view in new[] { "LogView", "LogSportView", "JournalListView", "OpponentView", "TestsView", "TrainingChartView", "ReportsView", "PicturesView" })
 					Assert.False(TestApp.Field<Form>(main, view).Visible, view);

@@ -94,8 +94,8 @@ namespace Infragistics.Win.UltraWinEditors
 			{
 				RadioButton b = new RadioButton();
 				b.Text = items[i].DisplayText;
-				// Compact items, as the designers' sizes expect (four fit in 80 pixels).
-				b.Size = new Size(b.PreferredSize.Width, Font.Height + 4);
+				// Compact items, as the designers' sizes expect (six fit in 90 pixels), as wide as the box.
+				b.Height = Font.Height;
 				b.Checked = i == checkedIndex;
 				if (ItemAppearance != null)
 					ItemAppearance.ApplyTo(b);
@@ -123,7 +123,7 @@ namespace Infragistics.Win.UltraWinEditors
 			int y = origin.Y + 2;
 			foreach (RadioButton b in buttons)
 			{
-				b.Location = new Point(origin.X + 2, y);
+				b.SetBounds(origin.X + 2, y, ClientSize.Width - origin.X - 4, b.Height);
 				y += b.Height + spacing;
 			}
 		}

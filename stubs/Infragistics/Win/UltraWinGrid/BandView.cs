@@ -187,9 +187,13 @@ namespace Infragistics.Win.UltraWinGrid
 			if (!showing && !Card && e.Column.Index < Cols.Count) Cols[e.Column.Index].SetWidth(e.Column.Width);
 		}
 
+		/// <summary>A click on a row, its selector too, makes it the active row also where the current cell stays.</summary>
 		private void Dgv_MouseClick(object sender, MouseEventArgs e)
 		{
-			if (band != null && Dgv.HitTest(e.X, e.Y).Type == DataGridViewHitTestType.TopLeftHeader
+			DataGridView.HitTestInfo hit = Dgv.HitTest(e.X, e.Y);
+			UltraGridRow r = RowAt(hit.RowIndex, hit.ColumnIndex);
+			if (r != null) grid.OnViewCurrent(r, ColAt(hit.RowIndex, hit.ColumnIndex));
+			if (band != null && hit.Type == DataGridViewHitTestType.TopLeftHeader
 				&& grid.DisplayLayout.Override.RowSelectorHeaderStyle == RowSelectorHeaderStyle.ColumnChooserButton)
 				grid.ShowColumnChooser(Dgv, e.Location, band);
 		}

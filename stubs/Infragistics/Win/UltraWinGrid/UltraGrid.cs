@@ -47,7 +47,6 @@ namespace Infragistics.Win.UltraWinGrid
 			footer.Paint += new PaintEventHandler(footer_Paint);
 			splitter.Dock = DockStyle.Bottom;
 			detail.Dgv.Dock = DockStyle.Bottom;
-			detail.Dgv.Height = 120;
 			splitter.Visible = detail.Dgv.Visible = false;
 			Controls.Add(main.Dgv);
 			Controls.Add(footer);
@@ -119,6 +118,13 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			base.OnBindingContextChanged(e);
 			if (!binding && dataSource != null && (cm == null || BindingContext[dataSource, CurrentMember()] != cm)) Bind();
+		}
+
+		/// <summary>The grid's own rows come first: the child pane takes a quarter of the grid, at most 120 pixels.</summary>
+		protected override void OnResize(EventArgs e)
+		{
+			base.OnResize(e);
+			detail.Dgv.Height = Math.Min(120, Height / 4);
 		}
 
 		protected override void OnHandleCreated(EventArgs e)

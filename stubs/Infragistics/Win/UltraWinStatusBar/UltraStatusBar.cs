@@ -1,6 +1,7 @@
 // Stand-in for Infragistics UltraStatusBar over a WinForms StatusStrip: text, key-state and date panels.
 using System;
 using System.Collections.Generic;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinStatusBar
@@ -106,6 +107,7 @@ namespace Infragistics.Win.UltraWinStatusBar
 	{
 		private static bool insertOn;
 		private static bool filterAdded;
+		private static IntPtr display;
 
 		public KeyState Key { get; set; }
 
@@ -121,8 +123,22 @@ namespace Infragistics.Win.UltraWinStatusBar
 				}
 				return insertOn;
 			}
-			return Control.IsKeyLocked(key == KeyState.CapsLock ? Keys.CapsLock : key == KeyState.NumLock ? Keys.NumLock : Keys.Scroll);
+			// Mono's Control.IsKeyLocked is always false: the X server's keyboard lights tell.
+			if (display == IntPtr.Zero)
+				display = XOpenDisplay(IntPtr.Zero);
+			int index, on;
+			string light = key == KeyState.CapsLock ? "Caps Lock" : key == KeyState.NumLock ? "Num Lock" : "Scroll Lock";
+			return display != IntPtr.Zero && XkbGetNamedIndicator(display, XInternAtom(display, light, false), out index, out on, IntPtr.Zero, IntPtr.Zero) && on != 0;
 		}
+
+		[DllImport("libX11.so.6")]
+		private static extern IntPtr XOpenDisplay(IntPtr name);
+
+		[DllImport("libX11.so.6")]
+		private static extern IntPtr XInternAtom(IntPtr display, string name, bool onlyIfExists);
+
+		[DllImport("libX11.so.6")]
+		private static extern bool XkbGetNamedIndicator(IntPtr display, IntPtr name, out int index, out int on, IntPtr map, IntPtr real);
 
 		private class InsertFilter : IMessageFilter
 		{

@@ -40,10 +40,14 @@ namespace Infragistics.Win.UltraWinTabbedMdi
 						child.FormBorderStyle = FormBorderStyle.None;
 						child.Dock = DockStyle.Fill;
 						// A document shown comes to the front, as its tab would (Mono's Show doesn't raise a hidden child;
-						// raised once Show is done).
+						// raised once Show is done). The parent's own showing, which reaches the children too, raises none.
+						bool shown = false;
 						child.VisibleChanged += delegate
 						{
-							if (child.Visible && child.IsHandleCreated)
+							if (child.Visible == shown)
+								return;
+							shown = child.Visible;
+							if (shown && child.IsHandleCreated)
 								child.BeginInvoke((MethodInvoker)delegate
 								{
 									if (child.Visible)
