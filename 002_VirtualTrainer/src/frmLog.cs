@@ -938,6 +938,7 @@ namespace VirtualTrainer
 
         private void mnuFieldChooser_Click(object sender, System.EventArgs e)
         {
+            this.ultraGridLog.ShowColumnChooser();
         }
 
 		private void ultraGridLog_InitializeLayout(object sender, Infragistics.Win.UltraWinGrid.InitializeLayoutEventArgs e)

@@ -419,21 +419,31 @@ namespace VirtualTrainer
 
             // creating a valuelist
             Infragistics.Win.ValueList oValuelist                   = ultraGridLogSports.DisplayLayout.ValueLists.Add("SportList");
-            DataTable tblSport                                      = m_clsSports.Get_tblSports();
-            for ( int i=0; i<tblSport.Rows.Count; i++)
-            {
-                // Each sport row must have an int ID in column 0 and its name in column 1, or the
-                // cast fails.
-                oValuelist.ValueListItems.Add((int)tblSport.Rows[i].ItemArray[0], tblSport.Rows[i].ItemArray[1].ToString() );
-            }
 
             //assigning valuelist to the columns
             ultraGridLogSports.DisplayLayout.Bands[0].Columns["SportID"].ValueList = oValuelist;
+            UpdateSportList();
 
             // Overrides the designer's RowSelectors False, so the row selector header can hold the
             // column chooser button.
             this.ultraGridLogSports.DisplayLayout.Override.RowSelectorHeaderStyle = Infragistics.Win.UltraWinGrid.RowSelectorHeaderStyle.ColumnChooserButton;
             this.ultraGridLogSports.DisplayLayout.Override.RowSelectors = Infragistics.Win.DefaultableBoolean.True;
+        }
+
+        /// <summary>
+        /// Adds the sports that the "SportList" value list doesn't hold yet, such as one added in
+        /// Preferences, so the grid shows them by name.
+        /// </summary>
+        public void UpdateSportList()
+        {
+            Infragistics.Win.ValueList oValuelist                   = (Infragistics.Win.ValueList)ultraGridLogSports.DisplayLayout.Bands[0].Columns["SportID"].ValueList;
+            DataTable tblSport                                      = m_clsSports.Get_tblSports();
+            for ( int i=oValuelist.ValueListItems.Count; i<tblSport.Rows.Count; i++)
+            {
+                // Each sport row must have an int ID in column 0 and its name in column 1, or the
+                // cast fails.
+                oValuelist.ValueListItems.Add((int)tblSport.Rows[i].ItemArray[0], tblSport.Rows[i].ItemArray[1].ToString() );
+            }
         }
 
 		#region Event handler for Toolbar

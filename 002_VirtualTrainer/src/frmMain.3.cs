@@ -431,6 +431,7 @@ namespace VirtualTrainer
 						if (frmPreferencesObj.ShowDialog() == DialogResult.OK) {
 							TestsView.ChangeCaptionsOfColums();
 							TrainingChartView.trainingParameters.UpdateColors();
+							LogSportView.UpdateSportList();
 						} // of if...
 						break;
 

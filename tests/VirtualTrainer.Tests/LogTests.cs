@@ -230,6 +230,23 @@ namespace VirtualTrainer.Tests
 				HeaderMenu(log, "ultraGridLog_MouseDown", "Training Number", "mnuRemoveColumn");
 				Assert.True(g.DisplayLayout.Bands[0].Columns["TrainingNumber"].Hidden);
 				Assert.DoesNotContain("Training Number", ((DataGridView)g.Controls[0]).Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
+
+				// Field Chooser opens the column chooser (a menu of its own, run from the header menu's), where the removed column is picked.
+				MethodInvoker pick = null;
+				pick = delegate
+				{
+					object tracker = TestApp.Call(log, "get_ActiveTracker");
+					Menu menu = tracker == null ? null : TestApp.Field<Menu>(tracker, "TopMenu");
+					if (menu == TestApp.Field<ContextMenu>(log, "mnuContext")) g.BeginInvoke(pick);
+					else if (menu != null)
+					{
+						TestApp.Call(tracker, "Deactivate");
+						menu.MenuItems.Cast<MenuItem>().First(i => i.Text == "Training Number").PerformClick();
+					}
+				};
+				g.BeginInvoke(pick);
+				HeaderMenu(log, "ultraGridLog_MouseDown", "Date", "mnuFieldChooser");
+				Assert.False(g.DisplayLayout.Bands[0].Columns["TrainingNumber"].Hidden);
 			}
 			finally { main.Close(); main.Dispose(); }
 		}
@@ -318,6 +335,25 @@ namespace VirtualTrainer.Tests
 				TestApp.Answer<frmEditSportsLog>(f => TestApp.Field<Control>(f, "txtNote").Text = "bay");
 				view.EditCurrentNote();
 				Assert.Equal(1L, TestApp.Sql("SELECT COUNT(*) FROM tblLogSports WHERE Note='bay' AND SportId=2"));
+			}
+			finally { main.Close(); main.Dispose(); }
+		}
+
+		[Fact]
+		public void ASportAddedInPreferencesShowsByItsNameInTheSportsLog()
+		{
+			frmMain main = TestApp.StartMain(Sports);
+			try
+			{
+				TestApp.Answer<frmPreferences>(f =>
+				{
+					TestApp.Field<Control>(f, "txtSport").Text = "Rowing";
+					TestApp.Field<Button>(f, "btnAddSport").PerformClick();
+				});
+				TestApp.Tool(main, "menuMain_Tools_Preferences");
+				TestApp.Answer<frmEditSportsLog>(f => TestApp.Field<UltraCombo>(f, "cmbSports").Value = 3);
+				TestApp.Tool(main, "menuMain_File_New_Sports");
+				Assert.Contains("Rowing", Column(Grid(TestApp.Field<frmLogSport>(main, "LogSportView")), "SportId"));
 			}
 			finally { main.Close(); main.Dispose(); }
 		}

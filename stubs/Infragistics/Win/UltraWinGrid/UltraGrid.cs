@@ -426,6 +426,13 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 
 		/// <summary>The column chooser: a menu of the band's columns; picking one shows or hides it.</summary>
+		/// <summary>The column chooser of the grid's rows, at the grid's corner where its "..." button is.</summary>
+		public void ShowColumnChooser()
+		{
+			EnsureView();
+			ShowColumnChooser(main.Dgv, Point.Empty, layout.Bands[0]);
+		}
+
 		internal void ShowColumnChooser(Control at, Point p, UltraGridBand band)
 		{
 			ContextMenu menu = new ContextMenu();
