@@ -216,8 +216,8 @@ namespace VirtualTrainer
 		{
 			this.Text = "Appointment - " + m_app.StartDateTime.ToShortDateString();
 			btnDelete.Enabled = !m_bNew;
-			// A new appointment, or one added outside the planner's own code, has no type yet.
-			cmbType.Value = (m_app.Tag is int) ? (int)m_app.Tag : 0;
+			// A new appointment has no type yet.
+			cmbType.Value = m_bNew ? 0 : (int)m_app.Tag;
 			uTime.Value = m_app.StartDateTime;
 			txtSubject.Text = m_app.Subject;
 		}
@@ -256,7 +256,7 @@ namespace VirtualTrainer
 			int type = 0;
 			foreach (Appointment a in m_info.GetDay(date, true).Appointments)
 			{
-				if ((a.Tag is int) && ((int)a.Tag != 0) && (type == 0 || (int)a.Tag < type))
+				if (((int)a.Tag != 0) && (type == 0 || (int)a.Tag < type))
 					type = (int)a.Tag;
 			}
 			if (type == 1)

@@ -631,7 +631,6 @@ namespace VirtualTrainer
 
 		public clsBouts DataBouts
 		{
-			get { return m_clsBouts; }
 			set { m_clsBouts = value; }
 		}
 
@@ -663,16 +662,7 @@ namespace VirtualTrainer
 				ultraLabelPhotoFile.Text = m_strPhotoFile;
 				m_bytPhoto = row["Photo"] as byte[];
 				if (m_bytPhoto != null)
-				{
-					try
-					{
-						ultraPictureBoxPhoto.Image = Image.FromStream(new MemoryStream(m_bytPhoto));
-					}
-					catch (Exception)
-					{
-						ultraPictureBoxPhoto.Image = null;
-					}
-				}
+					ultraPictureBoxPhoto.Image = Image.FromStream(new MemoryStream(m_bytPhoto));
 				m_iOpponentsId = (int)row["OpponentsId"];
 				// GetBouts gives null when the opponent has no bouts yet.
 				ultraGridBouts.DataSource = m_clsBouts.GetBouts(m_iOpponentsId);

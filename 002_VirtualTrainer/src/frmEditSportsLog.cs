@@ -192,7 +192,6 @@ namespace VirtualTrainer
 
 		public clsSports DataSport
 		{
-			get { return m_clsSports; }
 			set { m_clsSports = value; }
 		}
 

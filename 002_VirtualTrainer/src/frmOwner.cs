@@ -161,9 +161,7 @@ namespace VirtualTrainer
 			if (key == null) return;
 			txtFirstName.Text = (string)key.GetValue("FirstName", "");
 			txtLastName.Text = (string)key.GetValue("LastName", "");
-			DateTime birthDay;
-			if (DateTime.TryParse((string)key.GetValue("BirthDay", ""), out birthDay))
-				uBirthDay.Value = birthDay;
+			uBirthDay.Value = DateTime.Parse((string)key.GetValue("BirthDay"));
 			key.Close();
 		}
 

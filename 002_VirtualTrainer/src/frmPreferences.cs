@@ -234,7 +234,6 @@ namespace VirtualTrainer
 			// 
 			// ultraGridSports
 			// 
-			this.ultraGridSports.DisplayLayout.Override.CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.EditAndSelectText;
 			this.ultraGridSports.Location = new System.Drawing.Point(312, 228);
 			this.ultraGridSports.Name = "ultraGridSports";
 			this.ultraGridSports.Size = new System.Drawing.Size(240, 104);
@@ -308,7 +307,6 @@ namespace VirtualTrainer
 		/// </summary>
 		public DataTable ColorTable
 		{
-			get { return m_tblColors; }
 			set
 			{
 				m_tblColors = value;
@@ -373,22 +371,16 @@ namespace VirtualTrainer
 			key.SetValue("TestName4", VirtualTrainerApp.NameOfTest4);
 			key.SetValue("TestName5", VirtualTrainerApp.NameOfTest5);
 			key.Close();
-
-			// Renamed sports: the grid's pending edit is ended before the table is saved.
-			this.BindingContext[m_clsSports.Get_tblSports()].EndCurrentEdit();
-			m_clsSports.Update();
 		}
 
-		// Without OK the colours and sport names changed here are put back. The colour rows are
-		// reset one by one: rejecting the whole table would also undo colours the chart set but has
-		// not saved yet (all of them on a first start).
+		// Without OK the colours changed here are put back. The colour rows are reset one by one:
+		// rejecting the whole table would also undo colours the chart set but has not saved yet (all
+		// of them on a first start).
 		private void frmPreferences_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			if (this.DialogResult == DialogResult.OK) return;
 			foreach (System.Collections.DictionaryEntry old in m_oldColors)
 				((DataRow)old.Key)["Color"] = old.Value;
-			this.BindingContext[m_clsSports.Get_tblSports()].CancelCurrentEdit();
-			m_clsSports.Get_tblSports().RejectChanges();
 		}
 	}
 }

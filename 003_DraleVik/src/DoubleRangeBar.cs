@@ -10,8 +10,13 @@ namespace DraleVik
 	public class DoubleRangeBar : SingleRangeBar
 	{
 		private int successValue;
+		private Color successColor;
 
-		public Color SuccessColor { get; set; }
+		public Color SuccessColor
+		{
+			get { return successColor; }
+			set { successColor = value; }
+		}
 
 		public int SuccessValue
 		{
@@ -26,8 +31,9 @@ namespace DraleVik
 		protected override void PaintInner(Graphics g)
 		{
 			int used = RangeMinimum + (RangeMaximum - RangeMinimum) * successValue / 100;
-			using (Brush b = new SolidBrush(SuccessColor))
-				g.FillRectangle(b, BarRectangle(RangeMinimum, used));
+			Brush b = new SolidBrush(successColor);
+			g.FillRectangle(b, BarRectangle(RangeMinimum, used));
+			b.Dispose();
 		}
 	}
 }

@@ -116,11 +116,11 @@ namespace DraleVik
                 tb = (DoubleTrack)sender;
                 tb.Tag = 0;
                 this.trackBarVector[0] = tb;
-            }
-            for (int i = 0; i<counter; i++)
-            {
-                tb = this.trackBarVector[i];
-                trackStates[i]= tb.Value;
+                for (int i = 0; i<counter; i++)
+                {
+                    tb = this.trackBarVector[i];
+                    trackStates[i]= tb.Value;
+                }
             }
             this.changePercent();
         }

@@ -20,7 +20,18 @@ namespace DraleVik
 		public event RangeChangedEventHandler RangeChanging;
 		public event RangeChangedEventHandler RangeChanged;
 
+		private RangeBarOrientation orientation;
+		private TopBottomOrientation scaleOrientation;
+		private int divisionNum;
+		private int heightOfBar;
+		private int heightOfMark;
+		private int heightOfTick;
+		private int widthOfMark;
+		private Color innerColor;
+		private int rangeMinimum;
 		private int rangeMaximum;
+		private int totalMinimum;
+		private int totalMaximum;
 		private bool dragging;
 
 		public SingleRangeBar()
@@ -28,17 +39,71 @@ namespace DraleVik
 			SetStyle(ControlStyles.DoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.ResizeRedraw, true);
 		}
 
-		public RangeBarOrientation Orientation { get; set; }
-		public TopBottomOrientation ScaleOrientation { get; set; }
-		public int DivisionNum { get; set; }
-		public int HeightOfBar { get; set; }
-		public int HeightOfMark { get; set; }
-		public int HeightOfTick { get; set; }
-		public int WidthOfMark { get; set; }
-		public Color InnerColor { get; set; }
-		public int RangeMinimum { get; set; }
-		public int TotalMinimum { get; set; }
-		public int TotalMaximum { get; set; }
+		public RangeBarOrientation Orientation
+		{
+			get { return orientation; }
+			set { orientation = value; }
+		}
+
+		public TopBottomOrientation ScaleOrientation
+		{
+			get { return scaleOrientation; }
+			set { scaleOrientation = value; }
+		}
+
+		public int DivisionNum
+		{
+			get { return divisionNum; }
+			set { divisionNum = value; }
+		}
+
+		public int HeightOfBar
+		{
+			get { return heightOfBar; }
+			set { heightOfBar = value; }
+		}
+
+		public int HeightOfMark
+		{
+			get { return heightOfMark; }
+			set { heightOfMark = value; }
+		}
+
+		public int HeightOfTick
+		{
+			get { return heightOfTick; }
+			set { heightOfTick = value; }
+		}
+
+		public int WidthOfMark
+		{
+			get { return widthOfMark; }
+			set { widthOfMark = value; }
+		}
+
+		public Color InnerColor
+		{
+			get { return innerColor; }
+			set { innerColor = value; }
+		}
+
+		public int RangeMinimum
+		{
+			get { return rangeMinimum; }
+			set { rangeMinimum = value; }
+		}
+
+		public int TotalMinimum
+		{
+			get { return totalMinimum; }
+			set { totalMinimum = value; }
+		}
+
+		public int TotalMaximum
+		{
+			get { return totalMaximum; }
+			set { totalMaximum = value; }
+		}
 
 		public int RangeMaximum
 		{
@@ -52,8 +117,8 @@ namespace DraleVik
 
 		public void SetRangeLimit(int min, int max)
 		{
-			TotalMinimum = min;
-			TotalMaximum = max;
+			totalMinimum = min;
+			totalMaximum = max;
 			Invalidate();
 		}
 
@@ -62,31 +127,32 @@ namespace DraleVik
 		/// </summary>
 		protected int ValueToX(int v)
 		{
-			return WidthOfMark / 2 + (v - TotalMinimum) * (Width - WidthOfMark) / (TotalMaximum - TotalMinimum);
+			return widthOfMark / 2 + (v - totalMinimum) * (Width - widthOfMark) / (totalMaximum - totalMinimum);
 		}
 
 		protected Rectangle BarRectangle(int from, int to)
 		{
-			return new Rectangle(ValueToX(from), (HeightOfMark - HeightOfBar) / 2, ValueToX(to) - ValueToX(from), HeightOfBar);
+			return new Rectangle(ValueToX(from), (heightOfMark - heightOfBar) / 2, ValueToX(to) - ValueToX(from), heightOfBar);
 		}
 
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			base.OnPaint(e);
 			Graphics g = e.Graphics;
-			using (Brush inner = new SolidBrush(InnerColor))
-				g.FillRectangle(inner, BarRectangle(RangeMinimum, rangeMaximum));
+			Brush inner = new SolidBrush(innerColor);
+			g.FillRectangle(inner, BarRectangle(rangeMinimum, rangeMaximum));
+			inner.Dispose();
 			PaintInner(g);
-			g.DrawRectangle(SystemPens.ControlDark, BarRectangle(TotalMinimum, TotalMaximum));
+			g.DrawRectangle(SystemPens.ControlDark, BarRectangle(totalMinimum, totalMaximum));
 
-			int y = HeightOfMark + 2;
-			for (int i = 0; i <= DivisionNum; i++)
+			int y = heightOfMark + 2;
+			for (int i = 0; i <= divisionNum; i++)
 			{
-				int x = ValueToX(TotalMinimum + (TotalMaximum - TotalMinimum) * i / DivisionNum);
-				g.DrawLine(SystemPens.ControlText, x, y, x, y + HeightOfTick);
+				int x = ValueToX(totalMinimum + (totalMaximum - totalMinimum) * i / divisionNum);
+				g.DrawLine(SystemPens.ControlText, x, y, x, y + heightOfTick);
 			}
 
-			Rectangle mark = new Rectangle(ValueToX(rangeMaximum) - WidthOfMark / 2, 0, WidthOfMark, HeightOfMark);
+			Rectangle mark = new Rectangle(ValueToX(rangeMaximum) - widthOfMark / 2, 0, widthOfMark, heightOfMark);
 			g.FillRectangle(SystemBrushes.Control, mark);
 			g.DrawRectangle(SystemPens.ControlDarkDark, mark.X, mark.Y, mark.Width - 1, mark.Height - 1);
 		}
@@ -104,8 +170,8 @@ namespace DraleVik
 		private bool MoveMark(int x)
 		{
 			int old = rangeMaximum;
-			int v = TotalMinimum + (x - WidthOfMark / 2) * (TotalMaximum - TotalMinimum) / (Width - WidthOfMark);
-			RangeMaximum = Math.Max(RangeMinimum, Math.Min(TotalMaximum, v));
+			int v = totalMinimum + (x - widthOfMark / 2) * (totalMaximum - totalMinimum) / (Width - widthOfMark);
+			RangeMaximum = Math.Max(rangeMinimum, Math.Min(totalMaximum, v));
 			return rangeMaximum != old;
 		}
 

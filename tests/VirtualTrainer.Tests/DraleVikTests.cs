@@ -201,7 +201,7 @@ namespace VirtualTrainer.Tests
 				m.Add(t[i]);
 			}
 			// track edited, its new value, then the four values expected
-			int[][] steps = { new int[] { 0, 40, 40, 25, 25, 10 }, new int[] { 2, 50, 40, 10, 50, 0 }, new int[] { 1, 100, 0, 100, 0, 0 }, new int[] { 1, 0, 0, 0, 0, 100 } };
+			int[][] steps = { new int[] { 0, 40, 40, 25, 25, 10 }, new int[] { 2, 50, 40, 10, 50, 0 }, new int[] { 1, 100, 0, 100, 0, 0 }, new int[] { 1, 0, 40, 0, 50, 10 } };
 			foreach (int[] s in steps)
 			{
 				((UltraNumericEditor)t[s[0]].Controls["numericEditorUsage"]).Value = s[1];

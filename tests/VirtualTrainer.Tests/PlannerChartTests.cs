@@ -299,7 +299,7 @@ namespace VirtualTrainer.Tests
 				Measure(c, 3).Value = 0;
 				Measure(c, 4).Value = 0;
 				Color mine = Color.FromArgb(1, 2, 250);
-				TestApp.Answer<frmPreferences>(f => f.ColorTable.Rows[9]["Color"] = mine);
+				TestApp.Answer<frmPreferences>(f => TestApp.Field<DataTable>(f, "m_tblColors").Rows[9]["Color"] = mine);
 				TestApp.Tool(main, "menuMain_Tools_Preferences");
 				Assert.True(Pixels(Draw(chart), mine) > 20);
 

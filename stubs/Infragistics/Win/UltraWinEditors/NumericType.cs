@@ -4,7 +4,6 @@ namespace Infragistics.Win.UltraWinEditors
 	public enum NumericType
 	{
 		Integer,
-		Double,
-		Decimal
+		Double
 	}
 }

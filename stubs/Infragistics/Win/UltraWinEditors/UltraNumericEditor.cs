@@ -29,8 +29,6 @@ namespace Infragistics.Win.UltraWinEditors
 					return DBNull.Value;
 				if (numericType == NumericType.Double)
 					return (double)base.Value;
-				if (numericType == NumericType.Decimal)
-					return base.Value;
 				return (int)base.Value;
 			}
 			set
