@@ -280,15 +280,30 @@ namespace VirtualTrainer.Tests
 				TestApp.Tool(main, "menuMain_Go_Log");
 				frmLog log = TestApp.Field<frmLog>(main, "LogView");
 				UltraGrid g = Grid(log);
+				System.Drawing.Printing.PreviewPrintController printer = new System.Drawing.Printing.PreviewPrintController();
+				log.PrintDocument.PrintController = printer;   // stands for the printer: the pages drawn for it
 				object shown = null;
-				TestApp.Answer<PrintPreviewDialog>(f => shown = f.Document);
-				TestApp.Tool(main, "menuMain_File_PrintPreview");
+				bool previewed = false;
+				Action preview = () =>
+				{
+					previewed = false;
+					TestApp.Answer<PrintPreviewDialog>(f =>
+					{
+						shown = f.Document;
+						f.PrintPreviewControl.Refresh();   // the preview draws its pages
+						System.Drawing.Printing.PreviewPageInfo[] shownPages = TestApp.Field<System.Drawing.Printing.PreviewPageInfo[]>(f.PrintPreviewControl, "page_infos");
+						previewed = shownPages.Length > 0 && TestApp.Inked(shownPages[0].Image);
+					});
+					TestApp.Tool(main, "menuMain_File_PrintPreview");
+				};
+				preview();
 				Assert.Same(g, ((UltraGridPrintDocument)shown).Grid);
-				System.Drawing.Printing.PreviewPrintController pages = new System.Drawing.Printing.PreviewPrintController();
-				log.PrintDocument.PrintController = pages;
+				Assert.True(previewed);
 				TestApp.Answer<Form>(f => f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick());
 				TestApp.Tool(main, "menuMain_File_Print");
-				Assert.NotEmpty(pages.GetPreviewPageInfo());
+				Assert.True(TestApp.Inked(printer.GetPreviewPageInfo()[0].Image));   // printed after the preview
+				preview();
+				Assert.True(previewed);   // and previewed after the print
 
 				g.DisplayLayout.Bands[0].Columns["TrainingNumber"].Hidden = true;
 				TestApp.Answer<frmAddFavourites>(f => TestApp.Field<Control>(f, "txtName").Text = "Short");

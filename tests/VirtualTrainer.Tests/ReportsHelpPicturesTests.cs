@@ -49,15 +49,6 @@ namespace VirtualTrainer.Tests
 			return pages;
 		}
 
-		static bool Inked(Image page)
-		{
-			Bitmap b = new Bitmap(page, 200, 260);
-			for (int x = 0; x < b.Width; x++)
-				for (int y = 0; y < b.Height; y++)
-					if (b.GetPixel(x, y).GetBrightness() < 0.9f) return true;
-			return false;
-		}
-
 		static string ReportText(frmMain main)
 		{
 			Control viewer = TestApp.Field<Control>(TestApp.Field<frmReports>(main, "ReportsView"), "crViewer");
@@ -106,7 +97,7 @@ namespace VirtualTrainer.Tests
 				PreviewPageInfo[][] pages = PrintPages();
 				TestApp.Tool(main, "menuMain_File_Print");
 				Assert.Single(pages[0]);
-				Assert.True(Inked(pages[0][0].Image));
+				Assert.True(TestApp.Inked(pages[0][0].Image));
 			}
 			finally { main.Close(); main.Dispose(); File.Delete(file); }
 		}
@@ -165,14 +156,14 @@ namespace VirtualTrainer.Tests
 					PreviewPrintController preview = new PreviewPrintController();
 					f.Document.PrintController = preview;
 					f.Document.Print();
-					previewed = preview.GetPreviewPageInfo().Length == 1 && Inked(preview.GetPreviewPageInfo()[0].Image);
+					previewed = preview.GetPreviewPageInfo().Length == 1 && TestApp.Inked(preview.GetPreviewPageInfo()[0].Image);
 				});
 				TestApp.Tool(main, "menuMain_File_PrintPreview");
 				Assert.True(previewed);
 				PreviewPageInfo[][] pages = PrintPages();
 				TestApp.Tool(main, "menuMain_File_Print");
 				Assert.Single(pages[0]);
-				Assert.True(Inked(pages[0][0].Image));
+				Assert.True(TestApp.Inked(pages[0][0].Image));
 			}
 			finally { main.Close(); main.Dispose(); }
 		}
@@ -243,7 +234,7 @@ namespace VirtualTrainer.Tests
 
 				PreviewPageInfo[][] pages = PrintPages();
 				TestApp.Tool(main, "menuMain_File_Print");
-				Assert.True(Inked(pages[0][0].Image));
+				Assert.True(TestApp.Inked(pages[0][0].Image));
 
 				RightClick(tree, tree.Nodes[0]);
 				Assert.True(menu.MenuItems[2].Visible && !menu.MenuItems[3].Visible);

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -118,6 +119,16 @@ namespace VirtualTrainer.Tests
 				if (f != null) return (T)f.GetValue(target);
 			}
 			throw new MissingFieldException(target.GetType().Name, name);
+		}
+
+		/// <summary>Whether a printed page has ink.</summary>
+		public static bool Inked(Image page)
+		{
+			Bitmap b = new Bitmap(page, 200, 260);
+			for (int x = 0; x < b.Width; x++)
+				for (int y = 0; y < b.Height; y++)
+					if (b.GetPixel(x, y).GetBrightness() < 0.9f) return true;
+			return false;
 		}
 
 		/// <summary>Clicks the tool with the key on the main window's menus and toolbars, through its ToolClick handler.</summary>

@@ -21,9 +21,16 @@ namespace Infragistics.Win.Printing
 		{
 			using (PrintPreviewDialog dialog = new PrintPreviewDialog())
 			{
+				// Mono's preview leaves its own PrintController in the document (a later print goes to the preview) and
+				// reuses one that a print left there (the preview prints): it previews through a fresh one, then the
+				// document gets its own back.
+				PrintController controller = Document == null ? null : Document.PrintController;
+				if (Document != null) Document.PrintController = new PreviewPrintController();
 				dialog.Document = Document;
 				dialog.WindowState = FormWindowState.Maximized;
-				return dialog.ShowDialog(owner);
+				DialogResult result = dialog.ShowDialog(owner);
+				if (Document != null) Document.PrintController = controller;
+				return result;
 			}
 		}
 	}
