@@ -99,10 +99,11 @@ namespace CrystalDecisions.Windows.Forms
 
 		private void PrintPage(object sender, PrintPageEventArgs e)
 		{
+			PrintUnits.Hundredths((PrintDocument)sender, e.Graphics);
 			using (Font font = new Font(FontFamily.GenericMonospace, 9F))
 			{
 				float y = e.MarginBounds.Top;
-				float h = font.GetHeight(e.Graphics);
+				float h = font.GetHeight(100);
 				while (printed < lines.Length && y + h <= e.MarginBounds.Bottom)
 				{
 					e.Graphics.DrawString(lines[printed++], font, Brushes.Black, e.MarginBounds.Left, y);

@@ -105,6 +105,7 @@ namespace AxSHDocVw
 		/// <summary>One page: the lines that fit, each wrapped to the margin width.</summary>
 		private void PrintPage(object sender, PrintPageEventArgs e)
 		{
+			PrintUnits.Hundredths((PrintDocument)sender, e.Graphics);
 			float y = e.MarginBounds.Top;
 			while (printed < lines.Length)
 			{

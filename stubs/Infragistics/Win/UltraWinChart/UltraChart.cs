@@ -76,6 +76,7 @@ namespace Infragistics.Win.UltraWinChart
 
 		private void PrintPage(object sender, PrintPageEventArgs e)
 		{
+			PrintUnits.Hundredths(printDocument, e.Graphics);
 			e.Graphics.TranslateTransform(e.MarginBounds.X, e.MarginBounds.Y);
 			Render(e.Graphics, new Rectangle(0, 0, e.MarginBounds.Width, e.MarginBounds.Height));
 		}

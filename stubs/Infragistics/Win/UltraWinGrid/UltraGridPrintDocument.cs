@@ -29,6 +29,7 @@ namespace Infragistics.Win.UltraWinGrid
 		protected override void OnPrintPage(PrintPageEventArgs e)
 		{
 			base.OnPrintPage(e);
+			PrintUnits.Hundredths(this, e.Graphics);
 			e.HasMorePages = false;
 			if (Grid == null || Grid.DisplayLayout.Bands.Count == 0) return;
 			UltraGridBand band = Grid.DisplayLayout.Bands[0];
@@ -76,10 +77,7 @@ namespace Infragistics.Win.UltraWinGrid
 
 		private static float Width(UltraGridColumn c, float page) { return Math.Min(page, c.Width > 0 ? c.Width : 100); }
 
-		/// <summary>
-		/// The text cut to the cell's width and drawn from its corner: Mono's printing drops text drawn
-		/// into a layout rectangle or through a clip.
-		/// </summary>
+		/// <summary>The text cut to the cell's width and drawn from its corner.</summary>
 		private static void DrawCell(Graphics g, string text, Font font, RectangleF r)
 		{
 			text = text.Split('\r', '\n')[0];

@@ -31,6 +31,7 @@ namespace Infragistics.Win.UltraWinSchedule
 		protected override void OnPrintPage(PrintPageEventArgs e)
 		{
 			base.OnPrintPage(e);
+			PrintUnits.Hundredths(this, e.Graphics);
 			CalendarViewBase view = PrintStyle == SchedulePrintStyle.TriFold ? (CalendarViewBase)TemplateMonthViewMulti
 				: PrintStyle == SchedulePrintStyle.Monthly ? (CalendarViewBase)TemplateMonthViewSingle : TemplateWeekView;
 			UltraCalendarInfo info = view.CalendarInfo;
