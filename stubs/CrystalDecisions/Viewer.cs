@@ -97,10 +97,22 @@ namespace CrystalDecisions.Windows.Forms
 				doc.Print();
 		}
 
+		/// <summary>One page of the lines in 9 pt monospace, or smaller so that the longest fits the margins' width.</summary>
 		private void PrintPage(object sender, PrintPageEventArgs e)
 		{
 			PrintUnits.Hundredths((PrintDocument)sender, e.Graphics);
-			using (Font font = new Font(FontFamily.GenericMonospace, 9F))
+			string longest = "";
+			foreach (string l in lines)
+				if (l.Length > longest.Length)
+					longest = l;
+			float size = 9F;
+			Font font = new Font(FontFamily.GenericMonospace, size);
+			while (size > 1 && e.Graphics.MeasureString(longest, font).Width > e.MarginBounds.Width)
+			{
+				font.Dispose();
+				font = new Font(FontFamily.GenericMonospace, size -= 0.5F);
+			}
+			using (font)
 			{
 				float y = e.MarginBounds.Top;
 				float h = font.GetHeight(100);

@@ -63,7 +63,7 @@ namespace VirtualTrainer.Tests
 				"INSERT INTO tblGeneral (Date, TrainingNumber) VALUES ('2024-03-31 00:00:00', 8)",
 				"INSERT INTO tblGeneral (Date, TrainingNumber) VALUES ('2024-04-01 00:00:00', 9)",
 				"INSERT INTO tblJournal (Date, Weight, Injury) VALUES ('2024-02-29 00:00:00', 61.5, 'knee')",
-				"INSERT INTO tblJournal (Date, Weight, Injury) VALUES ('2024-03-10 00:00:00', 62.5, 'wrist')");
+				"INSERT INTO tblJournal (Date, Weight, Injury, Medication) VALUES ('2024-03-10 00:00:00', 62.5, 'wrist', 'ibuprofen 400 mg')");
 			string file = Path.Combine(Path.GetTempPath(), "rhp-report-" + Guid.NewGuid().ToString("N") + ".txt");
 			try
 			{
@@ -97,7 +97,9 @@ namespace VirtualTrainer.Tests
 				PreviewPageInfo[][] pages = PrintPages();
 				TestApp.Tool(main, "menuMain_File_Print");
 				Assert.Single(pages[0]);
-				Assert.True(TestApp.Inked(pages[0][0].Image));
+				int right = pages[0][0].Image.Width - 100;   // the right margin: the last column (Medication) ends before it
+				Assert.True(TestApp.Inked(pages[0][0].Image, right - 100, right));
+				Assert.False(TestApp.Inked(pages[0][0].Image, right));
 			}
 			finally { main.Close(); main.Dispose(); File.Delete(file); }
 		}

@@ -121,11 +121,11 @@ namespace VirtualTrainer.Tests
 			throw new MissingFieldException(target.GetType().Name, name);
 		}
 
-		/// <summary>Whether a printed page has ink.</summary>
-		public static bool Inked(Image page)
+		/// <summary>Whether a printed page has ink, between the x positions if given (in the page's 1/100 inch).</summary>
+		public static bool Inked(Image page, int from = 0, int to = int.MaxValue)
 		{
-			Bitmap b = new Bitmap(page, 200, 260);
-			for (int x = 0; x < b.Width; x++)
+			Bitmap b = new Bitmap(page);
+			for (int x = from; x < Math.Min(to, b.Width); x++)
 				for (int y = 0; y < b.Height; y++)
 					if (b.GetPixel(x, y).GetBrightness() < 0.9f) return true;
 			return false;
