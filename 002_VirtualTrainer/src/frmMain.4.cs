@@ -161,7 +161,7 @@ namespace VirtualTrainer
 				case ActiveView.Planner:
 				{
 					printDialogMain.Document = TrainingPlannerView.PrintDocument;					
-					if (printDialogMain.ShowDialog(this) == DialogResult.OK) printDialogMain.Document.Print();
+					if (printDialogMain.Document != null && printDialogMain.ShowDialog(this) == DialogResult.OK) printDialogMain.Document.Print();
 					break;
 				}
 				case ActiveView.Tests:

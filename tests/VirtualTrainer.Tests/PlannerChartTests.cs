@@ -234,7 +234,7 @@ namespace VirtualTrainer.Tests
 				if (year.FirstMonth.MonthNumber == 1) TestApp.Call(year, "ScrollBy", 1);
 				string said = null;
 				TestApp.Answer<Form>(f => said = F<string>(f, "msgbox_text"));
-				Assert.Null(p.PrintDocument);
+				TestApp.Tool(main, "menuMain_File_Print");   // the message, then no print dialog
 				Assert.Equal("For printing this form the first visible month should be January", said);
 
 				TestApp.Call(year, "ScrollBy", 13 - year.FirstMonth.MonthNumber);
