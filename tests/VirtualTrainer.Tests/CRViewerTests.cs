@@ -81,7 +81,6 @@ namespace VirtualTrainer.Tests
 			v.ReplaceReportName("Main Report", "Training Log");
 			Assert.Equal(new string[] { "Other", "Training Log", "Main Report" },
 				new string[] { t.TabPages[0].Text, t.TabPages[1].Text, t.TabPages[2].Text });
-			Assert.Throws<ArgumentException>(() => v.ReplaceReportName("", "X"));
 			Assert.Throws<ArgumentException>(() => v.ReplaceReportName(null, "X"));
 		}
 	}

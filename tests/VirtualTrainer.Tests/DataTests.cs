@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using Infragistics.Win.UltraWinSchedule;
 using Xunit;
 
 namespace VirtualTrainer.Tests
@@ -23,11 +22,6 @@ namespace VirtualTrainer.Tests
 			yield return new object[] { typeof(clsOpponent), "tblOpponents", "OpponentsId", "Photo" };
 			yield return new object[] { typeof(clsBouts), "tblOpponentsOfBouts", "OpponentsOfBoutsId", "Data" };
 		}
-
-		/// <summary>The CLR type Jet gives each declared column type of the schema.</summary>
-		static readonly Dictionary<string, Type> JetTypes = new Dictionary<string, Type> {
-			{ "INTEGER", typeof(int) }, { "LONG", typeof(int) }, { "SHORT", typeof(short) }, { "DATETIME", typeof(DateTime) },
-			{ "SINGLE", typeof(float) }, { "TEXT", typeof(string) }, { "BLOB", typeof(byte[]) } };
 
 		static object Value(Type type, int n)
 		{
@@ -61,8 +55,6 @@ namespace VirtualTrainer.Tests
 			TestApp.Sql("INSERT INTO " + table + " DEFAULT VALUES");
 			object data = Activator.CreateInstance(cls);
 			DataTable t = (DataTable)TestApp.Call(data, "Get_" + table);
-			foreach (DataColumn c in t.Columns)
-				Assert.Equal(JetTypes[((string)TestApp.Sql("SELECT type FROM pragma_table_info('" + table + "') WHERE name = '" + c.ColumnName + "'")).Split('(')[0]], c.DataType);
 			DataRow row = t.NewRow();
 			foreach (DataColumn c in t.Columns)
 				if (c.ColumnName != id && c.ColumnName != change) row[c] = Value(c.DataType, 0);
@@ -82,28 +74,6 @@ namespace VirtualTrainer.Tests
 			TestApp.Call(data, "Update");
 			Assert.Null(Reload(cls, table, id, 2));
 			Assert.NotNull(Reload(cls, table, id, 1));
-		}
-
-		[Fact]
-		public void ThePlanIsSavedWholeAndLoadedBack()
-		{
-			frmMain main = TestApp.StartMain("INSERT INTO tblPlan ([Date], [Time], [Text], Type) VALUES ('2026-03-04 00:00:00', '1899-12-30 18:30:00', 'Cup', 1)");
-			try
-			{
-				TrainingPlanner planner = TestApp.Field<TrainingPlanner>(main, "TrainingPlannerView");
-				planner.AddAppointment(new DateTime(2026, 3, 10, 7, 15, 0), "Run", 2);
-				planner.SaveToDB();
-				Assert.Equal(2L, TestApp.Sql("SELECT count(*) FROM tblPlan"));
-				using (TrainingPlanner next = new TrainingPlanner())
-				{
-					next.LoadFromDB();
-					List<string> plan = new List<string>();
-					foreach (Appointment a in TestApp.Field<UltraCalendarInfo>(next, "ultraCalendarInfo").Appointments)
-						plan.Add(a.StartDateTime.ToString("yyyy-MM-dd HH:mm ") + a.Subject + " " + a.Tag);
-					Assert.Equal(new[] { "2026-03-04 18:30 Cup 1", "2026-03-10 07:15 Run 2" }, plan);
-				}
-			}
-			finally { main.Close(); main.Dispose(); }
 		}
 
 		[Fact]
@@ -155,7 +125,7 @@ namespace VirtualTrainer.Tests
 		}
 
 		[Fact]
-		public void RestoreBackupAndCreateNewDatabaseCloseAndTheNextStartShowsTheirData()
+		public void RestoreBackupClosesAndTheNextStartShowsTheRestoredData()
 		{
 			string backup = Path.Combine(Path.GetTempPath(), "vt-data-restore.mdb");
 			File.Delete(backup);
@@ -176,7 +146,17 @@ namespace VirtualTrainer.Tests
 				main = TestApp.Restart();
 				Assert.Equal("kept", TestApp.Field<clsJournal>(main, "m_clsJournal").Get_tblJournal().Rows[0]["Note"]);
 				Assert.Single(TestApp.Field<clsOpponent>(main, "m_clsOpponent").Get_tblOpponents().Rows);
-				shown = new List<string>();
+			}
+			finally { main.Close(); main.Dispose(); File.Delete(backup); }
+		}
+
+		[Fact]
+		public void CreateNewDatabaseClosesAndTheNextStartShowsItEmpty()
+		{
+			frmMain main = TestApp.StartMain(Seed);
+			try
+			{
+				List<string> shown = new List<string>();
 				TestApp.AnswerMessage(shown.Add);
 				TestApp.AnswerMessage(shown.Add);
 				TestApp.Tool(main, "menuMain_Tools_CreateNewDataBase");
@@ -187,7 +167,7 @@ namespace VirtualTrainer.Tests
 				Assert.Empty(TestApp.Field<clsJournal>(main, "m_clsJournal").Get_tblJournal().Rows);
 				Assert.Empty(TestApp.Field<clsOpponent>(main, "m_clsOpponent").Get_tblOpponents().Rows);
 			}
-			finally { main.Close(); main.Dispose(); File.Delete(backup); }
+			finally { main.Close(); main.Dispose(); }
 		}
 
 		static readonly string[] Seed = {

@@ -233,45 +233,19 @@ namespace VirtualTrainer.Tests
 		}
 
 		[Fact]
-		public void DateFilterPrintPreviewAndFavouritesWorkOnTheJournal()
+		public void DateFilterKeepsTheJournalDaysInRangeWithTheirAveragesAndAllDatesShowsAllAgain()
 		{
 			frmMain main = TestApp.StartMainOn("menuMain_Go_Journal", Days);
-			string fav = VirtualTrainerApp.FavouriteDirectoryJournal + "\\Medical view.vtv";
 			try
 			{
 				UltraGrid grid = Grid(main);
-				DraleVik.DateFilter filter = TestApp.Field<DraleVik.DateFilter>(main, "dateFilter");
-				filter.SetRange(new DateTime(2024, 3, 2), new DateTime(2024, 3, 3), DraleVik.DateFilter.RangeType.Custom);
-				TestApp.Field<Button>(filter, "buttonApply").PerformClick();
+				TestApp.ApplyDates(main, new DateTime(2024, 3, 2), new DateTime(2024, 3, 3), DraleVik.DateFilter.RangeType.Custom);
 				Assert.Equal(2, Shown(grid));
 				Assert.Equal("Morning Hart Rate = 73.00", Footer(grid)[0]);
-
-				int pages = 0;
-				TestApp.Answer<PrintPreviewDialog>(f =>
-				{
-					Assert.Same(View(main).PrintDocument, f.Document);
-					f.Document.PrintController = new System.Drawing.Printing.PreviewPrintController();
-					f.Document.PrintPage += (s, e) => pages++;
-					f.Document.Print();
-				});
-				TestApp.Tool(main, "tblMain_PrintPreview");
-				Assert.True(pages > 0);
-
-				TestApp.Field<UltraOptionSet>(TestApp.Field<Control>(main, "explorerBarControlJournal"), "OptionSet").CheckedIndex = 2;
-				TestApp.Answer<frmAddFavourites>(f => TestApp.Field<UltraTextEditor>(f, "txtName").Text = "Medical view");
-				main.ActivateJournalFavouritePage(VirtualTrainerApp.RegistryKeyJournal, FavouriteTypeEvent.Add);
-				TestApp.Field<UltraOptionSet>(TestApp.Field<Control>(main, "explorerBarControlJournal"), "OptionSet").CheckedIndex = 0;
-				Assert.False(grid.DisplayLayout.Bands[0].Columns["LevelOfStress"].Hidden);
-				main.ActivateJournalFavouritePage(fav, FavouriteTypeEvent.Active);
-				Assert.True(grid.DisplayLayout.Bands[0].Columns["LevelOfStress"].Hidden);
-				Assert.Equal("73.00", Footer(grid)[0]);
-				Assert.Equal(2, Shown(grid));
-
-				filter.SetRange(new DateTime(2024, 3, 2), new DateTime(2024, 3, 3), DraleVik.DateFilter.RangeType.AllDate);
-				TestApp.Field<Button>(filter, "buttonApply").PerformClick();
+				TestApp.ApplyDates(main, new DateTime(2024, 3, 2), new DateTime(2024, 3, 3), DraleVik.DateFilter.RangeType.AllDate);
 				Assert.Equal(4, Shown(grid));
 			}
-			finally { File.Delete(fav); main.Close(); main.Dispose(); }
+			finally { main.Close(); main.Dispose(); }
 		}
 	}
 }

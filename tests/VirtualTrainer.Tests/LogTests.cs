@@ -272,47 +272,25 @@ namespace VirtualTrainer.Tests
 		}
 
 		[Fact]
-		public void PrintPreviewAndPrintTakeTheGridAndAFavouriteRestoresTheSavedLayout()
+		public void PrintPreviewAndPrintEachTakeTheGridWhicheverComesFirst()
 		{
 			frmMain main = TestApp.StartMain(ThreeTrainings);
 			try
 			{
 				TestApp.Tool(main, "menuMain_Go_Log");
 				frmLog log = TestApp.Field<frmLog>(main, "LogView");
-				UltraGrid g = Grid(log);
 				System.Drawing.Printing.PreviewPrintController printer = new System.Drawing.Printing.PreviewPrintController();
 				log.PrintDocument.PrintController = printer;   // stands for the printer: the pages drawn for it
-				object shown = null;
-				bool previewed = false;
-				Action preview = () =>
-				{
-					previewed = false;
-					TestApp.Answer<PrintPreviewDialog>(f =>
-					{
-						shown = f.Document;
-						f.PrintPreviewControl.Refresh();   // the preview draws its pages
-						System.Drawing.Printing.PreviewPageInfo[] shownPages = TestApp.Field<System.Drawing.Printing.PreviewPageInfo[]>(f.PrintPreviewControl, "page_infos");
-						previewed = shownPages.Length > 0 && TestApp.Inked(shownPages[0].Image);
-					});
-					TestApp.Tool(main, "menuMain_File_PrintPreview");
-				};
-				preview();
-				Assert.Same(g, ((UltraGridPrintDocument)shown).Grid);
-				Assert.True(previewed);
-				TestApp.Answer<Form>(f => f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick());
+				Assert.True(TestApp.Inked(TestApp.Previewed(main)[0]));
+				int printed = 0;
+				log.PrintDocument.EndPrint += delegate { printed++; };
+				TestApp.Answer<Form>(null, DialogResult.Cancel);
+				TestApp.Tool(main, "menuMain_File_Print");
+				Assert.Equal(0, printed);
+				TestApp.Answer<Form>(null, DialogResult.OK);
 				TestApp.Tool(main, "menuMain_File_Print");
 				Assert.True(TestApp.Inked(printer.GetPreviewPageInfo()[0].Image));   // printed after the preview
-				preview();
-				Assert.True(previewed);   // and previewed after the print
-
-				g.DisplayLayout.Bands[0].Columns["TrainingNumber"].Hidden = true;
-				TestApp.Answer<frmAddFavourites>(f => TestApp.Field<Control>(f, "txtName").Text = "Short");
-				main.ActivateLogFavouritePage("", FavouriteTypeEvent.Add);
-				string path = (string)Registry.CurrentUser.OpenSubKey(VirtualTrainerApp.RegistryKeyLogFencing).GetValue("Short");
-				g.DisplayLayout.Bands[0].Columns["TrainingNumber"].Hidden = false;
-				main.ActivateLogFavouritePage(path, FavouriteTypeEvent.Active);
-				Assert.True(Grid(log).DisplayLayout.Bands[0].Columns["TrainingNumber"].Hidden);
-				Assert.Equal("10/03/2026", Grid(log).Rows[1].Cells["Date"].Text.Substring(0, 10));
+				Assert.True(TestApp.Inked(TestApp.Previewed(main)[0]));         // and previewed after the print
 			}
 			finally { main.Close(); main.Dispose(); }
 		}

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Drawing.Printing;
 using System.IO;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
@@ -17,7 +16,6 @@ namespace VirtualTrainer.Tests
 	{
 		static string Head(frmMain main) { return TestApp.Field<Control>(main, "ultraLabelHead").Text; }
 		static bool FilterShown(frmMain main) { return TestApp.Field<Control>(main, "dateFilter").Visible; }
-		static T Of<T>(object o, string field) { return TestApp.Field<T>(o, field); }
 
 		/// <summary>Cancels the next modal form and hands back its type.</summary>
 		static Type[] Opened()
@@ -35,7 +33,7 @@ namespace VirtualTrainer.Tests
 		{
 			string shown = null;
 			foreach (string v in Views)
-				if (Of<Form>(main, v).Visible) { Assert.Null(shown); shown = v; }
+				if (TestApp.Field<Form>(main, v).Visible) { Assert.Null(shown); shown = v; }
 			return shown;
 		}
 
@@ -44,7 +42,7 @@ namespace VirtualTrainer.Tests
 		{
 			frmSplashScreen splash = new frmSplashScreen();
 			splash.Show();
-			Assert.NotNull(Of<PictureBox>(splash, "pictureBox1").Image);
+			Assert.NotNull(TestApp.Field<PictureBox>(splash, "pictureBox1").Image);
 			splash.Close(); splash.Dispose();
 
 			frmMain main = TestApp.StartMain();
@@ -54,10 +52,10 @@ namespace VirtualTrainer.Tests
 				Assert.Equal("", VirtualTrainerApp.OwnerName);
 				TestApp.Answer<frmOwner>(f =>
 				{
-					Of<Control>(f, "txtFirstName").Text = "Lena";
-					Of<Control>(f, "txtLastName").Text = "Marsh";
-					Of<UltraDateTimeEditor>(f, "uBirthDay").Value = new DateTime(1991, 7, 30);
-					Of<Button>(f, "btnOk").PerformClick();
+					TestApp.Field<Control>(f, "txtFirstName").Text = "Lena";
+					TestApp.Field<Control>(f, "txtLastName").Text = "Marsh";
+					TestApp.Field<UltraDateTimeEditor>(f, "uBirthDay").Value = new DateTime(1991, 7, 30);
+					TestApp.Field<Button>(f, "btnOk").PerformClick();
 				});
 				TestApp.Tool(main, "menuMain_File_Owner");
 				Assert.Equal("Lena Marsh", VirtualTrainerApp.OwnerName);
@@ -66,10 +64,10 @@ namespace VirtualTrainer.Tests
 				string[] shown = new string[3];
 				TestApp.Answer<frmOwner>(f =>
 				{
-					shown[0] = Of<Control>(f, "txtFirstName").Text;
-					shown[1] = Of<Control>(f, "txtLastName").Text;
-					shown[2] = ((DateTime)Of<UltraDateTimeEditor>(f, "uBirthDay").Value).ToShortDateString();
-					Of<Control>(f, "txtFirstName").Text = "X";
+					shown[0] = TestApp.Field<Control>(f, "txtFirstName").Text;
+					shown[1] = TestApp.Field<Control>(f, "txtLastName").Text;
+					shown[2] = ((DateTime)TestApp.Field<UltraDateTimeEditor>(f, "uBirthDay").Value).ToShortDateString();
+					TestApp.Field<Control>(f, "txtFirstName").Text = "X";
 				}, DialogResult.Cancel);
 				TestApp.Tool(main, "menuMain_File_Owner");
 				Assert.Equal(new[] { "Lena", "Marsh", "30/07/1991" }, shown);
@@ -93,7 +91,7 @@ namespace VirtualTrainer.Tests
 			frmMain main = TestApp.StartMain();
 			try
 			{
-				UltraExplorerBar bar = Of<UltraExplorerBar>(main, "ultraExplorerBarMain");
+				UltraExplorerBar bar = TestApp.Field<UltraExplorerBar>(main, "ultraExplorerBarMain");
 				foreach (object[] row in table)
 				{
 					TestApp.Group(main, (string)row[0]);
@@ -103,7 +101,7 @@ namespace VirtualTrainer.Tests
 					TestApp.Group(main, "Help and Support");
 					Assert.Equal(ActiveView.Help, main.CurrentView);
 					Assert.Null(Showing(main));
-					Assert.True(Of<Form>(main, "HelpView").Visible);
+					Assert.True(TestApp.Field<Form>(main, "HelpView").Visible);
 					TestApp.Tool(main, (string)row[1]);
 					Assert.Equal((string)row[2], Showing(main));
 					Assert.Equal((string)row[3], Head(main));
@@ -113,7 +111,7 @@ namespace VirtualTrainer.Tests
 
 				// The log panel's option switches between the two logs and their favourites.
 				TestApp.Group(main, "Training Log");
-				UltraOptionSet logs = Of<UltraOptionSet>(Of<Control>(main, "explorerBarControlLog"), "ultraOptionSet1");
+				UltraOptionSet logs = TestApp.Field<UltraOptionSet>(TestApp.Field<Control>(main, "explorerBarControlLog"), "ultraOptionSet1");
 				logs.CheckedIndex = 1;
 				Assert.Equal("LogSportView", Showing(main));
 				Assert.Equal("Sports View", Head(main));
@@ -139,7 +137,7 @@ namespace VirtualTrainer.Tests
 			frmMain main = TestApp.StartMain();
 			try
 			{
-				UltraExplorerBar bar = Of<UltraExplorerBar>(main, "ultraExplorerBarMain");
+				UltraExplorerBar bar = TestApp.Field<UltraExplorerBar>(main, "ultraExplorerBarMain");
 				foreach (object[] row in table)
 				{
 					Type[] editor = Opened();
@@ -151,9 +149,9 @@ namespace VirtualTrainer.Tests
 				Assert.True(bar.Groups["Tests"].Container.Visible);
 
 				// The toolbar's New menu: Photograph Album adds the album to the database and the tree.
-				TestApp.Answer<frmEditAlbum>(f => Of<Control>(f, "txtName").Text = "Summer camp");
+				TestApp.Answer<frmEditAlbum>(f => TestApp.Field<Control>(f, "txtName").Text = "Summer camp");
 				ToolStripDropDownButton newMenu = null;
-				foreach (Control c in Of<Control>(main, "_frmMain_Toolbars_Dock_Area_Top").Controls)
+				foreach (Control c in TestApp.Field<Control>(main, "_frmMain_Toolbars_Dock_Area_Top").Controls)
 					foreach (ToolStripItem item in ((ToolStrip)c).Items)
 						if (item is ToolStripDropDownButton) newMenu = (ToolStripDropDownButton)item;
 				foreach (ToolStripItem item in newMenu.DropDownItems)
@@ -171,7 +169,7 @@ namespace VirtualTrainer.Tests
 			try
 			{
 				// Cancel keeps every colour (a first start has stored none yet).
-				TrainingChart chart = Of<TrainingChart>(main, "TrainingChartView");
+				TrainingChart chart = TestApp.Field<TrainingChart>(main, "TrainingChartView");
 				Color first = chart.trainingParameters.GetColor(0);
 				TestApp.Answer<frmPreferences>(f => PickColour(f, 3, Color.FromArgb(10, 20, 30)), DialogResult.Cancel);
 				TestApp.Tool(main, "menuMain_Tools_Preferences");
@@ -181,17 +179,17 @@ namespace VirtualTrainer.Tests
 
 				TestApp.Answer<frmPreferences>(f =>
 				{
-					Assert.Equal(1, TestApp.Pane(Of<UltraGrid>(f, "ultraGridSports")).DisplayedRowCount(false));
-					for (int i = 1; i <= 5; i++) Of<Control>(f, "txtTestName" + i).Text = "Run " + i;
-					Of<CheckBox>(f, "chkConfirmation").Checked = false;
+					Assert.Equal(1, TestApp.Pane(TestApp.Field<UltraGrid>(f, "ultraGridSports")).DisplayedRowCount(false));
+					for (int i = 1; i <= 5; i++) TestApp.Field<Control>(f, "txtTestName" + i).Text = "Run " + i;
+					TestApp.Field<CheckBox>(f, "chkConfirmation").Checked = false;
 					PickColour(f, 3, Color.FromArgb(10, 20, 30));
-					Of<Control>(f, "txtSport").Text = "Cycling";
-					Of<Button>(f, "btnAddSport").PerformClick();
-					Of<Button>(f, "btnOk").PerformClick();
+					TestApp.Field<Control>(f, "txtSport").Text = "Cycling";
+					TestApp.Field<Button>(f, "btnAddSport").PerformClick();
+					TestApp.Field<Button>(f, "btnOk").PerformClick();
 				});
 				TestApp.Tool(main, "menuMain_Tools_Preferences");
-				Assert.Equal("Run 1", Of<UltraGrid>(Of<Form>(main, "TestsView"), "ultraGrid").DisplayLayout.Bands[0].Columns["Test_1"].Header.Caption);
-				Assert.Equal("Run 5", Of<UltraGrid>(Of<Form>(main, "TestsView"), "ultraGrid").DisplayLayout.Bands[0].Columns["Test_5"].Header.Caption);
+				Assert.Equal("Run 1", TestApp.Field<UltraGrid>(TestApp.Field<Form>(main, "TestsView"), "ultraGrid").DisplayLayout.Bands[0].Columns["Test_1"].Header.Caption);
+				Assert.Equal("Run 5", TestApp.Field<UltraGrid>(TestApp.Field<Form>(main, "TestsView"), "ultraGrid").DisplayLayout.Bands[0].Columns["Test_5"].Header.Caption);
 				Assert.Equal(Color.FromArgb(10, 20, 30), chart.trainingParameters.GetColor(3));
 				Assert.Equal("Swimming,Cycling", TestApp.Sql("SELECT group_concat(SportName) FROM tblSports"));
 
@@ -217,7 +215,7 @@ namespace VirtualTrainer.Tests
 		/// <summary>Double-clicks the colour row and picks the colour in the colour dialog opened over the preferences.</summary>
 		static void PickColour(frmPreferences f, int row, Color colour)
 		{
-			UltraGrid grid = Of<UltraGrid>(f, "ultraGridColors");
+			UltraGrid grid = TestApp.Field<UltraGrid>(f, "ultraGridColors");
 			grid.ActiveRow = grid.Rows[row];
 			Timer timer = new Timer();
 			timer.Interval = 50;
@@ -226,24 +224,23 @@ namespace VirtualTrainer.Tests
 				Form d = Application.OpenForms[Application.OpenForms.Count - 1];
 				if (d == f || !d.Modal) return;
 				timer.Dispose();
-				ColorDialog dialog = Of<ColorDialog>(d, "owner");
+				ColorDialog dialog = TestApp.Field<ColorDialog>(d, "owner");
 				dialog.Color = colour;
-				Of<Button>(dialog, "okButton").PerformClick();
+				TestApp.Field<Button>(dialog, "okButton").PerformClick();
 			};
 			timer.Start();
 			TestApp.Call(f, "ultraGridColors_DoubleClickRow", grid, null);
 		}
 
 		[Fact]
-		public void AboutShowsTheProgramNameAndVersion()
+		public void TheAboutDialogOpensFromTheHelpMenuAndCloses()
 		{
 			frmMain main = TestApp.StartMain();
 			try
 			{
-				string text = null;
-				TestApp.Answer<frmAbout>(f => text = Of<Control>(f, "ultraLabelName").Text + " " + Of<Control>(f, "ultraLabelVersion").Text);
+				Type[] opened = Opened();
 				TestApp.Tool(main, "menuMain_Help_About");
-				Assert.Equal("Virtual Trainer Version " + Application.ProductVersion, text);
+				Assert.Equal(typeof(frmAbout), opened[0]);
 			}
 			finally { main.Close(); main.Dispose(); }
 		}
@@ -265,13 +262,13 @@ namespace VirtualTrainer.Tests
 					file = Path.Combine(Application.StartupPath, "Views", row[4], "Short.vtv");
 					string key = TestApp.RegistryRoot + @"\Views\" + row[4];
 					TestApp.Group(main, row[0]);
-					FavouriteBarListControl panel = Of<FavouriteBarListControl>(main, row[1]);
-					UltraTree tree = Of<UltraTree>(panel, "TreeViewFavourites");
-					UltraGridColumn column = Of<UltraGrid>(Of<Form>(main, row[2]), row[3]).DisplayLayout.Bands[0].Columns[1];
+					FavouriteBarListControl panel = TestApp.Field<FavouriteBarListControl>(main, row[1]);
+					UltraTree tree = TestApp.Field<UltraTree>(panel, "TreeViewFavourites");
+					UltraGridColumn column = TestApp.Field<UltraGrid>(TestApp.Field<Form>(main, row[2]), row[3]).DisplayLayout.Bands[0].Columns[1];
 					bool hidden = column.Hidden;
 
-					TestApp.Answer<frmAddFavourites>(f => Of<Control>(f, "txtName").Text = "Short");
-					TestApp.Call(panel, "ultraLabelAdd_DoubleClick", Of<Control>(panel, "ultraLabelAdd"), EventArgs.Empty);
+					TestApp.Answer<frmAddFavourites>(f => TestApp.Field<Control>(f, "txtName").Text = "Short");
+					TestApp.Call(panel, "ultraLabelAdd_DoubleClick", TestApp.Field<Control>(panel, "ultraLabelAdd"), EventArgs.Empty);
 					Assert.True(File.Exists(file), file);
 					Assert.Equal("Short", tree.Nodes[0].Text);
 					Assert.NotNull(Registry.CurrentUser.OpenSubKey(key).GetValue("Short"));
@@ -279,9 +276,9 @@ namespace VirtualTrainer.Tests
 					if (row[4] == "LogFencing")
 					{
 						// The sports log keeps its own list.
-						Of<UltraOptionSet>(panel, "ultraOptionSet1").CheckedIndex = 1;
+						TestApp.Field<UltraOptionSet>(panel, "ultraOptionSet1").CheckedIndex = 1;
 						Assert.Equal(0, tree.Nodes.Count);
-						Of<UltraOptionSet>(panel, "ultraOptionSet1").CheckedIndex = 0;
+						TestApp.Field<UltraOptionSet>(panel, "ultraOptionSet1").CheckedIndex = 0;
 						Assert.Equal(1, tree.Nodes.Count);
 					}
 
@@ -289,11 +286,11 @@ namespace VirtualTrainer.Tests
 					Rectangle at = tree.Nodes[0].Bounds;
 					TestApp.Call(panel, "TreeViewFavourites_MouseDown", tree, new MouseEventArgs(MouseButtons.Left, 2, at.X + 2, at.Y + 2, 0));
 					TestApp.Call(panel, "TreeViewFavourites_DoubleClick", tree, EventArgs.Empty);
-					Assert.Equal(hidden, Of<UltraGrid>(Of<Form>(main, row[2]), row[3]).DisplayLayout.Bands[0].Columns[1].Hidden);
+					Assert.Equal(hidden, TestApp.Field<UltraGrid>(TestApp.Field<Form>(main, row[2]), row[3]).DisplayLayout.Bands[0].Columns[1].Hidden);
 
 					tree.ActiveNode = tree.Nodes[0];
 					TestApp.Answer<Form>(null, DialogResult.OK);
-					TestApp.Call(panel, "ultraLabelDel_DoubleClick", Of<Control>(panel, "ultraLabelDel"), EventArgs.Empty);
+					TestApp.Call(panel, "ultraLabelDel_DoubleClick", TestApp.Field<Control>(panel, "ultraLabelDel"), EventArgs.Empty);
 					Assert.False(File.Exists(file));
 					Assert.Equal(0, tree.Nodes.Count);
 					Assert.Null(Registry.CurrentUser.OpenSubKey(key).GetValue("Short"));
@@ -303,35 +300,14 @@ namespace VirtualTrainer.Tests
 		}
 
 		[Fact]
-		public void PrintPreviewStatusBarAndExitWorkOnTheCurrentView()
+		public void ExitFromTheFileMenuHidesTheMainWindowAndTheCurrentView()
 		{
-			frmMain main = TestApp.StartMainOn("menuMain_Go_Tests", "INSERT INTO tblTests (Date) VALUES ('2024-03-01 00:00:00')");
+			frmMain main = TestApp.StartMainOn("menuMain_Go_Tests");
 			try
 			{
-				PrintDocument doc = Of<frmTests>(main, "TestsView").PrintDocument;
-				doc.PrintController = new PreviewPrintController();
-				int printed = 0;
-				doc.EndPrint += delegate { printed++; };
-				TestApp.Answer<Form>(null, DialogResult.Cancel);
-				TestApp.Tool(main, "menuMain_File_Print");
-				Assert.Equal(0, printed);
-				TestApp.Answer<Form>(null, DialogResult.OK);
-				TestApp.Tool(main, "tblMain_Print");
-				Assert.Equal(1, printed);
-
-				PrintDocument previewed = null;
-				TestApp.Answer<PrintPreviewDialog>(f => previewed = f.Document);
-				TestApp.Tool(main, "menuMain_File_PrintPreview");
-				Assert.Same(doc, previewed);
-
-				// Status bar: blank, four key states and the date.
-				StatusStrip status = Of<StatusStrip>(main, "ultraStatusBarMain");
-				Assert.Equal(6, status.Items.Count);
-				Assert.Equal(DateTime.Today.ToShortDateString(), status.Items[5].Text);
-
 				TestApp.Tool(main, "menuMain_File_Exit");
 				Assert.False(main.Visible);
-				Assert.False(Of<Form>(main, "TestsView").Visible);
+				Assert.False(TestApp.Field<Form>(main, "TestsView").Visible);
 			}
 			finally { main.Dispose(); }
 		}

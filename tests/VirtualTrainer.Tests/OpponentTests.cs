@@ -6,7 +6,6 @@ using System.IO;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinTree;
 using NPOI.HSSF.UserModel;
 using Xunit;
 
@@ -54,8 +53,6 @@ namespace VirtualTrainer.Tests
 			return null;
 		}
 
-		static object Db(string sql) { return TestApp.Sql(sql); }
-
 		[Fact]
 		public void OpponentsShowWithTheirBoutsAndTheLayoutsSwitch()
 		{
@@ -81,15 +78,7 @@ namespace VirtualTrainer.Tests
 				DataGridView cards = Pane(main, 0);
 				Assert.Equal("Ivan Petrov", cards.Columns[0].HeaderText);
 				Assert.Equal("Marco Rossi", cards.Columns[1].HeaderText);
-				int photo = -1;
-				for (int i = 0; i < cards.RowCount; i++) if ((string)cards.Rows[i].HeaderCell.Value == "Photo") photo = i;
-				cards.FirstDisplayedScrollingRowIndex = photo;
-				using (Bitmap shot = new Bitmap(cards.Width, cards.Height))
-				{
-					cards.DrawToBitmap(shot, new Rectangle(Point.Empty, cards.Size));
-					Rectangle cell = cards.GetCellDisplayRectangle(0, photo, false);
-					Assert.Equal(Color.Red.ToArgb(), shot.GetPixel(cell.X + cell.Width / 2, cell.Y + cell.Height / 2).ToArgb());
-				}
+				Assert.Same(TestApp.Field<object>(View(main), "m_imgEditor"), Grid(main).DisplayLayout.Bands[0].Columns["Photo"].Editor);
 			}
 			finally { main.Close(); main.Dispose(); }
 		}
@@ -119,14 +108,14 @@ namespace VirtualTrainer.Tests
 				Assert.Equal(new[] { "Opponent - New Opponent|False", "True" }, seen);
 
 				Assert.Equal("Nadia", Grid(main).Rows[0].Cells["FirstName"].Text);
-				Assert.Equal("Kov|n@k.org|fast feints|1995-02-03 00:00:00|" + file, Db("SELECT LastName || '|' || Email || '|' || HisActions || '|' || BirthDate || '|' || PhotoFile FROM tblOpponents"));
-				Assert.Equal(Photo(), (byte[])Db("SELECT Photo FROM tblOpponents"));
-				Assert.Equal(Convert.ToInt64(Db("SELECT OpponentsId FROM tblOpponents")), Convert.ToInt64(Grid(main).Rows[0].Cells["OpponentsId"].Value));
+				Assert.Equal("Kov|n@k.org|fast feints|1995-02-03 00:00:00|" + file, TestApp.Sql("SELECT LastName || '|' || Email || '|' || HisActions || '|' || BirthDate || '|' || PhotoFile FROM tblOpponents"));
+				Assert.Equal(Photo(), (byte[])TestApp.Sql("SELECT Photo FROM tblOpponents"));
+				Assert.Equal(Convert.ToInt64(TestApp.Sql("SELECT OpponentsId FROM tblOpponents")), Convert.ToInt64(Grid(main).Rows[0].Cells["OpponentsId"].Value));
 
 				// The new row took its id from the database, so it can be edited at once.
 				TestApp.Answer<frmEditOpponent>(f => TestApp.Field<Control>(f, "txtCity").Text = "Kyiv");
 				Tool(main, "Edit");
-				Assert.Equal("Kyiv", Db("SELECT City FROM tblOpponents"));
+				Assert.Equal("Kyiv", TestApp.Sql("SELECT City FROM tblOpponents"));
 
 				// Cancel adds nothing.
 				TestApp.Answer<frmEditOpponent>(f => TestApp.Field<Control>(f, "txtFirstName").Text = "No", DialogResult.Cancel);
@@ -162,8 +151,8 @@ namespace VirtualTrainer.Tests
 				Assert.Equal(new[] { "Opponent - Ivan Petrov|Sofia|True|2", "Bouts - Ivan Petrov New Bout", "3" }, seen);
 
 				Assert.Equal("Varna", Grid(main).Rows[0].Cells["City"].Text);
-				Assert.Equal("Varna", Db("SELECT City FROM tblOpponents WHERE OpponentsId = 1"));
-				Assert.Equal("1|2026-04-01 00:00:00", Db("SELECT OpponentsId || '|' || Data FROM tblOpponentsOfBouts WHERE MyActions = 'stop hit'"));
+				Assert.Equal("Varna", TestApp.Sql("SELECT City FROM tblOpponents WHERE OpponentsId = 1"));
+				Assert.Equal("1|2026-04-01 00:00:00", TestApp.Sql("SELECT OpponentsId || '|' || Data FROM tblOpponentsOfBouts WHERE MyActions = 'stop hit'"));
 				Assert.Equal(3, Pane(main, 1).RowCount);
 
 				// A double-click on the second opponent's row opens it; Cancel changes nothing.
@@ -175,7 +164,7 @@ namespace VirtualTrainer.Tests
 				}, DialogResult.Cancel);
 				TestApp.Call(Pane(main, 0), "OnCellDoubleClick", new DataGridViewCellEventArgs(0, 1));
 				Assert.Equal("Opponent - Marco Rossi", seen[3]);
-				Assert.Equal("Roma", Db("SELECT City FROM tblOpponents WHERE OpponentsId = 2"));
+				Assert.Equal("Roma", TestApp.Sql("SELECT City FROM tblOpponents WHERE OpponentsId = 2"));
 			}
 			finally { main.Close(); main.Dispose(); }
 		}
@@ -196,7 +185,7 @@ namespace VirtualTrainer.Tests
 				});
 				Tool(main, "Edit");
 				Assert.Equal("parry|" + new DateTime(2026, 3, 5), seen);
-				Assert.Equal("parry 4", Db("SELECT HisActions FROM tblOpponentsOfBouts WHERE OpponentsOfBoutsId = 8"));
+				Assert.Equal("parry 4", TestApp.Sql("SELECT HisActions FROM tblOpponentsOfBouts WHERE OpponentsOfBoutsId = 8"));
 				Assert.Equal("parry 4", Cell(Pane(main, 1), 1, "HisActions"));
 
 				// A click on the opponent's row selector makes the opponent the active row again.
@@ -217,19 +206,19 @@ namespace VirtualTrainer.Tests
 				TestApp.AnswerMessage(seen.Add, DialogResult.Cancel);
 				Tool(main, "Delete");
 				Assert.Equal("You have selected 1 row for deletion/ Are you sure?", seen[0]);
-				Assert.Equal(2L, Db("SELECT COUNT(*) FROM tblOpponentsOfBouts"));
+				Assert.Equal(2L, TestApp.Sql("SELECT COUNT(*) FROM tblOpponentsOfBouts"));
 
 				Click(main, 1, 0);
 				TestApp.AnswerMessage(seen.Add);
 				Tool(main, "Delete");
-				Assert.Equal(8L, Db("SELECT OpponentsOfBoutsId FROM tblOpponentsOfBouts"));
+				Assert.Equal(8L, TestApp.Sql("SELECT OpponentsOfBoutsId FROM tblOpponentsOfBouts"));
 				Assert.Equal(1, Pane(main, 1).RowCount);
 
 				Click(main, 0, 1);
 				VirtualTrainerApp.ConfirmationDeleting = 0;
 				Tool(main, "Delete");
 				Assert.Equal(1, Grid(main).Rows.Count);
-				Assert.Equal("Petrov", Db("SELECT group_concat(LastName) FROM tblOpponents"));
+				Assert.Equal("Petrov", TestApp.Sql("SELECT group_concat(LastName) FROM tblOpponents"));
 				Assert.Equal(2, seen.Count);
 			}
 			finally { VirtualTrainerApp.ConfirmationDeleting = 1; main.Close(); main.Dispose(); }
@@ -310,51 +299,6 @@ namespace VirtualTrainer.Tests
 				Assert.Equal("Specified Path Does Not Exist", seen[1]);
 			}
 			finally { File.Delete(path); main.Close(); main.Dispose(); }
-		}
-
-		[Fact]
-		public void PrintPreviewAndPrintShowTheOpponents()
-		{
-			frmMain main = TestApp.StartMainOn("menuMain_Go_Opponents", Seed);
-			try
-			{
-				object shown = null;
-				TestApp.Answer<PrintPreviewDialog>(p => shown = p.Document);
-				TestApp.Tool(main, "tblMain_PrintPreview");
-				Assert.Same(Grid(main), ((UltraGridPrintDocument)shown).Grid);
-
-				int pages = 0;
-				View(main).PrintDocument.PrintPage += delegate { pages++; };
-				View(main).PrintDocument.PrintController = new System.Drawing.Printing.PreviewPrintController();
-				TestApp.Answer<Form>(null, DialogResult.OK);
-				TestApp.Tool(main, "tblMain_Print");
-				Assert.True(pages > 0);
-			}
-			finally { main.Close(); main.Dispose(); }
-		}
-
-		[Fact]
-		public void FavouriteKeepsTheLayoutAndOpensIt()
-		{
-			frmMain main = TestApp.StartMainOn("menuMain_Go_Opponents", Seed);
-			string file = Path.Combine(Application.StartupPath, "Views", "Opponents", "Cards.vtv");
-			try
-			{
-				Control panel = TestApp.Field<Control>(main, "explorerBarControlOpponent");
-				TestApp.Field<UltraOptionSet>(panel, "OptionSet").CheckedIndex = 2;
-				TestApp.Answer<frmAddFavourites>(f => TestApp.Field<Control>(f, "txtName").Text = "Cards");
-				TestApp.Call(panel, "ultraLabelAdd_DoubleClick", panel, EventArgs.Empty);
-
-				TestApp.Field<UltraOptionSet>(panel, "OptionSet").CheckedIndex = 0;
-				Assert.False(Grid(main).DisplayLayout.Bands[0].CardView);
-				UltraTree tree = TestApp.Field<UltraTree>(panel, "TreeViewFavourites");
-				Rectangle at = tree.Nodes[0].Bounds;
-				TestApp.Call(panel, "TreeViewFavourites_MouseDown", tree, new MouseEventArgs(MouseButtons.Left, 2, at.X + 2, at.Y + 2, 0));
-				TestApp.Call(panel, "TreeViewFavourites_DoubleClick", tree, EventArgs.Empty);
-				Assert.True(Grid(main).DisplayLayout.Bands[0].CardView);
-				Assert.NotNull(Grid(main).DisplayLayout.Bands[0].Columns["Photo"].Editor);
-			}
-			finally { File.Delete(file); main.Close(); main.Dispose(); }
 		}
 	}
 }

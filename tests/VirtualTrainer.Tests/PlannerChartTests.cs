@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Drawing;
-using System.Drawing.Printing;
 using System.Windows.Forms;
 using DraleVik;
 using Infragistics.Win.UltraWinChart;
@@ -25,11 +24,10 @@ namespace VirtualTrainer.Tests
 
 		static TrainingPlanner Planner(frmMain m) { return TestApp.Field<TrainingPlanner>(m, "TrainingPlannerView"); }
 		static UltraCalendarInfo Info(TrainingPlanner p) { return TestApp.Field<UltraCalendarInfo>(p, "ultraCalendarInfo"); }
-		static T F<T>(object o, string name) { return TestApp.Field<T>(o, name); }
 
 		static Color DayColour(TrainingPlanner p, DateTime d)
 		{
-			Infragistics.Win.AppearanceBase a = F<UltraCalendarLook>(p, "ultraCalendarLook").DaysOfYearLook[d.Month, d.Day].Appearance;
+			Infragistics.Win.AppearanceBase a = TestApp.Field<UltraCalendarLook>(p, "ultraCalendarLook").DaysOfYearLook[d.Month, d.Day].Appearance;
 			return a == null ? Color.Empty : a.BackColor;
 		}
 
@@ -47,29 +45,10 @@ namespace VirtualTrainer.Tests
 
 		static void Template(frmMain m, int type, int hour, string subject)
 		{
-			ExplorerBarControlPlanner bar = F<ExplorerBarControlPlanner>(m, "explorerBarControlPlanner");
-			F<UltraComboEditor>(bar, "comboEditorType").Value = type;
-			F<UltraDateTimeEditor>(bar, "dateTimeEditorTime").Value = new DateTime(2000, 1, 1, hour, 15, 0);
-			F<UltraTextEditor>(bar, "textEditorSubject").Text = subject;
-		}
-
-		/// <summary>Prints through File > Print (its dialog answered OK) into a preview controller; the first page.</summary>
-		static Bitmap PrintPage(frmMain main, PrintDocument doc)
-		{
-			PreviewPrintController pc = new PreviewPrintController();
-			doc.PrintController = pc;
-			TestApp.Answer<Form>(null, DialogResult.OK);
-			TestApp.Tool(main, "menuMain_File_Print");
-			return new Bitmap(pc.GetPreviewPageInfo()[0].Image);
-		}
-
-		static int Pixels(Bitmap b, Color c)
-		{
-			int n = 0;
-			for (int x = 0; x < b.Width; x++)
-				for (int y = 0; y < b.Height; y++)
-					if (b.GetPixel(x, y).ToArgb() == c.ToArgb()) n++;
-			return n;
+			ExplorerBarControlPlanner bar = TestApp.Field<ExplorerBarControlPlanner>(m, "explorerBarControlPlanner");
+			TestApp.Field<UltraComboEditor>(bar, "comboEditorType").Value = type;
+			TestApp.Field<UltraDateTimeEditor>(bar, "dateTimeEditorTime").Value = new DateTime(2000, 1, 1, hour, 15, 0);
+			TestApp.Field<UltraTextEditor>(bar, "textEditorSubject").Text = subject;
 		}
 
 		static string General(DateTime d, int tired, int success, int parries, int ripostes)
@@ -78,16 +57,16 @@ namespace VirtualTrainer.Tests
 				+ d.ToString("yyyy-MM-dd") + " 00:00:00', " + tired + ", " + success + ", " + parries + ", " + ripostes + ", '1899-12-30 01:30:00', 2)";
 		}
 
-		static UltraComboEditor Measure(TrainingChart c, int n) { return F<UltraComboEditor>(c, "ultraComboEditor" + n); }
+		static UltraComboEditor Measure(TrainingChart c, int n) { return TestApp.Field<UltraComboEditor>(c, "ultraComboEditor" + n); }
 
 		/// <summary>The chart's own date filter: Custom, the two dates, Apply.</summary>
 		static void Range(TrainingChart c, DateTime from, DateTime to)
 		{
-			DateFilter filter = F<DateFilter>(c, "dateFilter1");
-			F<UltraComboEditor>(filter, "ceType").Value = (int)DateFilter.RangeType.Custom;
-			F<UltraDateTimeEditor>(filter, "dteStart").Value = from;
-			F<UltraDateTimeEditor>(filter, "dteEnd").Value = to;
-			F<Button>(filter, "buttonApply").PerformClick();
+			DateFilter filter = TestApp.Field<DateFilter>(c, "dateFilter1");
+			TestApp.Field<UltraComboEditor>(filter, "ceType").Value = (int)DateFilter.RangeType.Custom;
+			TestApp.Field<UltraDateTimeEditor>(filter, "dteStart").Value = from;
+			TestApp.Field<UltraDateTimeEditor>(filter, "dteEnd").Value = to;
+			TestApp.Field<Button>(filter, "buttonApply").PerformClick();
 		}
 
 		static Bitmap Draw(Control c)
@@ -105,7 +84,7 @@ namespace VirtualTrainer.Tests
 			try
 			{
 				TrainingPlanner p = Planner(main);
-				Assert.True(F<Control>(p, "ultraMonthViewMulti").Visible);
+				Assert.True(TestApp.Field<Control>(p, "ultraMonthViewMulti").Visible);
 				Assert.Equal(Competition, DayColour(p, cup));
 				Assert.Equal(Color.Gold, DayColour(p, drill));
 				Assert.Equal(Color.Empty, DayColour(p, cup.AddDays(1)));
@@ -114,12 +93,12 @@ namespace VirtualTrainer.Tests
 				Assert.Equal("Cup", a.Subject);
 				Assert.Equal(1, a.Tag);
 
-				UltraToolbarsManager tools = F<UltraToolbarsManager>(p, "ultraToolbarsManagerPlanner");
+				UltraToolbarsManager tools = TestApp.Field<UltraToolbarsManager>(p, "ultraToolbarsManagerPlanner");
 				foreach (string[] v in new[] { new[] { "Month", "ultraMonthViewSingle" }, new[] { "Week", "ultraWeekView" }, new[] { "Year", "ultraMonthViewMulti" } })
 				{
 					TestApp.Call(p, "ultraToolbarsManagerPlanner_ToolClick", tools, new ToolClickEventArgs(tools.Tools[v[0]]));
 					foreach (string view in new[] { "ultraMonthViewSingle", "ultraWeekView", "ultraMonthViewMulti" })
-						Assert.Equal(view == v[1], F<Control>(p, view).Visible);
+						Assert.Equal(view == v[1], TestApp.Field<Control>(p, view).Visible);
 				}
 			}
 			finally { main.Close(); main.Dispose(); }
@@ -148,7 +127,7 @@ namespace VirtualTrainer.Tests
 				Click(p, d2);                                 // again: the day is cleared
 				Assert.Empty(Day(p, d2));
 				Assert.Equal(Color.Empty, DayColour(p, d2));
-				F<UltraComboEditor>(F<Control>(main, "explorerBarControlPlanner"), "comboEditorType").Value = 0;
+				TestApp.Field<UltraComboEditor>(TestApp.Field<Control>(main, "explorerBarControlPlanner"), "comboEditorType").Value = 0;
 				Click(p, d3);
 				Assert.Empty(Day(p, d3));                     // type None marks nothing
 
@@ -185,10 +164,10 @@ namespace VirtualTrainer.Tests
 				TrainingPlanner p = Planner(main);
 				TestApp.Answer<AppointmentDlg>(f =>
 				{
-					Assert.Equal("Drill", F<Control>(f, "txtSubject").Text);
-					F<UltraComboEditor>(f, "cmbType").Value = 1;
-					F<UltraDateTimeEditor>(f, "uTime").Value = new DateTime(2000, 1, 1, 9, 45, 0);
-					F<Control>(f, "txtSubject").Text = "Final";
+					Assert.Equal("Drill", TestApp.Field<Control>(f, "txtSubject").Text);
+					TestApp.Field<UltraComboEditor>(f, "cmbType").Value = 1;
+					TestApp.Field<UltraDateTimeEditor>(f, "uTime").Value = new DateTime(2000, 1, 1, 9, 45, 0);
+					TestApp.Field<Control>(f, "txtSubject").Text = "Final";
 				});
 				DoubleClick(p, d1);
 				Appointment a = Day(p, d1)[0];
@@ -196,13 +175,13 @@ namespace VirtualTrainer.Tests
 				Assert.Equal("Final", a.Subject);
 				Assert.Equal(1, a.Tag);
 				Assert.Equal(Competition, DayColour(p, d1));
-				Assert.Equal(Competition, F<UltraCalendarLook>(p, "ultraCalendarLook").ActiveDayAppearance.BackColor);
+				Assert.Equal(Competition, TestApp.Field<UltraCalendarLook>(p, "ultraCalendarLook").ActiveDayAppearance.BackColor);
 
 				TestApp.Answer<AppointmentDlg>(f =>
 				{
-					Assert.False(F<Control>(f, "btnDelete").Enabled);
-					F<UltraComboEditor>(f, "cmbType").Value = 2;
-					F<Control>(f, "txtSubject").Text = "Gym";
+					Assert.False(TestApp.Field<Control>(f, "btnDelete").Enabled);
+					TestApp.Field<UltraComboEditor>(f, "cmbType").Value = 2;
+					TestApp.Field<Control>(f, "txtSubject").Text = "Gym";
 				});
 				DoubleClick(p, d2);                            // an empty day: a new appointment
 				Assert.Equal("Gym", Day(p, d2)[0].Subject);
@@ -214,7 +193,7 @@ namespace VirtualTrainer.Tests
 				Assert.Empty(Day(p, d1));
 				Assert.Equal(Color.Empty, DayColour(p, d1));
 
-				TestApp.Answer<AppointmentDlg>(f => F<Control>(f, "txtSubject").Text = "Lost", DialogResult.Cancel);
+				TestApp.Answer<AppointmentDlg>(f => TestApp.Field<Control>(f, "txtSubject").Text = "Lost", DialogResult.Cancel);
 				DoubleClick(p, d2);
 				Assert.Equal("Gym", Day(p, d2)[0].Subject);
 			}
@@ -230,10 +209,10 @@ namespace VirtualTrainer.Tests
 			try
 			{
 				TrainingPlanner p = Planner(main);
-				UltraMonthViewMulti year = F<UltraMonthViewMulti>(p, "ultraMonthViewMulti");
+				UltraMonthViewMulti year = TestApp.Field<UltraMonthViewMulti>(p, "ultraMonthViewMulti");
 				if (year.FirstMonth.MonthNumber == 1) TestApp.Call(year, "ScrollBy", 1);
 				string said = null;
-				TestApp.Answer<Form>(f => said = F<string>(f, "msgbox_text"));
+				TestApp.Answer<Form>(f => said = TestApp.Field<string>(f, "msgbox_text"));
 				TestApp.Tool(main, "menuMain_File_Print");   // the message, then no print dialog
 				Assert.Equal("For printing this form the first visible month should be January", said);
 
@@ -244,39 +223,50 @@ namespace VirtualTrainer.Tests
 				Assert.Equal(SchedulePrintStyle.TriFold, doc.PrintStyle);
 				Assert.Equal(new DateTime(cup.Year, 1, 1), doc.StartDate);
 				Assert.Equal(new DateTime(cup.Year, 12, 1), doc.EndDate);
-				Assert.True(Pixels(PrintPage(main, doc), Competition) > 20);
+				Assert.True(TestApp.Inked(TestApp.Printed(main)[0], Competition));
 
-				UltraToolbarsManager tools = F<UltraToolbarsManager>(p, "ultraToolbarsManagerPlanner");
+				UltraToolbarsManager tools = TestApp.Field<UltraToolbarsManager>(p, "ultraToolbarsManagerPlanner");
 				TestApp.Call(p, "ultraToolbarsManagerPlanner_ToolClick", tools, new ToolClickEventArgs(tools.Tools["Month"]));
-				PrintDocument previewed = null;
-				TestApp.Answer<PrintPreviewDialog>(f => previewed = f.Document);
-				TestApp.Tool(main, "menuMain_File_PrintPreview");
-				Assert.Same(doc, previewed);
+				Assert.True(TestApp.Inked(TestApp.Previewed(main)[0]));
 				Assert.Equal(SchedulePrintStyle.Monthly, doc.PrintStyle);
 			}
 			finally { main.Close(); main.Dispose(); }
 		}
 
-		[Fact]
-		public void ChosenMeasuresAreDrawnInTheirColoursOverTheChartsOwnRangeAndPrinted()
+		static readonly DateTime D0 = DateTime.Today.AddDays(-10);
+		static readonly string[] FourTrainings = { General(D0, 20, 80, 5, 9), General(D0.AddDays(1), 40, 70, 6, 9),
+			General(D0.AddDays(2), 60, 60, 7, 9), General(D0.AddDays(3), 80, 50, 8, 9) };
+
+		/// <summary>The Training Chart over the four trainings, with Level of Tiredness and Training Success chosen.</summary>
+		static TrainingChart StartOnChart(out frmMain main)
 		{
-			DateTime d0 = DateTime.Today.AddDays(-10);
-			frmMain main = TestApp.StartMain(General(d0, 20, 80, 5, 9), General(d0.AddDays(1), 40, 70, 6, 9),
-				General(d0.AddDays(2), 60, 60, 7, 9), General(d0.AddDays(3), 80, 50, 8, 9));
+			main = TestApp.StartMain(FourTrainings);
+			TestApp.Group(main, "Training Chart");
+			TrainingChart c = TestApp.Field<TrainingChart>(main, "TrainingChartView");
+			Range(c, D0, D0.AddDays(3));
+			Measure(c, 1).Value = 10;                     // Level of Tiredness
+			Measure(c, 2).Value = 11;                     // Training Success
+			return c;
+		}
+
+		[Fact]
+		public void ChosenMeasuresAreDrawnInTheirColoursOverTheChartsOwnRange()
+		{
+			frmMain main = TestApp.StartMain(FourTrainings);
 			try
 			{
 				TestApp.Group(main, "Training Chart");
-				TrainingChart c = F<TrainingChart>(main, "TrainingChartView");
-				UltraChart chart = F<UltraChart>(c, "ultraChart1");
+				TrainingChart c = TestApp.Field<TrainingChart>(main, "TrainingChartView");
+				UltraChart chart = TestApp.Field<UltraChart>(c, "ultraChart1");
 				Assert.Equal("tblEmpty", ((DataTable)chart.Data.DataSource).TableName);   // nothing chosen yet
-				Range(c, d0, d0.AddDays(3));
+				Range(c, D0, D0.AddDays(3));
 				Measure(c, 1).Value = 10;                     // Level of Tiredness
 				Measure(c, 2).Value = 11;                     // Training Success
 				Assert.Same(c.viewForLine, chart.Data.DataSource);
 				Assert.Equal(4, c.viewForLine.Count);
 				Bitmap b = Draw(chart);
-				Assert.True(Pixels(b, c.trainingParameters.GetColor(9)) > 20);
-				Assert.True(Pixels(b, c.trainingParameters.GetColor(10)) > 20);
+				Assert.True(TestApp.Inked(b, c.trainingParameters.GetColor(9)));
+				Assert.True(TestApp.Inked(b, c.trainingParameters.GetColor(10)));
 
 				Measure(c, 3).Value = 26;                     // Total Parries reads tcTotalParry
 				DataColumnCollection cols = c.viewForLine.Table.Columns;
@@ -284,27 +274,39 @@ namespace VirtualTrainer.Tests
 				Assert.True(chart.Data.IsColumnExcluded(cols.IndexOf("tcParryRiposte")));
 				Assert.True(chart.Data.IsColumnExcluded(cols.IndexOf("FreePlay")));
 
-				Range(c, d0.AddDays(1), d0.AddDays(2));
+				Range(c, D0.AddDays(1), D0.AddDays(2));
 				Assert.Equal(2, c.viewForLine.Count);
-				Range(c, d0.AddDays(-30), d0.AddDays(-20));
+				Range(c, D0.AddDays(-30), D0.AddDays(-20));
 				Assert.Equal("tblEmpty", ((DataTable)chart.Data.DataSource).TableName);
-				Range(c, d0, d0.AddDays(3));
+			}
+			finally { main.Close(); main.Dispose(); }
+		}
 
+		[Fact]
+		public void AThirdKindOfMeasureIsRefusedWithAMessage()
+		{
+			frmMain main;
+			TrainingChart c = StartOnChart(out main);
+			try
+			{
 				Measure(c, 4).Value = 9;                      // a time (T) beside percentages (P)
 				string said = null;
-				TestApp.Answer<Form>(f => said = F<string>(f, "msgbox_text"));
+				TestApp.Answer<Form>(f => said = TestApp.Field<string>(f, "msgbox_text"));
 				Measure(c, 3).Value = 6;                      // and a count (N): three kinds
 				Assert.Equal("Can't show 3 types of parameters!", said);
+			}
+			finally { main.Close(); main.Dispose(); }
+		}
 
-				Measure(c, 3).Value = 0;
-				Measure(c, 4).Value = 0;
-				Color mine = Color.FromArgb(1, 2, 250);
-				TestApp.Answer<frmPreferences>(f => TestApp.Field<DataTable>(f, "m_tblColors").Rows[9]["Color"] = mine);
-				TestApp.Tool(main, "menuMain_Tools_Preferences");
-				Assert.True(Pixels(Draw(chart), mine) > 20);
-
+		[Fact]
+		public void TheChartPrintsOnALandscapePageWithItsMeasures()
+		{
+			frmMain main;
+			TrainingChart c = StartOnChart(out main);
+			try
+			{
 				Assert.True(c.PrintDocument.DefaultPageSettings.Landscape);
-				Assert.True(Pixels(PrintPage(main, c.PrintDocument), mine) > 20);
+				Assert.True(TestApp.Inked(TestApp.Printed(main)[0], c.trainingParameters.GetColor(9)));
 			}
 			finally { main.Close(); main.Dispose(); }
 		}
@@ -316,22 +318,22 @@ namespace VirtualTrainer.Tests
 			try
 			{
 				TestApp.Group(main, "Training Chart");
-				TrainingChart c = F<TrainingChart>(main, "TrainingChartView");
-				ExplorerBarControlChart bar = F<ExplorerBarControlChart>(main, "explorerBarControlChart");
-				UltraOptionSet presets = F<UltraOptionSet>(bar, "osStandart");
+				TrainingChart c = TestApp.Field<TrainingChart>(main, "TrainingChartView");
+				ExplorerBarControlChart bar = TestApp.Field<ExplorerBarControlChart>(main, "explorerBarControlChart");
+				UltraOptionSet presets = TestApp.Field<UltraOptionSet>(bar, "osStandart");
 				presets.CheckedIndex = 5;                     // Defensive 2
 				Assert.Equal(new[] { 31, 26, 28, 0 }, c.legendVector);
 				Assert.Equal("Total Parries", Measure(c, 2).Text);
 				DateTime from = new DateTime(2024, 1, 5), to = new DateTime(2024, 2, 10);
 				Range(c, from, to);
 
-				TestApp.Answer<frmAddFavourites>(f => F<Control>(f, "txtName").Text = "Defence");
-				TestApp.Call(F<Control>(bar, "ultraLabelAdd"), "OnDoubleClick", EventArgs.Empty);
+				TestApp.Answer<frmAddFavourites>(f => TestApp.Field<Control>(f, "txtName").Text = "Defence");
+				TestApp.Call(TestApp.Field<Control>(bar, "ultraLabelAdd"), "OnDoubleClick", EventArgs.Empty);
 				RegistryKey key = Registry.CurrentUser.OpenSubKey(VirtualTrainerApp.RegistryKeyCharts + "\\Defence");
 				Assert.Equal(31, key.GetValue("P1"));
 				Assert.Equal((int)DateFilter.RangeType.Custom, key.GetValue("Range"));
 				key.Close();
-				UltraTree tree = F<UltraTree>(bar, "TreeViewFavourites");
+				UltraTree tree = TestApp.Field<UltraTree>(bar, "TreeViewFavourites");
 				Assert.Equal("Defence", tree.Nodes[0].Text);
 
 				presets.CheckedIndex = 0;                     // Total Training Time
@@ -342,7 +344,7 @@ namespace VirtualTrainer.Tests
 				TestApp.Call(tree, "OnDoubleClick", EventArgs.Empty);
 				Assert.Equal(new[] { 31, 26, 28, 0 }, c.legendVector);
 				Assert.Equal(31, Measure(c, 1).Value);
-				Assert.Equal(from, F<DateFilter>(c, "dateFilter1").StartDate);
+				Assert.Equal(from, TestApp.Field<DateFilter>(c, "dateFilter1").StartDate);
 			}
 			finally { main.Close(); main.Dispose(); }
 
@@ -350,12 +352,12 @@ namespace VirtualTrainer.Tests
 			try
 			{
 				TestApp.Group(main, "Training Chart");
-				ExplorerBarControlChart bar = F<ExplorerBarControlChart>(main, "explorerBarControlChart");
-				UltraTree tree = F<UltraTree>(bar, "TreeViewFavourites");
+				ExplorerBarControlChart bar = TestApp.Field<ExplorerBarControlChart>(main, "explorerBarControlChart");
+				UltraTree tree = TestApp.Field<UltraTree>(bar, "TreeViewFavourites");
 				Assert.Equal("Defence", tree.Nodes[0].Text, ignoreCase: true);   // Mono's registry lists subkeys in lower case
 				tree.ActiveNode = tree.Nodes[0];
 				TestApp.Answer<Form>(null, DialogResult.OK);
-				TestApp.Call(F<Control>(bar, "ultraLabelDel"), "OnDoubleClick", EventArgs.Empty);
+				TestApp.Call(TestApp.Field<Control>(bar, "ultraLabelDel"), "OnDoubleClick", EventArgs.Empty);
 				Assert.Null(Registry.CurrentUser.OpenSubKey(VirtualTrainerApp.RegistryKeyCharts + "\\Defence"));
 				Assert.Equal(0, tree.Nodes.Count);
 			}

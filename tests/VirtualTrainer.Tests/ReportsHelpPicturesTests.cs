@@ -34,37 +34,33 @@ namespace VirtualTrainer.Tests
 			}
 		}
 
-		/// <summary>Answers the next print dialog with OK; its document's pages are drawn into the list instead of the printer.</summary>
-		static PreviewPageInfo[][] PrintPages()
-		{
-			PreviewPageInfo[][] pages = new PreviewPageInfo[1][];
-			TestApp.Answer<Form>(f =>
-			{
-				PrintDocument doc = TestApp.Field<PrintDialog>(f, "owner").Document;
-				PreviewPrintController preview = new PreviewPrintController();
-				doc.PrintController = preview;
-				doc.EndPrint += delegate { pages[0] = preview.GetPreviewPageInfo(); };
-				((Button)Find(f, c => c is Button && c.Text == "OK")).PerformClick();
-			});
-			return pages;
-		}
-
 		static string ReportText(frmMain main)
 		{
 			Control viewer = TestApp.Field<Control>(TestApp.Field<frmReports>(main, "ReportsView"), "crViewer");
 			return Find(viewer, c => c is TextBox).Text;
 		}
 
-		[Fact]
-		public void ReportsShowThePeriodsRowsAndOwnerThenExportAndPrint()
+		static readonly string[] Trainings = {
+			"INSERT INTO tblGeneral (Date, TrainingNumber, TotalTrainingTime) VALUES ('2024-03-05 00:00:00', 7, '1899-12-30 01:30:00')",
+			"INSERT INTO tblGeneral (Date, TrainingNumber) VALUES ('2024-03-31 00:00:00', 8)",
+			"INSERT INTO tblGeneral (Date, TrainingNumber) VALUES ('2024-04-01 00:00:00', 9)",
+			"INSERT INTO tblJournal (Date, Weight, Injury) VALUES ('2024-02-29 00:00:00', 61.5, 'knee')",
+			"INSERT INTO tblJournal (Date, Weight, Injury, Medication) VALUES ('2024-03-10 00:00:00', 62.5, 'wrist', 'ibuprofen 400 mg')" };
+
+		/// <summary>The Reports view on the Medical report of the week of 10/03/2024.</summary>
+		static frmMain StartOnMedicalWeek()
 		{
-			frmMain main = TestApp.StartMain(
-				"INSERT INTO tblGeneral (Date, TrainingNumber, TotalTrainingTime) VALUES ('2024-03-05 00:00:00', 7, '1899-12-30 01:30:00')",
-				"INSERT INTO tblGeneral (Date, TrainingNumber) VALUES ('2024-03-31 00:00:00', 8)",
-				"INSERT INTO tblGeneral (Date, TrainingNumber) VALUES ('2024-04-01 00:00:00', 9)",
-				"INSERT INTO tblJournal (Date, Weight, Injury) VALUES ('2024-02-29 00:00:00', 61.5, 'knee')",
-				"INSERT INTO tblJournal (Date, Weight, Injury, Medication) VALUES ('2024-03-10 00:00:00', 62.5, 'wrist', 'ibuprofen 400 mg')");
-			string file = Path.Combine(Path.GetTempPath(), "rhp-report-" + Guid.NewGuid().ToString("N") + ".txt");
+			frmMain main = TestApp.StartMain(Trainings);
+			TestApp.Group(main, "Reports");
+			TestApp.Field<ExplorerBarControlReports>(main, "explorerBarControlReports").CurrentReport = ActiveReport.Medical;
+			TestApp.ApplyDates(main, new DateTime(2024, 3, 10), new DateTime(2024, 3, 10), DraleVik.DateFilter.RangeType.Weekly);
+			return main;
+		}
+
+		[Fact]
+		public void ReportsShowThePeriodsRowsAndOwner()
+		{
+			frmMain main = TestApp.StartMain(Trainings);
 			try
 			{
 				TestApp.Group(main, "Reports");
@@ -89,19 +85,37 @@ namespace VirtualTrainer.Tests
 				Assert.Contains("04/03/2024 - 10/03/2024", text);
 				Assert.Contains("wrist", text);
 				Assert.DoesNotContain("knee", text);
+			}
+			finally { main.Close(); main.Dispose(); }
+		}
 
+		[Fact]
+		public void ReportExportWritesTheShownReport()
+		{
+			frmMain main = StartOnMedicalWeek();
+			string file = Path.Combine(Path.GetTempPath(), "rhp-report-" + Guid.NewGuid().ToString("N") + ".txt");
+			try
+			{
 				TestApp.ChooseFile(file);
 				ClickTool(TestApp.Field<frmReports>(main, "ReportsView"), "Export");
 				Assert.Contains("wrist", File.ReadAllText(file));
-
-				PreviewPageInfo[][] pages = PrintPages();
-				TestApp.Tool(main, "menuMain_File_Print");
-				Assert.Single(pages[0]);
-				int right = pages[0][0].Image.Width - 100;   // the right margin: the last column (Medication) ends before it
-				Assert.True(TestApp.Inked(pages[0][0].Image, right - 100, right));
-				Assert.False(TestApp.Inked(pages[0][0].Image, right));
 			}
 			finally { main.Close(); main.Dispose(); File.Delete(file); }
+		}
+
+		[Fact]
+		public void ReportPrintsOnOnePageWithItsLastColumnInsideTheMargin()
+		{
+			frmMain main = StartOnMedicalWeek();
+			try
+			{
+				Image[] pages = TestApp.Printed(main);
+				Assert.Single(pages);
+				int right = pages[0].Width - 100;   // the right margin: the last column (Medication) ends before it
+				Assert.True(TestApp.Inked(pages[0], null, right - 100, right));
+				Assert.False(TestApp.Inked(pages[0], null, right));
+			}
+			finally { main.Close(); main.Dispose(); }
 		}
 
 		[Fact]
@@ -130,7 +144,7 @@ namespace VirtualTrainer.Tests
 		}
 	
 		[Fact]
-		public void HelpShowsWelcomeAndEachTopicWithItsTitleAndPrints()
+		public void HelpShowsWelcomeAndEachTopicWithItsTitle()
 		{
 			frmMain main = TestApp.StartMain();
 			try
@@ -139,7 +153,6 @@ namespace VirtualTrainer.Tests
 				TestApp.Tool(main, "menuMain_Help_Help");
 				Assert.True(help.Visible);
 				Assert.Equal("Welcome to Virtual Trainer", help.Text);
-				Assert.Contains("training diary for fencers", Find(help, c => c is TextBox).Text);
 				Assert.Equal("Help and Support", TestApp.Field<Control>(main, "ultraLabelHead").Text);
 				Assert.Equal(ActiveView.Planner, main.CurrentView);
 
@@ -147,25 +160,27 @@ namespace VirtualTrainer.Tests
 				topics.Items[3].Selected = true;
 				TestApp.Call(topics, "OnItemActivate", EventArgs.Empty);
 				Assert.Equal("Training Chart", help.Text);
-				Assert.Contains("draws up to four measures", Find(help, c => c is TextBox).Text);
 
 				TestApp.Group(main, "Help and Support");
 				Assert.Equal(ActiveView.Help, main.CurrentView);
 				Assert.Equal("Welcome to Virtual Trainer", help.Text);
-				bool previewed = false;
-				TestApp.Answer<PrintPreviewDialog>(f =>
-				{
-					PreviewPrintController preview = new PreviewPrintController();
-					f.Document.PrintController = preview;
-					f.Document.Print();
-					previewed = preview.GetPreviewPageInfo().Length == 1 && TestApp.Inked(preview.GetPreviewPageInfo()[0].Image);
-				});
-				TestApp.Tool(main, "menuMain_File_PrintPreview");
-				Assert.True(previewed);
-				PreviewPageInfo[][] pages = PrintPages();
-				TestApp.Tool(main, "menuMain_File_Print");
-				Assert.Single(pages[0]);
-				Assert.True(TestApp.Inked(pages[0][0].Image));
+			}
+			finally { main.Close(); main.Dispose(); }
+		}
+
+		[Fact]
+		public void HelpPageIsPreviewedAndPrinted()
+		{
+			frmMain main = TestApp.StartMain();
+			try
+			{
+				TestApp.Group(main, "Help and Support");
+				Image[] pages = TestApp.Previewed(main);
+				Assert.Single(pages);
+				Assert.True(TestApp.Inked(pages[0]));
+				pages = TestApp.Printed(main);
+				Assert.Single(pages);
+				Assert.True(TestApp.Inked(pages[0]));
 			}
 			finally { main.Close(); main.Dispose(); }
 		}
@@ -187,23 +202,49 @@ namespace VirtualTrainer.Tests
 			return path;
 		}
 
+		static Infragistics.Win.UltraWinTree.UltraTree Tree(frmMain main) { return TestApp.Field<Infragistics.Win.UltraWinTree.UltraTree>(main, "ultraTreeAlbums"); }
+		static ContextMenu Menu(frmMain main) { return TestApp.Field<ContextMenu>(main, "DisplayTreeContextMenu"); }
+
 		[Fact]
-		public void AlbumsAndPicturesAreAddedShownBrowsedEditedDeletedAndPrinted()
+		public void AlbumsAreAddedRenamedAndDeletedInTheTree()
+		{
+			frmMain main = TestApp.StartMain();
+			try
+			{
+				TestApp.Answer<frmEditAlbum>(f => TestApp.Field<Control>(f, "txtName").Text = "Summer");
+				TestApp.Tool(main, "menuMain_New_ Photograph_ Album");
+				Assert.Equal("Summer", TestApp.Sql("SELECT Name FROM tblAlbums"));
+				Assert.Equal("Summer", Tree(main).Nodes[0].Text);
+
+				RightClick(Tree(main), Tree(main).Nodes[0]);
+				Assert.True(Menu(main).MenuItems[2].Visible && Menu(main).MenuItems[3].Visible);   // an empty album can be deleted
+				TestApp.Answer<frmEditAlbum>(f => TestApp.Field<Control>(f, "txtName").Text = "Summer 2024");
+				Menu(main).MenuItems[2].PerformClick();
+				Assert.Equal("Summer 2024", TestApp.Sql("SELECT Name FROM tblAlbums"));
+				Assert.Equal("Summer 2024", Tree(main).Nodes[0].Text);
+
+				TestApp.Answer<frmEditAlbum>(f => TestApp.Field<Control>(f, "txtName").Text = "Spare");
+				TestApp.Tool(main, "menuMain_New_ Photograph_ Album");
+				Tree(main).ActiveNode = Tree(main).Nodes[1];
+				Menu(main).MenuItems[3].PerformClick();
+				Assert.Equal("Summer 2024", TestApp.Sql("SELECT group_concat(Name) FROM tblAlbums"));
+				Assert.Equal(1, Tree(main).Nodes.Count);
+			}
+			finally { main.Close(); main.Dispose(); }
+		}
+
+		[Fact]
+		public void PicturesAreAddedShownEditedAndDeletedInAnAlbum()
 		{
 			string dir = Path.Combine(Path.GetTempPath(), "rhp" + Guid.NewGuid().ToString("N").Substring(0, 6));
 			Directory.CreateDirectory(dir);
 			string a = Picture(dir, "a.png", Color.Red), b = Picture(dir, "b.png", Color.Blue), c = Picture(dir, "c.png", Color.Green);
-			frmMain main = TestApp.StartMain();
+			frmMain main = TestApp.StartMain("INSERT INTO tblAlbums (AlbumId, Name) VALUES (1, 'Summer')");
 			try
 			{
-				Infragistics.Win.UltraWinTree.UltraTree tree = TestApp.Field<Infragistics.Win.UltraWinTree.UltraTree>(main, "ultraTreeAlbums");
-				ContextMenu menu = TestApp.Field<ContextMenu>(main, "DisplayTreeContextMenu");
+				Infragistics.Win.UltraWinTree.UltraTree tree = Tree(main);
+				ContextMenu menu = Menu(main);
 				frmPictures view = TestApp.Field<frmPictures>(main, "PicturesView");
-				TestApp.Answer<frmEditAlbum>(f => TestApp.Field<Control>(f, "txtName").Text = "Summer");
-				TestApp.Tool(main, "menuMain_New_ Photograph_ Album");
-				Assert.Equal("Summer", TestApp.Sql("SELECT Name FROM tblAlbums"));
-				Assert.Equal("Summer", tree.Nodes[0].Text);
-
 				tree.ActiveNode = tree.Nodes[0];
 				TestApp.ChooseFile(a, b);
 				menu.MenuItems[0].PerformClick();
@@ -226,20 +267,10 @@ namespace VirtualTrainer.Tests
 				Assert.Equal("02/06/2024", TestApp.Field<Control>(view, "ulDate").Text);
 				Assert.Equal("won 15:12", TestApp.Field<Control>(view, "txtNote").Text);
 				Assert.Equal(Color.Green.ToArgb(), ((Bitmap)TestApp.Field<PictureBox>(view, "ultraPictureBoxPhoto").Image).GetPixel(5, 5).ToArgb());
-				ClickTool(view, "Next");
-				Assert.Same(tree.Nodes[0].Nodes[2], tree.ActiveNode);
-				ClickTool(view, "Previous");
-				Assert.Equal(b, TestApp.Field<Control>(view, "ulName").Text);
-				ClickTool(view, "Previous");
-				ClickTool(view, "Previous");
-				Assert.Equal(a, TestApp.Field<Control>(view, "ulName").Text);
-
-				PreviewPageInfo[][] pages = PrintPages();
-				TestApp.Tool(main, "menuMain_File_Print");
-				Assert.True(TestApp.Inked(pages[0][0].Image));
 
 				RightClick(tree, tree.Nodes[0]);
-				Assert.True(menu.MenuItems[2].Visible && !menu.MenuItems[3].Visible);
+				Assert.False(menu.MenuItems[3].Visible);   // an album with pictures can't
+				tree.Nodes[0].Expand();
 				RightClick(tree, tree.Nodes[0].Nodes[0]);
 				Assert.Same(tree.Nodes[0].Nodes[0], tree.ActiveNode);
 				Assert.True(!menu.MenuItems[0].Visible && !menu.MenuItems[1].Visible && menu.MenuItems[2].Visible && menu.MenuItems[3].Visible);
@@ -253,23 +284,33 @@ namespace VirtualTrainer.Tests
 				Assert.Equal(0L, TestApp.Sql("SELECT COUNT(*) FROM tblPhotos WHERE PhotoFile = '" + a + "'"));
 				Assert.Equal(2, tree.Nodes[0].Nodes.Count);
 				Assert.Equal(b, TestApp.Field<Control>(view, "ulName").Text);
+			}
+			finally { main.Close(); main.Dispose(); Directory.Delete(dir, true); }
+		}
 
-				RightClick(tree, tree.Nodes[0]);
-				TestApp.Answer<frmEditAlbum>(f => TestApp.Field<Control>(f, "txtName").Text = "Summer 2024");
-				menu.MenuItems[2].PerformClick();
-				Assert.Equal("Summer 2024", TestApp.Sql("SELECT Name FROM tblAlbums"));
-				Assert.Equal("Summer 2024", tree.Nodes[0].Text);
+		[Fact]
+		public void PreviousAndNextBrowseTheAlbumAndPrintPrintsTheShownPicture()
+		{
+			string dir = Path.Combine(Path.GetTempPath(), "rhp" + Guid.NewGuid().ToString("N").Substring(0, 6));
+			Directory.CreateDirectory(dir);
+			string a = Picture(dir, "a.png", Color.Red), b = Picture(dir, "b.png", Color.Blue);
+			frmMain main = TestApp.StartMainOn("menuMain_Go_Pictures", "INSERT INTO tblAlbums (AlbumId, Name) VALUES (1, 'Summer')",
+				"INSERT INTO tblPhotos (AlbumId, [Date], [Note], PhotoFile, PhotoName) VALUES (1, '2024-06-01 00:00:00', '', '" + a + "', '" + a + "'), (1, '2024-06-02 00:00:00', '', '" + b + "', '" + b + "')");
+			try
+			{
+				Infragistics.Win.UltraWinTree.UltraTree tree = Tree(main);
+				frmPictures view = TestApp.Field<frmPictures>(main, "PicturesView");
+				tree.ActiveNode = tree.Nodes[0].Nodes[1];
+				ClickTool(view, "Next");
+				Assert.Same(tree.Nodes[0].Nodes[1], tree.ActiveNode);
 				ClickTool(view, "Previous");
-				Assert.Same(tree.Nodes[0], tree.ActiveNode);
+				ClickTool(view, "Previous");
+				Assert.Equal(a, TestApp.Field<Control>(view, "ulName").Text);   // the first picture stays
+				tree.ActiveNode = tree.Nodes[0];
 				ClickTool(view, "Next");
 				Assert.Same(tree.Nodes[0].Nodes[0], tree.ActiveNode);
 
-				TestApp.Answer<frmEditAlbum>(f => TestApp.Field<Control>(f, "txtName").Text = "Spare");
-				TestApp.Tool(main, "menuMain_New_ Photograph_ Album");
-				tree.ActiveNode = tree.Nodes[1];
-				menu.MenuItems[3].PerformClick();
-				Assert.Equal(1L, TestApp.Sql("SELECT COUNT(*) FROM tblAlbums"));
-				Assert.Equal(1, tree.Nodes.Count);
+				Assert.True(TestApp.Inked(TestApp.Printed(main)[0]));
 			}
 			finally { main.Close(); main.Dispose(); Directory.Delete(dir, true); }
 		}

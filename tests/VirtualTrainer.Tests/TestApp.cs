@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinExplorerBar;
@@ -121,14 +123,50 @@ namespace VirtualTrainer.Tests
 			throw new MissingFieldException(target.GetType().Name, name);
 		}
 
-		/// <summary>Whether a printed page has ink, between the x positions if given (in the page's 1/100 inch).</summary>
-		public static bool Inked(Image page, int from = 0, int to = int.MaxValue)
+		/// <summary>
+		/// Whether more than 20 pixels of the image are ink (darker than light grey), or of the colour when one is given,
+		/// between the x positions if given (on a page, in 1/100 inch).
+		/// </summary>
+		public static bool Inked(Image image, Color? colour = null, int from = 0, int to = int.MaxValue)
 		{
-			Bitmap b = new Bitmap(page);
+			Bitmap b = new Bitmap(image);
+			int n = 0;
 			for (int x = from; x < Math.Min(to, b.Width); x++)
 				for (int y = 0; y < b.Height; y++)
-					if (b.GetPixel(x, y).GetBrightness() < 0.9f) return true;
+				{
+					Color p = b.GetPixel(x, y);
+					if ((colour == null ? p.GetBrightness() < 0.9f : p.ToArgb() == colour.Value.ToArgb()) && ++n > 20) return true;
+				}
 			return false;
+		}
+
+		/// <summary>File > Print with its print dialog answered OK: the pages drawn for the printer.</summary>
+		public static Image[] Printed(frmMain main)
+		{
+			Image[] pages = null;
+			Answer<Form>(f =>
+			{
+				PrintDocument doc = Field<PrintDialog>(f, "owner").Document;
+				PreviewPrintController printer = new PreviewPrintController();
+				doc.PrintController = printer;
+				doc.EndPrint += delegate { pages = printer.GetPreviewPageInfo().Select(p => p.Image).ToArray(); };
+				foreach (Button b in f.Controls.OfType<Button>()) if (b.Text == "OK") b.PerformClick();
+			});
+			Tool(main, "menuMain_File_Print");
+			return pages;
+		}
+
+		/// <summary>File > Print Preview: copies of the pages its preview dialog shows (the dialog is then closed).</summary>
+		public static Image[] Previewed(frmMain main)
+		{
+			Image[] pages = null;
+			Answer<PrintPreviewDialog>(f =>
+			{
+				f.PrintPreviewControl.Refresh();
+				pages = Field<PreviewPageInfo[]>(f.PrintPreviewControl, "page_infos").Select(p => (Image)new Bitmap(p.Image)).ToArray();
+			});
+			Tool(main, "menuMain_File_PrintPreview");
+			return pages;
 		}
 
 		/// <summary>Clicks the tool with the key on the main window's menus and toolbars, through its ToolClick handler.</summary>

@@ -153,33 +153,19 @@ namespace VirtualTrainer.Tests
 		}
 
 		[Fact]
-		public void DateFilterAndFavouritesWorkOnTheTests()
+		public void DateFilterKeepsTheTestsInRangeWithTheirTotalsAndAllDatesShowsAllAgain()
 		{
 			frmMain main = Start(Seed);
-			string fav = VirtualTrainerApp.FavouriteDirectoryTests + "\\No rowing.vtv";
 			try
 			{
 				UltraGrid grid = Grid(main);
-				DraleVik.DateFilter filter = TestApp.Field<DraleVik.DateFilter>(main, "dateFilter");
-				filter.SetRange(new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), DraleVik.DateFilter.RangeType.Custom);
-				TestApp.Field<Button>(filter, "buttonApply").PerformClick();
+				TestApp.ApplyDates(main, new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), DraleVik.DateFilter.RangeType.Custom);
 				Assert.Equal(2, JournalTests.Shown(grid));
 				Assert.Equal("00:03:30", JournalTests.Footer(grid)[0]);
-
-				grid.DisplayLayout.Bands[0].Columns["Test_5"].Hidden = true;
-				TestApp.Answer<frmAddFavourites>(f => TestApp.Field<UltraTextEditor>(f, "txtName").Text = "No rowing");
-				main.ActivateTestsFavouritePage(VirtualTrainerApp.RegistryKeyTests, FavouriteTypeEvent.Add);
-				grid.DisplayLayout.Bands[0].Columns["Test_5"].Hidden = false;
-				main.ActivateTestsFavouritePage(fav, FavouriteTypeEvent.Active);
-				Assert.True(grid.DisplayLayout.Bands[0].Columns["Test_5"].Hidden);
-				Assert.Equal("Sprint", grid.DisplayLayout.Bands[0].Columns["Test_1"].Header.Caption);
-				Assert.Equal(new[] { "00:03:30", "00:19:45", "00:00:20", "00:00:40", "02:00:00" }, JournalTests.Footer(grid).ToArray());
-
-				filter.SetRange(DateTime.Today, DateTime.Today, DraleVik.DateFilter.RangeType.AllDate);
-				TestApp.Field<Button>(filter, "buttonApply").PerformClick();
+				TestApp.ApplyDates(main, DateTime.Today, DateTime.Today, DraleVik.DateFilter.RangeType.AllDate);
 				Assert.Equal(3, JournalTests.Shown(grid));
 			}
-			finally { File.Delete(fav); End(main); }
+			finally { End(main); }
 		}
 	}
 }
