@@ -425,7 +425,6 @@ namespace Infragistics.Win.UltraWinGrid
 			sorted.Add(column, descending);
 		}
 
-		/// <summary>The column chooser: a menu of the band's columns; picking one shows or hides it.</summary>
 		/// <summary>The column chooser of the grid's rows, at the grid's corner where its "..." button is.</summary>
 		public void ShowColumnChooser()
 		{
@@ -433,6 +432,7 @@ namespace Infragistics.Win.UltraWinGrid
 			ShowColumnChooser(main.Dgv, Point.Empty, layout.Bands[0]);
 		}
 
+		/// <summary>The column chooser: a menu of the band's columns; picking one shows or hides it.</summary>
 		internal void ShowColumnChooser(Control at, Point p, UltraGridBand band)
 		{
 			ContextMenu menu = new ContextMenu();
