@@ -330,7 +330,7 @@ namespace VirtualTrainer
 		{
 			DataRow row = ((DataRowView)this.BindingContext[m_tblColors].Current).Row;
 			ColorDialog dlg = new ColorDialog();
-			if (row["Color"] is Color) dlg.Color = (Color)row["Color"];
+			dlg.Color = (Color)row["Color"];
 			if (dlg.ShowDialog(this) == DialogResult.OK)
 			{
 				if (!m_oldColors.ContainsKey(row)) m_oldColors[row] = row["Color"];
