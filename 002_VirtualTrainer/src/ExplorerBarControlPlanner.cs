@@ -184,6 +184,8 @@ namespace VirtualTrainer
 		{
 			// Combo items carry DataValue 0 None, 1 Competition, 2 Training; the value is unboxed
 			// as int.
+			if (!(this.comboEditorType.Value is int))
+				return;
 			int n = (int)(int)this.comboEditorType.Value;
 			// Picking Competition or Training copies its display text into the subject, which
 			// raises TextChanged and sends the template once before the call below.
@@ -198,12 +200,16 @@ namespace VirtualTrainer
 		/// </summary>
 		private void dateTimeEditorTime_ValueChanged(object sender, System.EventArgs e)
 		{
+			if (!(this.comboEditorType.Value is int))
+				return;
 			int n = (int)(int)this.comboEditorType.Value;
 			this.trainingPlanner.SetAppointmentType(n, (DateTime)this.dateTimeEditorTime.Value, this.textEditorSubject.Text);
 		}
 
 		private void textEditorSubject_TextChanged(object sender, System.EventArgs e)
 		{
+			if (!(this.comboEditorType.Value is int))
+				return;
 			int n = (int)(int)this.comboEditorType.Value;
 			this.trainingPlanner.SetAppointmentType(n, (DateTime)this.dateTimeEditorTime.Value, this.textEditorSubject.Text);
 		}
