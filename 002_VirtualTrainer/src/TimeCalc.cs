@@ -43,14 +43,19 @@ namespace VirtualTrainer
         }
 
         /// <summary>
-        /// Adds only the time-of-day part of each cell; the date and milliseconds are dropped. A
-        /// null cell value makes the DateTime cast throw.
+        /// Adds only the time-of-day part of each cell; the date and milliseconds are dropped.
+        /// Empty or null cells are skipped.
         /// </summary>
         public void AggregateCustomSummary(SummarySettings summarySettings, UltraGridRow row)
 
         {
 
-            DateTime t1 =(DateTime)row.Cells[summarySettings.SourceColumn].Value;
+            object cellValue = row.Cells[summarySettings.SourceColumn].Value;
+
+            if (cellValue == null || cellValue is DBNull)
+                return;
+
+            DateTime t1 =(DateTime)cellValue;
 
 
 

@@ -63,6 +63,18 @@ namespace VirtualTrainer.Tests
 		}
 
 		[Fact]
+		public void ATestLeftEmptyIsLeftOutOfItsColumnsTotal()
+		{
+			frmMain main = Start(Seed[0], "INSERT INTO tblTests (Date, Test_1) VALUES ('2024-03-02 00:00:00', '2005-06-22 00:00:05')");
+			try
+			{
+				Assert.Equal(2, Grid(main).Rows.Count);
+				Assert.Equal(new[] { "00:01:35", "00:10:00", "00:00:10", "00:00:20", "01:00:00" }, JournalTests.Footer(Grid(main)).ToArray());
+			}
+			finally { End(main); }
+		}
+
+		[Fact]
 		public void NewTestFromTheFileMenuAddsTheTimesToGridAndDatabase()
 		{
 			frmMain main = TestApp.StartMain();
