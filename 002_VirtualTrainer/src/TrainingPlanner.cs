@@ -764,11 +764,24 @@ namespace VirtualTrainer
 			DataSet set = new DataSet("dsPlan");
 			set.Tables.Add(table);
 			DBConn.Open();
+			OleDbTransaction DBTrans = DBConn.BeginTransaction();
+			DBCommDel.Transaction = DBTrans;
+			DBCommIns.Transaction = DBTrans;
 			// The table is emptied and then fully rewritten, so the saved plan is always exactly
 			// the appointments now in memory.
-			DBCommDel.ExecuteNonQuery();
-			FillTable(table);
-			DBAdapter.Update(set,"tblPlan");
+			try
+			{
+				DBCommDel.ExecuteNonQuery();
+				FillTable(table);
+				DBAdapter.Update(set,"tblPlan");
+				DBTrans.Commit();
+			}
+			catch
+			{
+				DBTrans.Rollback();
+				DBConn.Close();
+				throw;
+			}
 			DBConn.Close();
 		}
 

@@ -90,9 +90,14 @@ namespace System.Data.OleDb
 			throw new NotSupportedException();
 		}
 
+		public new OleDbTransaction BeginTransaction()
+		{
+			return new OleDbTransaction(this);
+		}
+
 		protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)
 		{
-			throw new NotSupportedException();
+			return BeginTransaction();
 		}
 
 		protected override DbCommand CreateDbCommand()
