@@ -226,10 +226,10 @@ namespace VirtualTrainer
 
             if (table != null)
             {
-               // Rows loaded from the database are only marked Deleted and stay in Rows, so the
-               // count taken first still indexes every one of them.
+               // Rows loaded from the database are only marked Deleted and stay in Rows, while
+               // added rows are removed outright, so the rows are walked from the end.
                int irc = tblAlbums.Rows.Count;
-               for (int icnt=0; icnt < irc; icnt++)
+               for (int icnt=irc-1; icnt >= 0; icnt--)
                {
                   tblAlbums.Rows[icnt].Delete();
                   
