@@ -123,6 +123,10 @@ namespace VirtualTrainer
          {
             MessageBox.Show(oleEx.Message);
          }
+         catch (DBConcurrencyException concurrencyEx)
+         {
+            MessageBox.Show(concurrencyEx.Message);
+         }
       }
 
       public int Count

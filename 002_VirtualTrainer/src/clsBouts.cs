@@ -132,6 +132,10 @@ namespace VirtualTrainer
 		   {
 				MessageBox.Show(oleEx.Message);
 		   }
+		   catch (DBConcurrencyException concurrencyEx)
+		   {
+				MessageBox.Show(concurrencyEx.Message);
+		   }
 		}
 
 		/// <summary>

@@ -132,8 +132,8 @@ namespace VirtualTrainer
 			string SqlUpdate = "UPDATE tblGeneral SET BoutsWithScore = ?, [Date] = ?, ExercisesInPairs = ?, ExercisesWithDummy = ?, FootworkTraining = ?, FreePlay = ?, GeneralExercises = ?, IndividualLessons = ?, LevelOfTiredness = ?, SpecialExercises = ?, tcAttackCombined = ?, tcAttackCombined_S = ?, tcAttackDirect = ?, tcAttackDirect_S = ?, tcAttackOnTheBlade = ?, tcAttackOnTheBlade_S = ?, tcAttackOnThePreparation = ?, tcAttackOnThePreparation_S = ?, tcAttackWithFeints = ?, tcAttackWithFeints_S = ?, tcCounterAttack = ?, tcCounterAttack_S = ?, tcDefensive = ?, tcDefensiveInPercents = ?, tcManeuverable = ?, tcOffensive = ?, tcOffensiveInPercents = ?, tcParryRiposte = ?, tcParryRiposte_S = ?, tcPremeditative = ?, tcSpontaneous = ?, tcTotalParry = ?, tcTotalParry_S = ?, tcWaiting = ?, TotalTrainingTime = ?, TrainingNumber = ?, TrainingSuccess = ? WHERE (GeneralId = ?) AND (BoutsWithScore = ? OR ? IS NULL AND BoutsWithScore IS NULL) AND ([Date] = ? OR ? IS NULL AND [Date] IS NULL) AND (ExercisesInPairs = ? OR ? IS NULL AND ExercisesInPairs IS NULL) AND (ExercisesWithDummy = ? OR ? IS NULL AND ExercisesWithDummy IS NULL) AND (FootworkTraining = ? OR ? IS NULL AND FootworkTraining IS NULL) AND (FreePlay = ? OR ? IS NULL AND FreePlay IS NULL) AND (GeneralExercises = ? OR ? IS NULL AND GeneralExercises IS NULL) AND (IndividualLessons = ? OR ? IS NULL AND IndividualLessons IS NULL) AND (LevelOfTiredness = ? OR ? IS NULL AND LevelOfTiredness IS NULL) AND  (SpecialExercises = ? OR ? IS NULL AND SpecialExercises IS NULL) AND (TotalTrainingTime = ? OR ? IS NULL AND TotalTrainingTime IS NULL) AND (TrainingNumber = ? OR ? IS NULL AND TrainingNumber IS NULL) AND (TrainingSuccess = ? OR ? IS NULL AND TrainingSuccess IS NULL) AND (tcAttackCombined = ? OR ? IS NULL AND tcAttackCombined IS NULL) AND (tcAttackCombined_S = ? OR ? IS NULL AND tcAttackCombined_S IS NULL) AND (tcAttackDirect = ? OR ? IS NULL AND tcAttackDirect IS NULL) AND (tcAttackDirect_S = ? OR ? IS NULL AND tcAttackDirect_S IS NULL) AND (tcAttackOnTheBlade = ? OR ? IS NULL AND tcAttackOnTheBlade IS NULL) AND (tcAttackOnTheBlade_S = ? OR ? IS NULL AND tcAttackOnTheBlade_S IS NULL) AND (tcAttackOnThePreparation = ? OR ? IS NULL AND tcAttackOnThePreparation IS NULL) AND (tcAttackOnThePreparation_S = ? OR ? IS NULL AND tcAttackOnThePreparation_S IS NULL) AND (tcAttackWithFeints = ? OR ? IS NULL AND tcAttackWithFeints IS NULL) AND (tcAttackWithFeints_S = ? OR ? IS NULL AND tcAttackWithFeints_S IS NULL) AND (tcCounterAttack = ? OR ? IS NULL AND tcCounterAttack IS NULL) AND (tcCounterAttack_S = ? OR ? IS NULL AND tcCounterAttack_S IS NULL) AND (tcDefensive = ? OR ? IS NULL AND tcDefensive IS NULL) AND (tcDefensiveInPercents = ? OR ? IS NULL AND tcDefensiveInPercents IS NULL) AND (tcManeuverable = ? OR ? IS NULL AND tcManeuverable IS NULL) AND (tcOffensive = ? OR ? IS NULL AND tcOffensive IS NULL) AND (tcOffensiveInPercents = ? OR ? IS NULL AND tcOffensiveInPercents IS NULL) AND (tcParryRiposte = ? OR ? IS NULL AND tcParryRiposte IS NULL) AND (tcParryRiposte_S = ? OR ? IS NULL AND tcParryRiposte_S IS NULL) AND (tcPremeditative = ? OR ? IS NULL AND tcPremeditative IS NULL) AND (tcSpontaneous = ? OR ? IS NULL AND tcSpontaneous IS NULL) AND (tcTotalParry = ? OR ? IS NULL AND tcTotalParry IS NULL) AND (tcTotalParry_S = ? OR ? IS NULL AND tcTotalParry_S IS NULL) AND (tcWaiting = ? OR ? IS NULL AND tcWaiting IS NULL)";
 			// This is an optimistic update. It touches a row only if every stored column still
 			// equals the value that was loaded. If another writer changed the row, zero rows
-			// match, and the adapter raises DBConcurrencyException. That exception is not an
-			// OleDbException, so it passes through Update() to the caller.
+			// match, and the adapter raises DBConcurrencyException, which Update() shows like a
+			// database error.
 			da.UpdateCommand  = new OleDbCommand(SqlUpdate, da.SelectCommand.Connection);
 			
 			// The first 37 parameters fill the SET list and follow its column order exactly,
@@ -330,8 +330,11 @@ namespace VirtualTrainer
 			}
 			catch( OleDbException e )
 			{
-				// Only OleDbException is shown here. Other exceptions, such as a concurrency
-				// conflict, reach the caller, and rows sent before the failure stay saved.
+				// Shown like a concurrency conflict below; rows sent before the failure stay saved.
+				MessageBox.Show( e.Message );
+			}
+			catch( DBConcurrencyException e )
+			{
 				MessageBox.Show( e.Message );
 			}
 		}

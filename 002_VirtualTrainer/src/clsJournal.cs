@@ -179,6 +179,10 @@ namespace VirtualTrainer
 			{
 				MessageBox.Show(e.Message);			
 			}
+			catch(DBConcurrencyException e)
+			{
+				MessageBox.Show(e.Message);
+			}
 		}
 
 		/// <summary>

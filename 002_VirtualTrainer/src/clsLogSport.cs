@@ -171,6 +171,10 @@ namespace VirtualTrainer
 			{ 
 				MessageBox.Show(err.Message);
 			}
+			catch (DBConcurrencyException err)
+			{
+				MessageBox.Show(err.Message);
+			}
 
 		}
 		public int Count

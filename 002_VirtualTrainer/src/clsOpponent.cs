@@ -231,6 +231,10 @@ namespace VirtualTrainer
 			{
 				MessageBox.Show(e.Message);
 			}
+			catch (DBConcurrencyException e)
+			{
+				MessageBox.Show(e.Message);
+			}
 		}
 
 		/// <summary>

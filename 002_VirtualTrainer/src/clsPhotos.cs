@@ -135,6 +135,10 @@ namespace VirtualTrainer
             {
                 MessageBox.Show(oleDBException.Message);
             }
+            catch (DBConcurrencyException concurrencyException)
+            {
+                MessageBox.Show(concurrencyException.Message);
+            }
         }
 
         /// <summary>

@@ -149,6 +149,10 @@ namespace VirtualTrainer
 			{
 				MessageBox.Show(oleDBException.Message);
 			}
+			catch (DBConcurrencyException concurrencyException)
+			{
+				MessageBox.Show(concurrencyException.Message);
+			}
 		}
 
 		public int Count

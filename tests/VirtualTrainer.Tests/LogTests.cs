@@ -377,6 +377,15 @@ namespace VirtualTrainer.Tests
 				TestApp.Tool(view, "ultraToolbarsManagerLogSport", "Delete");
 				Assert.Equal("pool,lake", Column(g, "Note"));
 				Assert.Equal("pool,lake", TestApp.Sql("SELECT group_concat(Note) FROM (SELECT Note FROM tblLogSports ORDER BY Date)"));
+
+				// a session changed elsewhere since it was loaded is kept, and the conflict is shown
+				TestApp.Sql("UPDATE tblLogSports SET Duration = '1899-12-30 02:00:00' WHERE Note = 'pool'");
+				string said = null;
+				TestApp.AnswerMessage(t => said = t);
+				g.ActiveRow = g.Rows[0];
+				TestApp.Tool(view, "ultraToolbarsManagerLogSport", "Delete");
+				Assert.Contains("oncurrency", said);
+				Assert.Equal("pool,lake", TestApp.Sql("SELECT group_concat(Note) FROM (SELECT Note FROM tblLogSports ORDER BY Date)"));
 			}
 			finally { main.Close(); main.Dispose(); }
 		}
