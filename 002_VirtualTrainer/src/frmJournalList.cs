@@ -1740,7 +1740,7 @@ namespace VirtualTrainer
 		/// </summary>
 		public void SaveLayout(string strFileLayout)
 		{
-			System.IO.FileStream f=new System.IO.FileStream(strFileLayout,FileMode.OpenOrCreate);
+			System.IO.FileStream f=new System.IO.FileStream(strFileLayout,FileMode.Create);
 			f.Seek(0,System.IO.SeekOrigin.Begin);
 			ultraGridFull.DisplayLayout.Save(f,PropertyCategories.All);
 			f.Close();

@@ -834,9 +834,8 @@ namespace VirtualTrainer
         public void SaveLayout(string strFileLayout)
         {
             System.IO.FileStream stream;
-            // OpenOrCreate creates the file if it is missing and otherwise writes over it from the
-            // start.
-            stream = new System.IO.FileStream(strFileLayout, System.IO.FileMode.OpenOrCreate);
+            // Create creates the file if it is missing and otherwise empties it before writing.
+            stream = new System.IO.FileStream(strFileLayout, System.IO.FileMode.Create);
             stream.Seek(0, System.IO.SeekOrigin.Begin);
             // PropertyCategories.All saves every layout category the grid offers.
             ultraGridLog.DisplayLayout.Save(stream, PropertyCategories.All);             

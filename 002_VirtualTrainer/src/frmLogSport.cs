@@ -610,7 +610,7 @@ namespace VirtualTrainer
 
         public void SaveLayout(string strFileLayout)
         {
-            System.IO.FileStream oS = new System.IO.FileStream( strFileLayout,System.IO.FileMode.OpenOrCreate);
+            System.IO.FileStream oS = new System.IO.FileStream( strFileLayout,System.IO.FileMode.Create);
             oS.Seek(0,System.IO.SeekOrigin.Begin);
             this.ultraGridLogSports.DisplayLayout.Save(oS, Infragistics.Win.UltraWinGrid.PropertyCategories.All);
             oS.Close();

@@ -1734,7 +1734,7 @@ namespace VirtualTrainer
 
 		public void SaveLayout(String strFileLayout)
 		{
-			FileStream file = new FileStream(strFileLayout,FileMode.OpenOrCreate);
+			FileStream file = new FileStream(strFileLayout,FileMode.Create);
 			file.Seek(0, SeekOrigin.Begin);
 			ultraGrid.DisplayLayout.Save(file, PropertyCategories.All);
 			file.Close();
