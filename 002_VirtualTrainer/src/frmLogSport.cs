@@ -636,11 +636,13 @@ namespace VirtualTrainer
         #region context Menu 
         private void mnuSortAsc_Click(object sender, System.EventArgs e)
         {
+            if (m_oColumn == null) return;
             ultraGridLogSports.DisplayLayout.Bands[0].SortedColumns.Add(m_oColumn,false);       // Ascending         
         }
 
         private void mnuSortDesc_Click(object sender, System.EventArgs e)
         {
+            if (m_oColumn == null) return;
             ultraGridLogSports.DisplayLayout.Bands[0].SortedColumns.Add(m_oColumn,true);       // Desc.
         }
 
@@ -655,6 +657,7 @@ namespace VirtualTrainer
         }
         private void mnuRemoveColumn_Click(object sender, System.EventArgs e)
         {
+            if (m_oColumn == null) return;
             m_oColumn.Hidden = true;
         }
 

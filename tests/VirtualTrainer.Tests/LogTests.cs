@@ -400,6 +400,11 @@ namespace VirtualTrainer.Tests
 				main.ActivateLogView(ActiveView.LogSport);
 				frmLogSport view = TestApp.Field<frmLogSport>(main, "LogSportView");
 				UltraGrid g = Grid(view);
+				// A right-click on a row opens the grid's menu with no column chosen: its items then do nothing.
+				string notes = Column(g, "Note");
+				TestApp.Field<MenuItem>(view, "mnuSortAsc").PerformClick();
+				TestApp.Field<MenuItem>(view, "mnuRemoveColumn").PerformClick();
+				Assert.Equal(notes, Column(g, "Note"));
 				TestApp.ApplyDates(main, new DateTime(2026, 3, 2), new DateTime(2026, 3, 5), DateFilter.RangeType.Custom);
 				Assert.Equal("pool,park", Column(g, "Note"));
 				Assert.Equal("01:15:00", Footer(g, "Duration"));
