@@ -145,7 +145,7 @@ namespace VirtualTrainer
         /// </summary>
         string MakeFilterString(DateTime s, DateTime e)
         {
-            string str = "Date >= #" + s.ToString("MM/dd/yy") + "# AND Date <= #" + e.ToString("MM/dd/yy") + "#";
+            string str = "Date >= #" + s.ToString("MM/dd/yy", System.Globalization.CultureInfo.InvariantCulture) + "# AND Date <= #" + e.ToString("MM/dd/yy", System.Globalization.CultureInfo.InvariantCulture) + "#";
             return str;
         }
 

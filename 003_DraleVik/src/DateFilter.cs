@@ -397,7 +397,7 @@ namespace DraleVik
             if (t == RangeType.AllDate)
                 return "";
             else
-                return "Date >= #" + startDate.ToString("MM/dd/yy") + "#" + " AND Date <= #" + endDate.ToString("MM/dd/yy") + "#";
+                return "Date >= #" + startDate.ToString("MM/dd/yy", System.Globalization.CultureInfo.InvariantCulture) + "#" + " AND Date <= #" + endDate.ToString("MM/dd/yy", System.Globalization.CultureInfo.InvariantCulture) + "#";
         }
 
 		private void FillList(int v)
@@ -515,6 +515,8 @@ namespace DraleVik
 			if (changedCustom)
 				return;
 
+			if (dteStart.Value == null)
+				return;
 			startDate = (System.DateTime) dteStart.Value;
 		}
 
@@ -523,6 +525,8 @@ namespace DraleVik
 			if (changedCustom)
 				return;
 
+			if (dteEnd.Value == null)
+				return;
 			endDate = (System.DateTime) dteEnd.Value;
 		}
 		

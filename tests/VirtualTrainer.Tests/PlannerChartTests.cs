@@ -1,6 +1,8 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using DraleVik;
 using Infragistics.Win.UltraWinChart;
@@ -252,6 +254,7 @@ namespace VirtualTrainer.Tests
 		[Fact]
 		public void ChosenMeasuresAreDrawnInTheirColoursOverTheChartsOwnRange()
 		{
+			CultureInfo culture = Thread.CurrentThread.CurrentCulture;
 			frmMain main = TestApp.StartMain(FourTrainings);
 			try
 			{
@@ -278,8 +281,13 @@ namespace VirtualTrainer.Tests
 				Assert.Equal(2, c.viewForLine.Count);
 				Range(c, D0.AddDays(-30), D0.AddDays(-20));
 				Assert.Equal("tblEmpty", ((DataTable)chart.Data.DataSource).TableName);
+
+				// where the calendar counts other years, the range holds the same days
+				Thread.CurrentThread.CurrentCulture = new CultureInfo("th-TH");
+				Range(c, D0.AddDays(1), D0.AddDays(2));
+				Assert.Equal(2, c.viewForLine.Count);
 			}
-			finally { main.Close(); main.Dispose(); }
+			finally { Thread.CurrentThread.CurrentCulture = culture; main.Close(); main.Dispose(); }
 		}
 
 		[Fact]
