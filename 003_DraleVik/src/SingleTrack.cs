@@ -236,9 +236,11 @@ namespace DraleVik
 			if(width <16)
 				width =16;
 			singleRangeBar.Size = new System.Drawing.Size(width,singleRangeBar.Size.Height);
-			// The bar moves to the left edge only when no left editor is shown.
+			// The bar starts at the left edge, or beside the left editor when that is shown.
 			if(editorWidth == 0)
 				singleRangeBar.Location = new System.Drawing.Point(0,singleRangeBar.Location.Y);
+			else
+				singleRangeBar.Location = new System.Drawing.Point(editorWidth,singleRangeBar.Location.Y);
 			
 		}
 
