@@ -45,6 +45,11 @@ namespace DraleVik
 				{
 					components.Dispose();
 				}
+				if(timer != null)
+				{
+					timer.Stop();
+					timer.Dispose();
+				}
 			}
 			base.Dispose( disposing );
 		}
