@@ -510,7 +510,7 @@ namespace VirtualTrainer
 			// 
 			// openFileDialog
 			// 
-			this.openFileDialog.Filter = "Bitmap Files (*.bmp)|*.bmp|JPEG (*.JPG,*.JPEF,*.JPE,*.JFIF)|*.JPG;*.JPEF;*.JPE;*.JFIF|GIF (*.GIF)|*.GIF|PNG (*.PNG)|*.PNG|ICO (*.ico)|*.ico|All Picture Files|*.bmp;*.JPG;*.JPEF;*.JPE;*.JFIF;*.GIF;*.PNG;*.ico|All Files (*.*)|*.*";
+			this.openFileDialog.Filter = "Bitmap Files (*.bmp)|*.bmp|JPEG (*.JPG,*.JPEG,*.JPE,*.JFIF)|*.JPG;*.JPEG;*.JPE;*.JFIF|GIF (*.GIF)|*.GIF|PNG (*.PNG)|*.PNG|ICO (*.ico)|*.ico|All Picture Files|*.bmp;*.JPG;*.JPEG;*.JPE;*.JFIF;*.GIF;*.PNG;*.ico|All Files (*.*)|*.*";
 			this.openFileDialog.FilterIndex = 6;
 			this.openFileDialog.Title = "Select a photo of the opponent";
 			// 

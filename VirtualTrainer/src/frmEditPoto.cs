@@ -421,7 +421,7 @@ namespace VirtualTrainer
             openFileDialog.CheckFileExists = true;
             openFileDialog.DefaultExt = "bmp";
             openFileDialog.DereferenceLinks = true;
-            openFileDialog.Filter = "Bitmap Files (*.bmp)|*.bmp|JPEG (*.JPG,*.JPEF,*.JPE,*.JFIF)|*.JPG;*.JPEF;*.JPE;*.JFIF|GIF (*.GIF)|*.GIF|PNG (*.PNG)|*.PNG|ICO (*.ico)|*.ico|All Picture Files|*.bmp;*.JPG;*.JPEF;*.JPE;*.JFIF;*.GIF;*.PNG;*.ico|All Files (*.*)|*.*";
+            openFileDialog.Filter = "Bitmap Files (*.bmp)|*.bmp|JPEG (*.JPG,*.JPEG,*.JPE,*.JFIF)|*.JPG;*.JPEG;*.JPE;*.JFIF|GIF (*.GIF)|*.GIF|PNG (*.PNG)|*.PNG|ICO (*.ico)|*.ico|All Picture Files|*.bmp;*.JPG;*.JPEG;*.JPE;*.JFIF;*.GIF;*.PNG;*.ico|All Files (*.*)|*.*";
             // Filter entries count from 1, so 6 preselects "All Picture Files" (bmp=1, JPEG=2,
             // GIF=3, PNG=4, ICO=5, all pictures=6, all files=7). Adding or removing an entry
             // shifts this.

@@ -1494,7 +1494,7 @@ namespace VirtualTrainer
 			openImageFile.CheckFileExists = true;
 			openImageFile.DefaultExt = "bmp";
 			openImageFile.DereferenceLinks = true;
-			openImageFile.Filter = "Bitmap Files (*.bmp)|*.bmp|JPEG (*.JPG,*.JPEF,*.JPE,*.JFIF)|*.JPG;*.JPEF;*.JPE;*.JFIF" + "|GIF (*.GIF)|*.GIF|PNG (*.PNG)|*.PNG|ICO (*.ico)|*.ico" + "|All Picture Files|*.bmp;*.JPG;*.JPEF;*.JPE;*.JFIF;*.GIF;*.PNG;*.ico" + "|All Files (*.*)|*.*";
+			openImageFile.Filter = "Bitmap Files (*.bmp)|*.bmp|JPEG (*.JPG,*.JPEG,*.JPE,*.JFIF)|*.JPG;*.JPEG;*.JPE;*.JFIF" + "|GIF (*.GIF)|*.GIF|PNG (*.PNG)|*.PNG|ICO (*.ico)|*.ico" + "|All Picture Files|*.bmp;*.JPG;*.JPEG;*.JPE;*.JFIF;*.GIF;*.PNG;*.ico" + "|All Files (*.*)|*.*";
 			// FilterIndex is 1-based; 6 selects "All Picture Files".
 			openImageFile.FilterIndex = 6;
 			openImageFile.Multiselect = false;
