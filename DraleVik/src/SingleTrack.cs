@@ -84,7 +84,7 @@ namespace DraleVik
             this.singleRangeBar.TotalMaximum = 1000;
             this.singleRangeBar.TotalMinimum = 0;
             this.singleRangeBar.WidthOfMark = 12;
-            this.singleRangeBar.RangeChanged += new DraleVik.SingleRangeBar.RangeChangedEventHandler(this.zzzzRangeBar_RangeChanged);
+            this.singleRangeBar.RangeChanged += new DraleVik.SingleRangeBar.RangeChangedEventHandler(this.singleRangeBar_RangeChanged);
             // 
             // numericEditorLeft
             // 
@@ -100,7 +100,7 @@ namespace DraleVik
             this.numericEditorLeft.SpinButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle.OnMouseEnter;
             this.numericEditorLeft.TabIndex = 1;
             this.numericEditorLeft.Value = 10;
-            this.numericEditorLeft.ValueChanged += new System.EventHandler(this.numericEditorSuccess_ValueChanged);
+            this.numericEditorLeft.ValueChanged += new System.EventHandler(this.numericEditorLeft_ValueChanged);
             // 
             // ultraLabelLeft
             // 
@@ -123,7 +123,7 @@ namespace DraleVik
             this.numericEditorRight.Size = new System.Drawing.Size(48, 19);
             this.numericEditorRight.SpinButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle.OnMouseEnter;
             this.numericEditorRight.TabIndex = 3;
-            this.numericEditorRight.ValueChanged += new System.EventHandler(this.numericEditorTotal_ValueChanged);
+            this.numericEditorRight.ValueChanged += new System.EventHandler(this.numericEditorRight_ValueChanged);
             // 
             // labelRight
             // 
@@ -171,7 +171,7 @@ namespace DraleVik
 		/// <summary>
 		/// A percentage of 35 moves the bar to 350, and the right editor gets the complement, 65.
 		/// </summary>
-		private void numericEditorSuccess_ValueChanged(object sender, System.EventArgs e)
+		private void numericEditorLeft_ValueChanged(object sender, System.EventArgs e)
 		{
 			singleRangeBar.RangeMaximum = (int)numericEditorLeft.Value*10;
 			numericEditorRight.Value = (100 - (int)numericEditorLeft.Value);
@@ -182,7 +182,7 @@ namespace DraleVik
 		/// bar values are divided by 10 and truncated: 355 shows as 35. With the left editor shown,
 		/// the two editors are shares that always add up to 100.
 		/// </summary>
-		private void zzzzRangeBar_RangeChanged(object sender, System.EventArgs e)
+		private void singleRangeBar_RangeChanged(object sender, System.EventArgs e)
 		{
 			if(leftEditorVisible)
 			{
@@ -199,7 +199,7 @@ namespace DraleVik
 		/// In the two-share mode the right editor holds the complement, so the bar's maximum is
 		/// counted from the top: a right value of 30 gives 1000 - 300 = 700 and a left value of 70.
 		/// </summary>
-		private void numericEditorTotal_ValueChanged(object sender, System.EventArgs e)
+		private void numericEditorRight_ValueChanged(object sender, System.EventArgs e)
 		{
 			if(leftEditorVisible)
 			{
