@@ -134,9 +134,7 @@ namespace VirtualTrainer
             else if (now.DayOfWeek == DayOfWeek.Friday) offset = -4;
             else if (now.DayOfWeek == DayOfWeek.Saturday) offset = -5;
 
-            DateTime monday = now.AddDays(offset);
-
-            return monday;
+            return now.AddDays(offset);
         }
 
         /// <summary>
@@ -145,8 +143,7 @@ namespace VirtualTrainer
         /// </summary>
         string MakeFilterString(DateTime s, DateTime e)
         {
-            string str = "Date >= #" + s.ToString("MM/dd/yy", System.Globalization.CultureInfo.InvariantCulture) + "# AND Date <= #" + e.ToString("MM/dd/yy", System.Globalization.CultureInfo.InvariantCulture) + "#";
-            return str;
+            return "Date >= #" + s.ToString("MM/dd/yy", System.Globalization.CultureInfo.InvariantCulture) + "# AND Date <= #" + e.ToString("MM/dd/yy", System.Globalization.CultureInfo.InvariantCulture) + "#";
         }
 
         private void ExplorerBarControlChart_Load(object sender, EventArgs e)
@@ -207,11 +204,8 @@ namespace VirtualTrainer
             sub.SetValue("P4", p4);
             sub.SetValue("Range", t);
 
-            DateTime mon = DateTime.Today;
-            sub.SetValue("Start", mon);
-
-            DateTime sun = mon;
-            sub.SetValue("End", sun);
+            sub.SetValue("Start", DateTime.Today);
+            sub.SetValue("End", DateTime.Today);
 
             sub.Close();
             reg.Close();

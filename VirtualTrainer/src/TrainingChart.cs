@@ -158,10 +158,8 @@ namespace VirtualTrainer
 			regkey.SetValue("P4" ,legendVector[3]);
 			regkey.SetValue("Range" ,dateFilter1.RangeTypeValue);
 
-			DateTime d1 = dateFilter1.StartDate;
-			DateTime d2 = dateFilter1.EndDate;
-			regkey.SetValue("Start" , d1);
-			regkey.SetValue("End" , d2);
+			regkey.SetValue("Start" , dateFilter1.StartDate);
+			regkey.SetValue("End" , dateFilter1.EndDate);
 		}
 
 		/// <summary>
@@ -437,13 +435,13 @@ namespace VirtualTrainer
 		/// </summary>
 		public void SetViewType(int t, DateTime d)
 		{
-			double tottim, mset, mspecex, 
+			double tottim, mgenex, mspecex, 
 				mfootw, mexdum, mexpr, mfreepl, mothsp;
 			DateTime dt;
 			TimeSpan ti;
 			string s, sn;
 
-			tottim = mset = mspecex = mfootw = mexdum 
+			tottim = mgenex = mspecex = mfootw = mexdum 
 				= mexpr = mfreepl = mothsp = 0;
 
 			foreach(DataRow dtr in this.tblGeneral.Rows)
@@ -456,7 +454,7 @@ namespace VirtualTrainer
 					if((t == 0) && (dt.Day != d.Day))continue;
 					
 					ti = (TimeSpan)dtr[1];
-					mset += ti.TotalHours;
+					mgenex += ti.TotalHours;
 					ti = (TimeSpan)dtr[2];
 					mspecex += ti.TotalHours;
 					ti = (TimeSpan)dtr[3];
@@ -493,7 +491,7 @@ namespace VirtualTrainer
 
 			r = tblValues.NewRow();
 			r[0] = tottim;
-			r[1] = mset;
+			r[1] = mgenex;
 			r[2] = mspecex;
 			r[3] = mfootw;
 			r[4] = mexdum;
@@ -901,11 +899,10 @@ namespace VirtualTrainer
 		public void loadFromDB()
 		{
 			OleDbConnection cn = new OleDbConnection();
-			string users ="Jet OLEDB:Global Partial Bulk Ops=2;Jet OLEDB:Registry Path=;Jet OLEDB:Database Locking Mode=1;Data Source=\"";
-			string patch = System.Windows.Forms.Application.StartupPath + "\\Data\\VirtualTrainerDB.mdb\";";
-			string third = "Jet OLEDB:Engine Type=5;Provider=\"Microsoft.Jet.OLEDB.4.0\";Jet OLEDB:System database=;Jet OLEDB:SFP=False;persist security info=False;Extended Properties=;Mode=Share Deny None;Jet OLEDB:Encrypt Database=False;Jet OLEDB:Create System Database=False;Jet OLEDB:Don't Copy Locale on Compact=False;Jet OLEDB:Compact Without Replica Repair=False;User ID=Admin;Jet OLEDB:Global Bulk Transactions=1";
-			string cnString = users+patch+third;
-			cn.ConnectionString = cnString;
+			string connectionStart ="Jet OLEDB:Global Partial Bulk Ops=2;Jet OLEDB:Registry Path=;Jet OLEDB:Database Locking Mode=1;Data Source=\"";
+			string databasePath = System.Windows.Forms.Application.StartupPath + "\\Data\\VirtualTrainerDB.mdb\";";
+			string connectionEnd = "Jet OLEDB:Engine Type=5;Provider=\"Microsoft.Jet.OLEDB.4.0\";Jet OLEDB:System database=;Jet OLEDB:SFP=False;persist security info=False;Extended Properties=;Mode=Share Deny None;Jet OLEDB:Encrypt Database=False;Jet OLEDB:Create System Database=False;Jet OLEDB:Don't Copy Locale on Compact=False;Jet OLEDB:Compact Without Replica Repair=False;User ID=Admin;Jet OLEDB:Global Bulk Transactions=1";
+			cn.ConnectionString = connectionStart+databasePath+connectionEnd;
 			OleDbCommand cmd = new OleDbCommand();
 			// Rebuilds tableForChart and viewForLine from the database file under the startup
 			// folder; the chart is not rebound here.
@@ -1026,17 +1023,17 @@ namespace VirtualTrainer
 			// The legend spans the plot width between the two Y axes, split into four equal slots
 			// after a 16-pixel margin. For example, width 752 with extents 20 and 40 gives 692, a
 			// step of 169, and combos at 16, 185, 354 and 523.
-			int i = ultraChart1.Width - ultraChart1.Axis.Y.Extent - ultraChart1.Axis.Y2.Extent;
-			panelLegend.Size = new System.Drawing.Size(i, panelLegend.Size.Height);
-			int ig = 16;
-			int i17 = (i - ig) / 4;
-			ultraComboEditor1.Location = new System.Drawing.Point(ig, 16);
-			ig += i17;
-			ultraComboEditor2.Location = new System.Drawing.Point(ig, 16);
-			ig += i17;
-			ultraComboEditor3.Location = new System.Drawing.Point(ig, 16);
-			ig += i17;
-			ultraComboEditor4.Location = new System.Drawing.Point(ig, 16);
+			int legendWidth = ultraChart1.Width - ultraChart1.Axis.Y.Extent - ultraChart1.Axis.Y2.Extent;
+			panelLegend.Size = new System.Drawing.Size(legendWidth, panelLegend.Size.Height);
+			int x = 16;
+			int slotWidth = (legendWidth - x) / 4;
+			ultraComboEditor1.Location = new System.Drawing.Point(x, 16);
+			x += slotWidth;
+			ultraComboEditor2.Location = new System.Drawing.Point(x, 16);
+			x += slotWidth;
+			ultraComboEditor3.Location = new System.Drawing.Point(x, 16);
+			x += slotWidth;
+			ultraComboEditor4.Location = new System.Drawing.Point(x, 16);
 		}
 
 		private void TrainingChart_Resize(object sender, System.EventArgs e)

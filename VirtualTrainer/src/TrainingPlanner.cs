@@ -692,7 +692,7 @@ namespace VirtualTrainer
 			DateTime e;
 			int id;
 			string txt;
-			short tyoe;
+			short type;
 
 			OleDbConnection DBConn = new OleDbConnection();
 			DBConn.ConnectionString = VirtualTrainerApp.ConnectionString;
@@ -711,11 +711,11 @@ namespace VirtualTrainer
 				d = (DateTime)DBReader[1];
 				e = (DateTime)DBReader[2];
 				txt = DBReader[3].ToString();
-				tyoe = (short)DBReader[4];
+				type = (short)DBReader[4];
 				dateNew = new DateTime(d.Year,d.Month,d.Day,e.Hour,e.Minute,e.Second);
-				// tyoe is a short and is widened to int by this call, so Tag always holds a boxed
+				// type is a short and is widened to int by this call, so Tag always holds a boxed
 				// int, which the (int) casts elsewhere require.
-				AddAppointment(dateNew,txt,tyoe);
+				AddAppointment(dateNew,txt,type);
 			}
 			DBReader.Close();
 			DBConn.Close();

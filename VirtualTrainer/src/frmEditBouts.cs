@@ -23,10 +23,10 @@ namespace VirtualTrainer
 		private UltraLabel ultraLabelDate;
 		private UltraTabControl ultraTab;
 		private UltraTabSharedControlsPage ultraTabSharedControlsPage1;
-		private UltraTabPageControl ultraTabPageGeneral;
-		private UltraLabel ultraLabelCoachesNote;
+		private UltraTabPageControl ultraTabPageActions;
+		private UltraLabel ultraLabelMyActions;
 		private UltraLabel ultraLabel1;
-		private UltraTabPageControl ultraTabPageMedical;
+		private UltraTabPageControl ultraTabPageNotes;
 		private UltraTextEditor txtHisActions;
 		private UltraTextEditor txtMyActions;
 		private UltraTextEditor txtNote;
@@ -73,12 +73,12 @@ namespace VirtualTrainer
 			Infragistics.Win.Appearance appearance24 = new Infragistics.Win.Appearance();
 			Infragistics.Win.UltraWinTabControl.UltraTab ultraTab1 = new Infragistics.Win.UltraWinTabControl.UltraTab();
 			Infragistics.Win.UltraWinTabControl.UltraTab ultraTab2 = new Infragistics.Win.UltraWinTabControl.UltraTab();
-			this.ultraTabPageGeneral = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+			this.ultraTabPageActions = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
 			this.txtMyActions = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
-			this.ultraLabelCoachesNote = new Infragistics.Win.Misc.UltraLabel();
+			this.ultraLabelMyActions = new Infragistics.Win.Misc.UltraLabel();
 			this.txtHisActions = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
 			this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
-			this.ultraTabPageMedical = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+			this.ultraTabPageNotes = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
 			this.btnCancel = new Infragistics.Win.Misc.UltraButton();
 			this.btnOk = new Infragistics.Win.Misc.UltraButton();
 			this.uDate = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
@@ -89,10 +89,10 @@ namespace VirtualTrainer
 			this.ultraLabel2 = new Infragistics.Win.Misc.UltraLabel();
 			this.txtCoachesNote = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
 			this.ultraLabel3 = new Infragistics.Win.Misc.UltraLabel();
-			this.ultraTabPageGeneral.SuspendLayout();
+			this.ultraTabPageActions.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.txtMyActions)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.txtHisActions)).BeginInit();
-			this.ultraTabPageMedical.SuspendLayout();
+			this.ultraTabPageNotes.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.uDate)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.ultraTab)).BeginInit();
 			this.ultraTab.SuspendLayout();
@@ -100,15 +100,15 @@ namespace VirtualTrainer
 			((System.ComponentModel.ISupportInitialize)(this.txtCoachesNote)).BeginInit();
 			this.SuspendLayout();
 			// 
-			// ultraTabPageGeneral
+			// ultraTabPageActions
 			// 
-			this.ultraTabPageGeneral.Controls.Add(this.txtMyActions);
-			this.ultraTabPageGeneral.Controls.Add(this.ultraLabelCoachesNote);
-			this.ultraTabPageGeneral.Controls.Add(this.txtHisActions);
-			this.ultraTabPageGeneral.Controls.Add(this.ultraLabel1);
-			this.ultraTabPageGeneral.Location = new System.Drawing.Point(-10000, -10000);
-			this.ultraTabPageGeneral.Name = "ultraTabPageGeneral";
-			this.ultraTabPageGeneral.Size = new System.Drawing.Size(540, 198);
+			this.ultraTabPageActions.Controls.Add(this.txtMyActions);
+			this.ultraTabPageActions.Controls.Add(this.ultraLabelMyActions);
+			this.ultraTabPageActions.Controls.Add(this.txtHisActions);
+			this.ultraTabPageActions.Controls.Add(this.ultraLabel1);
+			this.ultraTabPageActions.Location = new System.Drawing.Point(-10000, -10000);
+			this.ultraTabPageActions.Name = "ultraTabPageActions";
+			this.ultraTabPageActions.Size = new System.Drawing.Size(540, 198);
 			// 
 			// txtMyActions
 			// 
@@ -119,14 +119,14 @@ namespace VirtualTrainer
 			this.txtMyActions.Size = new System.Drawing.Size(440, 80);
 			this.txtMyActions.TabIndex = 2;
 			// 
-			// ultraLabelCoachesNote
+			// ultraLabelMyActions
 			// 
-			this.ultraLabelCoachesNote.BackColor = System.Drawing.Color.Transparent;
-			this.ultraLabelCoachesNote.Location = new System.Drawing.Point(8, 112);
-			this.ultraLabelCoachesNote.Name = "ultraLabelCoachesNote";
-			this.ultraLabelCoachesNote.Size = new System.Drawing.Size(64, 24);
-			this.ultraLabelCoachesNote.TabIndex = 2;
-			this.ultraLabelCoachesNote.Text = "MyActions:";
+			this.ultraLabelMyActions.BackColor = System.Drawing.Color.Transparent;
+			this.ultraLabelMyActions.Location = new System.Drawing.Point(8, 112);
+			this.ultraLabelMyActions.Name = "ultraLabelMyActions";
+			this.ultraLabelMyActions.Size = new System.Drawing.Size(64, 24);
+			this.ultraLabelMyActions.TabIndex = 2;
+			this.ultraLabelMyActions.Text = "MyActions:";
 			// 
 			// txtHisActions
 			// 
@@ -146,15 +146,15 @@ namespace VirtualTrainer
 			this.ultraLabel1.TabIndex = 0;
 			this.ultraLabel1.Text = "HisActions:";
 			// 
-			// ultraTabPageMedical
+			// ultraTabPageNotes
 			// 
-			this.ultraTabPageMedical.Controls.Add(this.txtNote);
-			this.ultraTabPageMedical.Controls.Add(this.ultraLabel2);
-			this.ultraTabPageMedical.Controls.Add(this.txtCoachesNote);
-			this.ultraTabPageMedical.Controls.Add(this.ultraLabel3);
-			this.ultraTabPageMedical.Location = new System.Drawing.Point(1, 23);
-			this.ultraTabPageMedical.Name = "ultraTabPageMedical";
-			this.ultraTabPageMedical.Size = new System.Drawing.Size(540, 198);
+			this.ultraTabPageNotes.Controls.Add(this.txtNote);
+			this.ultraTabPageNotes.Controls.Add(this.ultraLabel2);
+			this.ultraTabPageNotes.Controls.Add(this.txtCoachesNote);
+			this.ultraTabPageNotes.Controls.Add(this.ultraLabel3);
+			this.ultraTabPageNotes.Location = new System.Drawing.Point(1, 23);
+			this.ultraTabPageNotes.Name = "ultraTabPageNotes";
+			this.ultraTabPageNotes.Size = new System.Drawing.Size(540, 198);
 			// 
 			// btnCancel
 			// 
@@ -198,18 +198,18 @@ namespace VirtualTrainer
 			// 
 			this.ultraTab.BackColor = System.Drawing.SystemColors.Control;
 			this.ultraTab.Controls.Add(this.ultraTabSharedControlsPage1);
-			this.ultraTab.Controls.Add(this.ultraTabPageGeneral);
-			this.ultraTab.Controls.Add(this.ultraTabPageMedical);
+			this.ultraTab.Controls.Add(this.ultraTabPageActions);
+			this.ultraTab.Controls.Add(this.ultraTabPageNotes);
 			this.ultraTab.Location = new System.Drawing.Point(-3, 8);
 			this.ultraTab.Name = "ultraTab";
 			this.ultraTab.SharedControlsPage = this.ultraTabSharedControlsPage1;
 			this.ultraTab.Size = new System.Drawing.Size(544, 224);
 			this.ultraTab.TabIndex = 23;
 			ultraTab1.Key = "tabActions";
-			ultraTab1.TabPage = this.ultraTabPageGeneral;
+			ultraTab1.TabPage = this.ultraTabPageActions;
 			ultraTab1.Text = "Actions";
 			ultraTab2.Key = "tabNotes";
-			ultraTab2.TabPage = this.ultraTabPageMedical;
+			ultraTab2.TabPage = this.ultraTabPageNotes;
 			ultraTab2.Text = "Notes";
 			this.ultraTab.Tabs.AddRange(new Infragistics.Win.UltraWinTabControl.UltraTab[] {
 																								ultraTab1,
@@ -273,10 +273,10 @@ namespace VirtualTrainer
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "FormEditBouts";
 			this.Load += new System.EventHandler(this.frmEditBouts_Load);
-			this.ultraTabPageGeneral.ResumeLayout(false);
+			this.ultraTabPageActions.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.txtMyActions)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.txtHisActions)).EndInit();
-			this.ultraTabPageMedical.ResumeLayout(false);
+			this.ultraTabPageNotes.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.uDate)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.ultraTab)).EndInit();
 			this.ultraTab.ResumeLayout(false);

@@ -96,17 +96,17 @@ namespace VirtualTrainer
 		{
 			// Navigate takes flags, target frame, post data and headers by ref, hence these object
 			// variables.
-			object empty = 0;
-			object empty2 = "";
-			object empty3 = "";
-			object empty4 = "";
+			object flags = 0;
+			object targetFrameName = "";
+			object postData = "";
+			object headers = "";
 			// The page name is relative to the Help folder beside the executable, e.g. "index.htm"
 			// becomes StartupPath\Help\index.htm.
 			string file = Application.StartupPath + "\\Help\\"  + url;
 			try 
 			{
 				Cursor.Current = Cursors.WaitCursor;
-				browser.Navigate(file, ref empty, ref empty2, ref empty3, ref empty4);
+				browser.Navigate(file, ref flags, ref targetFrameName, ref postData, ref headers);
 			} 
 			finally 
 			{
@@ -145,8 +145,8 @@ namespace VirtualTrainer
 		protected bool QueryOleClientStatus(SHDocVw.OLECMDID cmd) 
 		{
 			// QueryStatusWB returns OLECMDF bit flags; only the enabled bit is tested.
-			int I = (int)browser.QueryStatusWB(cmd);
-			if ((I & (int)SHDocVw.OLECMDF.OLECMDF_ENABLED) == 0) return false; 
+			int status = (int)browser.QueryStatusWB(cmd);
+			if ((status & (int)SHDocVw.OLECMDF.OLECMDF_ENABLED) == 0) return false; 
 			return true;
 		}
 

@@ -2161,85 +2161,85 @@ namespace VirtualTrainer
 			// The stored layouts turn row filtering off; only Date is switched back on so
 			// SetDataFilter can filter by date.
 			this.ultraGridFull.DisplayLayout.Bands[0].Columns["Date"].AllowRowFiltering = Infragistics.Win.DefaultableBoolean.True;
-			Infragistics.Win.UltraWinGrid.SummarySettings summaryDateCount;
+			Infragistics.Win.UltraWinGrid.SummarySettings summary;
 			if(key==1)
 			{
-				summaryDateCount = this.ultraGridFull.DisplayLayout.Bands[0].Summaries.Add(
+				summary = this.ultraGridFull.DisplayLayout.Bands[0].Summaries.Add(
 					Infragistics.Win.UltraWinGrid.SummaryType.Average, 
 					this.ultraGridFull.DisplayLayout.Bands[0].Columns["MorningHartRate"],
 					Infragistics.Win.UltraWinGrid.SummaryPosition.UseSummaryPositionColumn	);
 				// "######.00" always prints two decimals but no leading zero: 72.456 shows
 				// "72.46", and 0.5 shows ".50".
-				summaryDateCount.DisplayFormat = "{0:######.00}";
+				summary.DisplayFormat = "{0:######.00}";
 
-				summaryDateCount = this.ultraGridFull.DisplayLayout.Bands[0].Summaries.Add(
+				summary = this.ultraGridFull.DisplayLayout.Bands[0].Summaries.Add(
 					Infragistics.Win.UltraWinGrid.SummaryType.Average, 
 					this.ultraGridFull.DisplayLayout.Bands[0].Columns["Weight"],
 					Infragistics.Win.UltraWinGrid.SummaryPosition.UseSummaryPositionColumn	);
-				summaryDateCount.DisplayFormat = "{0:######.00}";
+				summary.DisplayFormat = "{0:######.00}";
 
-				summaryDateCount = this.ultraGridFull.DisplayLayout.Bands[0].Summaries.Add(
+				summary = this.ultraGridFull.DisplayLayout.Bands[0].Summaries.Add(
 					Infragistics.Win.UltraWinGrid.SummaryType.Average, 
 					this.ultraGridFull.DisplayLayout.Bands[0].Columns["MorningRecoveryLevel"],
 					Infragistics.Win.UltraWinGrid.SummaryPosition.UseSummaryPositionColumn	);
-				summaryDateCount.DisplayFormat = "{0:######.00}";
+				summary.DisplayFormat = "{0:######.00}";
 
-				summaryDateCount = this.ultraGridFull.DisplayLayout.Bands[0].Summaries.Add(
+				summary = this.ultraGridFull.DisplayLayout.Bands[0].Summaries.Add(
 					Infragistics.Win.UltraWinGrid.SummaryType.Average, 
 					this.ultraGridFull.DisplayLayout.Bands[0].Columns["MorningMusclePain"],
 					Infragistics.Win.UltraWinGrid.SummaryPosition.UseSummaryPositionColumn	);
-				summaryDateCount.DisplayFormat = "{0:######.00}";
+				summary.DisplayFormat = "{0:######.00}";
 
-				summaryDateCount = this.ultraGridFull.DisplayLayout.Bands[0].Summaries.Add(
+				summary = this.ultraGridFull.DisplayLayout.Bands[0].Summaries.Add(
 					Infragistics.Win.UltraWinGrid.SummaryType.Average, 
 					this.ultraGridFull.DisplayLayout.Bands[0].Columns["LevelOfStress"],
 					Infragistics.Win.UltraWinGrid.SummaryPosition.UseSummaryPositionColumn	);
-				summaryDateCount.DisplayFormat = "{0:######.00}";
+				summary.DisplayFormat = "{0:######.00}";
 
 
-				summaryDateCount = this.ultraGridFull.DisplayLayout.Bands[0].Summaries.Add(
+				summary = this.ultraGridFull.DisplayLayout.Bands[0].Summaries.Add(
 					Infragistics.Win.UltraWinGrid.SummaryType.Average, 
 					this.ultraGridFull.DisplayLayout.Bands[0].Columns["GeneralMood"],
 					Infragistics.Win.UltraWinGrid.SummaryPosition.UseSummaryPositionColumn	);
-				summaryDateCount.DisplayFormat = "{0:######.00}";
+				summary.DisplayFormat = "{0:######.00}";
 			}
 			else if(key==2)
 			{
-				summaryDateCount = this.ultraGridFull.DisplayLayout.Bands[0].Summaries.Add(
+				summary = this.ultraGridFull.DisplayLayout.Bands[0].Summaries.Add(
 					Infragistics.Win.UltraWinGrid.SummaryType.Average, 
 					this.ultraGridFull.DisplayLayout.Bands[0].Columns["MorningHartRate"],
 					Infragistics.Win.UltraWinGrid.SummaryPosition.Left	);
-				summaryDateCount.DisplayFormat = "Morning Hart Rate = {0:######.00}";
+				summary.DisplayFormat = "Morning Hart Rate = {0:######.00}";
 
-				summaryDateCount = this.ultraGridFull.DisplayLayout.Bands[0].Summaries.Add(
+				summary = this.ultraGridFull.DisplayLayout.Bands[0].Summaries.Add(
 					Infragistics.Win.UltraWinGrid.SummaryType.Average, 
 					this.ultraGridFull.DisplayLayout.Bands[0].Columns["Weight"],
 					Infragistics.Win.UltraWinGrid.SummaryPosition.Left	);
-				summaryDateCount.DisplayFormat = "Weight = {0:######.00}";
+				summary.DisplayFormat = "Weight = {0:######.00}";
 
-				summaryDateCount = this.ultraGridFull.DisplayLayout.Bands[0].Summaries.Add(
+				summary = this.ultraGridFull.DisplayLayout.Bands[0].Summaries.Add(
 					Infragistics.Win.UltraWinGrid.SummaryType.Average, 
 					this.ultraGridFull.DisplayLayout.Bands[0].Columns["MorningRecoveryLevel"],
 					Infragistics.Win.UltraWinGrid.SummaryPosition.Left	);
-				summaryDateCount.DisplayFormat = "Morning Recovery Level = {0:######.00}";
+				summary.DisplayFormat = "Morning Recovery Level = {0:######.00}";
 
-				summaryDateCount = this.ultraGridFull.DisplayLayout.Bands[0].Summaries.Add(
+				summary = this.ultraGridFull.DisplayLayout.Bands[0].Summaries.Add(
 					Infragistics.Win.UltraWinGrid.SummaryType.Average, 
 					this.ultraGridFull.DisplayLayout.Bands[0].Columns["MorningMusclePain"],
 					Infragistics.Win.UltraWinGrid.SummaryPosition.Left	);
-				summaryDateCount.DisplayFormat = "Morning Muscle Pain = {0:######.00}";
+				summary.DisplayFormat = "Morning Muscle Pain = {0:######.00}";
 
-				summaryDateCount = this.ultraGridFull.DisplayLayout.Bands[0].Summaries.Add(
+				summary = this.ultraGridFull.DisplayLayout.Bands[0].Summaries.Add(
 					Infragistics.Win.UltraWinGrid.SummaryType.Average, 
 					this.ultraGridFull.DisplayLayout.Bands[0].Columns["LevelOfStress"],
 					Infragistics.Win.UltraWinGrid.SummaryPosition.Left	);
-				summaryDateCount.DisplayFormat = "Level Of Stress = {0:######.00}";
+				summary.DisplayFormat = "Level Of Stress = {0:######.00}";
 
-				summaryDateCount = this.ultraGridFull.DisplayLayout.Bands[0].Summaries.Add(
+				summary = this.ultraGridFull.DisplayLayout.Bands[0].Summaries.Add(
 					Infragistics.Win.UltraWinGrid.SummaryType.Average, 
 					this.ultraGridFull.DisplayLayout.Bands[0].Columns["GeneralMood"],
 					Infragistics.Win.UltraWinGrid.SummaryPosition.Left	);
-				summaryDateCount.DisplayFormat = "General Mood = {0:######.00}";
+				summary.DisplayFormat = "General Mood = {0:######.00}";
 
 			}
 

@@ -775,13 +775,13 @@ namespace VirtualTrainer
 			fileDialog.Filter = "Microsoft Access (*.mdb)|*.mdb";
 			if (fileDialog.ShowDialog() == DialogResult.OK)
 			{
-				string strDartFile = fileDialog.FileName;
+				string strDestFile = fileDialog.FileName;
 				try
 				{
 					// A backup is made by compacting the live database into the chosen file, so
 					// the copy is also defragmented. Jet fails if the destination already exists,
 					// and the error is shown as a message.
-					CompactAccessDatabase (VirtualTrainerApp.ConnectionDB, strDartFile);									
+					CompactAccessDatabase (VirtualTrainerApp.ConnectionDB, strDestFile);									
 				}
 				catch(Exception exc)
 				{

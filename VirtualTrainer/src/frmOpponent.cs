@@ -91,13 +91,13 @@ namespace VirtualTrainer
 			Infragistics.Win.UltraWinToolbars.ButtonTool buttonToolSave = new Infragistics.Win.UltraWinToolbars.ButtonTool("Save");
 			Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(frmOpponent));
-			Infragistics.Win.UltraWinToolbars.ButtonTool ClearAllFilters_ButtonTool5 = new Infragistics.Win.UltraWinToolbars.ButtonTool("Delete");
+			Infragistics.Win.UltraWinToolbars.ButtonTool buttonToolDelete1 = new Infragistics.Win.UltraWinToolbars.ButtonTool("Delete");
 			Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
-			Infragistics.Win.UltraWinToolbars.ButtonTool Copy_ButtonTool5 = new Infragistics.Win.UltraWinToolbars.ButtonTool("Edit");
+			Infragistics.Win.UltraWinToolbars.ButtonTool buttonToolEdit1 = new Infragistics.Win.UltraWinToolbars.ButtonTool("Edit");
 			Infragistics.Win.Appearance appearance3 = new Infragistics.Win.Appearance();
 			Infragistics.Win.UltraWinToolbars.ButtonTool buttonToolExportExcelIncomplete = new Infragistics.Win.UltraWinToolbars.ButtonTool("ExportExcel");
 			Infragistics.Win.Appearance appearance4 = new Infragistics.Win.Appearance();
-			Infragistics.Win.UltraWinToolbars.ButtonTool SearchFilter_ButtonTool5 = new Infragistics.Win.UltraWinToolbars.ButtonTool("Find");
+			Infragistics.Win.UltraWinToolbars.ButtonTool buttonToolFind1 = new Infragistics.Win.UltraWinToolbars.ButtonTool("Find");
 			Infragistics.Win.Appearance appearance5 = new Infragistics.Win.Appearance();
 			Infragistics.Win.Appearance appearance6 = new Infragistics.Win.Appearance();
 			Infragistics.Win.UltraWinGrid.UltraGridBand ultraGridBand1 = new Infragistics.Win.UltraWinGrid.UltraGridBand("tblOpponents", -1);
@@ -365,27 +365,27 @@ namespace VirtualTrainer
 			buttonToolSave.SharedProps.Caption = "Save";
 			buttonToolSave.SharedProps.DisplayStyle = Infragistics.Win.UltraWinToolbars.ToolDisplayStyle.ImageAndText;
 			appearance2.Image = ((object)(resources.GetObject("appearance2.Image")));
-			ClearAllFilters_ButtonTool5.SharedProps.AppearancesSmall.Appearance = appearance2;
-			ClearAllFilters_ButtonTool5.SharedProps.Caption = "Delete";
-			ClearAllFilters_ButtonTool5.SharedProps.DisplayStyle = Infragistics.Win.UltraWinToolbars.ToolDisplayStyle.ImageAndText;
+			buttonToolDelete1.SharedProps.AppearancesSmall.Appearance = appearance2;
+			buttonToolDelete1.SharedProps.Caption = "Delete";
+			buttonToolDelete1.SharedProps.DisplayStyle = Infragistics.Win.UltraWinToolbars.ToolDisplayStyle.ImageAndText;
 			appearance3.Image = ((object)(resources.GetObject("appearance3.Image")));
-			Copy_ButtonTool5.SharedProps.AppearancesSmall.Appearance = appearance3;
-			Copy_ButtonTool5.SharedProps.Caption = "Edit";
-			Copy_ButtonTool5.SharedProps.DisplayStyle = Infragistics.Win.UltraWinToolbars.ToolDisplayStyle.ImageAndText;
+			buttonToolEdit1.SharedProps.AppearancesSmall.Appearance = appearance3;
+			buttonToolEdit1.SharedProps.Caption = "Edit";
+			buttonToolEdit1.SharedProps.DisplayStyle = Infragistics.Win.UltraWinToolbars.ToolDisplayStyle.ImageAndText;
 			appearance4.Image = ((object)(resources.GetObject("appearance4.Image")));
 			buttonToolExportExcelIncomplete.SharedProps.AppearancesSmall.Appearance = appearance4;
 			buttonToolExportExcelIncomplete.SharedProps.Caption = "Export to Excel";
 			buttonToolExportExcelIncomplete.SharedProps.DisplayStyle = Infragistics.Win.UltraWinToolbars.ToolDisplayStyle.ImageAndText;
 			appearance5.Image = ((object)(resources.GetObject("appearance5.Image")));
-			SearchFilter_ButtonTool5.SharedProps.AppearancesSmall.Appearance = appearance5;
-			SearchFilter_ButtonTool5.SharedProps.Caption = "Find";
-			SearchFilter_ButtonTool5.SharedProps.DisplayStyle = Infragistics.Win.UltraWinToolbars.ToolDisplayStyle.ImageAndText;
+			buttonToolFind1.SharedProps.AppearancesSmall.Appearance = appearance5;
+			buttonToolFind1.SharedProps.Caption = "Find";
+			buttonToolFind1.SharedProps.DisplayStyle = Infragistics.Win.UltraWinToolbars.ToolDisplayStyle.ImageAndText;
 			this.ultraToolbarsManagerOpponent.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
 																												   buttonToolSave,
-																												   ClearAllFilters_ButtonTool5,
-																												   Copy_ButtonTool5,
+																												   buttonToolDelete1,
+																												   buttonToolEdit1,
 																												   buttonToolExportExcelIncomplete,
-																												   SearchFilter_ButtonTool5});
+																												   buttonToolFind1});
 			this.ultraToolbarsManagerOpponent.ToolClick += new Infragistics.Win.UltraWinToolbars.ToolClickEventHandler(this.ultraToolbarsManagerOpponent_ToolClick);
 			// 
 			// _frmOpponent_Toolbars_Dock_Area_Bottom
@@ -1523,11 +1523,11 @@ namespace VirtualTrainer
 			ultraGrid.DisplayLayout.Override.SelectTypeRow=SelectType.ExtendedAutoDrag;
 			ultraGrid.DisplayLayout.Override.CellClickAction=CellClickAction.RowSelect;
 
-			//fill the cardCopation
+			//fill the cardCaption
 			if(ultraGrid.DisplayLayout.Bands[0].CardView){
 				for(int i=0; i<ultraGrid.Rows.Count; i++){
-					string cardCopation = ultraGrid.Rows[i].Cells["FirstName"].Text+ " " +ultraGrid.Rows[i].Cells["LastName"].Text;
-					ultraGrid.Rows[i].CardCaption = cardCopation;
+					string cardCaption = ultraGrid.Rows[i].Cells["FirstName"].Text+ " " +ultraGrid.Rows[i].Cells["LastName"].Text;
+					ultraGrid.Rows[i].CardCaption = cardCaption;
 				}
 			}
 		}
@@ -1836,13 +1836,13 @@ namespace VirtualTrainer
 				return false ;
 			UltraGridColumn oColumn ;
 			string strLookIn = m_searchInfo.lookIn;
-			bool specificColumn = true;
+			bool searchAllColumns = true;
 			// When lookIn names a band-0 column, only that column is tested. Any other value
 			// searches every band-0 column.
 			if (this.ultraGrid.DisplayLayout.Bands[0].Columns.Exists(strLookIn))
-				specificColumn = false ;
+				searchAllColumns = false ;
 						
-			if (specificColumn == true)
+			if (searchAllColumns == true)
 			{
 				foreach(UltraGridColumn ugc in ultraGrid.DisplayLayout.Bands[0].Columns)
 				{

@@ -21,10 +21,10 @@ namespace VirtualTrainer
 		private clsTests m_clsTests;
 		private Infragistics.Win.UltraWinGrid.UltraGrid ultraGrid;
 		private Infragistics.Win.UltraWinToolbars.UltraToolbarsManager ultraToolbarsManager;
-		private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _frmLogSport_Toolbars_Dock_Area_Top;
-		private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _frmLogSport_Toolbars_Dock_Area_Bottom;
-		private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _frmLogSport_Toolbars_Dock_Area_Left;
-		private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _frmLogSport_Toolbars_Dock_Area_Right;
+		private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _frmTests_Toolbars_Dock_Area_Top;
+		private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _frmTests_Toolbars_Dock_Area_Bottom;
+		private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _frmTests_Toolbars_Dock_Area_Left;
+		private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _frmTests_Toolbars_Dock_Area_Right;
 		private Infragistics.Win.UltraWinGrid.ExcelExport.UltraGridExcelExporter ultraGridExcelExporter;
 		private Infragistics.Win.UltraWinGrid.UltraGridPrintDocument ultraGridPrintDocumentTest;
 		private System.ComponentModel.IContainer components;
@@ -102,10 +102,10 @@ namespace VirtualTrainer
 			Infragistics.Win.Appearance appearance14 = new Infragistics.Win.Appearance();
 			this.ultraGrid = new Infragistics.Win.UltraWinGrid.UltraGrid();
 			this.ultraToolbarsManager = new Infragistics.Win.UltraWinToolbars.UltraToolbarsManager(this.components);
-			this._frmLogSport_Toolbars_Dock_Area_Top = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
-			this._frmLogSport_Toolbars_Dock_Area_Bottom = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
-			this._frmLogSport_Toolbars_Dock_Area_Left = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
-			this._frmLogSport_Toolbars_Dock_Area_Right = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
+			this._frmTests_Toolbars_Dock_Area_Top = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
+			this._frmTests_Toolbars_Dock_Area_Bottom = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
+			this._frmTests_Toolbars_Dock_Area_Left = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
+			this._frmTests_Toolbars_Dock_Area_Right = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
 			this.ultraGridExcelExporter = new Infragistics.Win.UltraWinGrid.ExcelExport.UltraGridExcelExporter();
 			this.ultraGridPrintDocumentTest = new Infragistics.Win.UltraWinGrid.UltraGridPrintDocument(this.components);
 			((System.ComponentModel.ISupportInitialize)(this.ultraGrid)).BeginInit();
@@ -240,49 +240,49 @@ namespace VirtualTrainer
 																										  buttonTool6});
 			this.ultraToolbarsManager.ToolClick += new Infragistics.Win.UltraWinToolbars.ToolClickEventHandler(this.ultraToolbarsManager_ToolClick);
 			// 
-			// _frmLogSport_Toolbars_Dock_Area_Top
+			// _frmTests_Toolbars_Dock_Area_Top
 			// 
-			this._frmLogSport_Toolbars_Dock_Area_Top.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
-			this._frmLogSport_Toolbars_Dock_Area_Top.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(158)), ((System.Byte)(190)), ((System.Byte)(245)));
-			this._frmLogSport_Toolbars_Dock_Area_Top.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Top;
-			this._frmLogSport_Toolbars_Dock_Area_Top.ForeColor = System.Drawing.SystemColors.ControlText;
-			this._frmLogSport_Toolbars_Dock_Area_Top.Location = new System.Drawing.Point(0, 0);
-			this._frmLogSport_Toolbars_Dock_Area_Top.Name = "_frmLogSport_Toolbars_Dock_Area_Top";
-			this._frmLogSport_Toolbars_Dock_Area_Top.Size = new System.Drawing.Size(624, 27);
-			this._frmLogSport_Toolbars_Dock_Area_Top.ToolbarsManager = this.ultraToolbarsManager;
+			this._frmTests_Toolbars_Dock_Area_Top.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
+			this._frmTests_Toolbars_Dock_Area_Top.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(158)), ((System.Byte)(190)), ((System.Byte)(245)));
+			this._frmTests_Toolbars_Dock_Area_Top.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Top;
+			this._frmTests_Toolbars_Dock_Area_Top.ForeColor = System.Drawing.SystemColors.ControlText;
+			this._frmTests_Toolbars_Dock_Area_Top.Location = new System.Drawing.Point(0, 0);
+			this._frmTests_Toolbars_Dock_Area_Top.Name = "_frmTests_Toolbars_Dock_Area_Top";
+			this._frmTests_Toolbars_Dock_Area_Top.Size = new System.Drawing.Size(624, 27);
+			this._frmTests_Toolbars_Dock_Area_Top.ToolbarsManager = this.ultraToolbarsManager;
 			// 
-			// _frmLogSport_Toolbars_Dock_Area_Bottom
+			// _frmTests_Toolbars_Dock_Area_Bottom
 			// 
-			this._frmLogSport_Toolbars_Dock_Area_Bottom.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
-			this._frmLogSport_Toolbars_Dock_Area_Bottom.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(158)), ((System.Byte)(190)), ((System.Byte)(245)));
-			this._frmLogSport_Toolbars_Dock_Area_Bottom.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Bottom;
-			this._frmLogSport_Toolbars_Dock_Area_Bottom.ForeColor = System.Drawing.SystemColors.ControlText;
-			this._frmLogSport_Toolbars_Dock_Area_Bottom.Location = new System.Drawing.Point(0, 266);
-			this._frmLogSport_Toolbars_Dock_Area_Bottom.Name = "_frmLogSport_Toolbars_Dock_Area_Bottom";
-			this._frmLogSport_Toolbars_Dock_Area_Bottom.Size = new System.Drawing.Size(624, 0);
-			this._frmLogSport_Toolbars_Dock_Area_Bottom.ToolbarsManager = this.ultraToolbarsManager;
+			this._frmTests_Toolbars_Dock_Area_Bottom.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
+			this._frmTests_Toolbars_Dock_Area_Bottom.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(158)), ((System.Byte)(190)), ((System.Byte)(245)));
+			this._frmTests_Toolbars_Dock_Area_Bottom.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Bottom;
+			this._frmTests_Toolbars_Dock_Area_Bottom.ForeColor = System.Drawing.SystemColors.ControlText;
+			this._frmTests_Toolbars_Dock_Area_Bottom.Location = new System.Drawing.Point(0, 266);
+			this._frmTests_Toolbars_Dock_Area_Bottom.Name = "_frmTests_Toolbars_Dock_Area_Bottom";
+			this._frmTests_Toolbars_Dock_Area_Bottom.Size = new System.Drawing.Size(624, 0);
+			this._frmTests_Toolbars_Dock_Area_Bottom.ToolbarsManager = this.ultraToolbarsManager;
 			// 
-			// _frmLogSport_Toolbars_Dock_Area_Left
+			// _frmTests_Toolbars_Dock_Area_Left
 			// 
-			this._frmLogSport_Toolbars_Dock_Area_Left.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
-			this._frmLogSport_Toolbars_Dock_Area_Left.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(158)), ((System.Byte)(190)), ((System.Byte)(245)));
-			this._frmLogSport_Toolbars_Dock_Area_Left.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Left;
-			this._frmLogSport_Toolbars_Dock_Area_Left.ForeColor = System.Drawing.SystemColors.ControlText;
-			this._frmLogSport_Toolbars_Dock_Area_Left.Location = new System.Drawing.Point(0, 27);
-			this._frmLogSport_Toolbars_Dock_Area_Left.Name = "_frmLogSport_Toolbars_Dock_Area_Left";
-			this._frmLogSport_Toolbars_Dock_Area_Left.Size = new System.Drawing.Size(0, 239);
-			this._frmLogSport_Toolbars_Dock_Area_Left.ToolbarsManager = this.ultraToolbarsManager;
+			this._frmTests_Toolbars_Dock_Area_Left.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
+			this._frmTests_Toolbars_Dock_Area_Left.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(158)), ((System.Byte)(190)), ((System.Byte)(245)));
+			this._frmTests_Toolbars_Dock_Area_Left.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Left;
+			this._frmTests_Toolbars_Dock_Area_Left.ForeColor = System.Drawing.SystemColors.ControlText;
+			this._frmTests_Toolbars_Dock_Area_Left.Location = new System.Drawing.Point(0, 27);
+			this._frmTests_Toolbars_Dock_Area_Left.Name = "_frmTests_Toolbars_Dock_Area_Left";
+			this._frmTests_Toolbars_Dock_Area_Left.Size = new System.Drawing.Size(0, 239);
+			this._frmTests_Toolbars_Dock_Area_Left.ToolbarsManager = this.ultraToolbarsManager;
 			// 
-			// _frmLogSport_Toolbars_Dock_Area_Right
+			// _frmTests_Toolbars_Dock_Area_Right
 			// 
-			this._frmLogSport_Toolbars_Dock_Area_Right.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
-			this._frmLogSport_Toolbars_Dock_Area_Right.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(158)), ((System.Byte)(190)), ((System.Byte)(245)));
-			this._frmLogSport_Toolbars_Dock_Area_Right.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Right;
-			this._frmLogSport_Toolbars_Dock_Area_Right.ForeColor = System.Drawing.SystemColors.ControlText;
-			this._frmLogSport_Toolbars_Dock_Area_Right.Location = new System.Drawing.Point(624, 27);
-			this._frmLogSport_Toolbars_Dock_Area_Right.Name = "_frmLogSport_Toolbars_Dock_Area_Right";
-			this._frmLogSport_Toolbars_Dock_Area_Right.Size = new System.Drawing.Size(0, 239);
-			this._frmLogSport_Toolbars_Dock_Area_Right.ToolbarsManager = this.ultraToolbarsManager;
+			this._frmTests_Toolbars_Dock_Area_Right.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
+			this._frmTests_Toolbars_Dock_Area_Right.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(158)), ((System.Byte)(190)), ((System.Byte)(245)));
+			this._frmTests_Toolbars_Dock_Area_Right.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Right;
+			this._frmTests_Toolbars_Dock_Area_Right.ForeColor = System.Drawing.SystemColors.ControlText;
+			this._frmTests_Toolbars_Dock_Area_Right.Location = new System.Drawing.Point(624, 27);
+			this._frmTests_Toolbars_Dock_Area_Right.Name = "_frmTests_Toolbars_Dock_Area_Right";
+			this._frmTests_Toolbars_Dock_Area_Right.Size = new System.Drawing.Size(0, 239);
+			this._frmTests_Toolbars_Dock_Area_Right.ToolbarsManager = this.ultraToolbarsManager;
 			// 
 			// ultraGridExcelExporter
 			// 
@@ -296,10 +296,10 @@ namespace VirtualTrainer
 			this.BackColor = System.Drawing.SystemColors.InactiveCaptionText;
 			this.ClientSize = new System.Drawing.Size(624, 266);
 			this.Controls.Add(this.ultraGrid);
-			this.Controls.Add(this._frmLogSport_Toolbars_Dock_Area_Right);
-			this.Controls.Add(this._frmLogSport_Toolbars_Dock_Area_Left);
-			this.Controls.Add(this._frmLogSport_Toolbars_Dock_Area_Top);
-			this.Controls.Add(this._frmLogSport_Toolbars_Dock_Area_Bottom);
+			this.Controls.Add(this._frmTests_Toolbars_Dock_Area_Right);
+			this.Controls.Add(this._frmTests_Toolbars_Dock_Area_Left);
+			this.Controls.Add(this._frmTests_Toolbars_Dock_Area_Top);
+			this.Controls.Add(this._frmTests_Toolbars_Dock_Area_Bottom);
 			this.Name = "frmTests";
 			this.Text = "FormTests";
 			this.Load += new System.EventHandler(this.frmTests_Load);
