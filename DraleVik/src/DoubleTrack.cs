@@ -196,9 +196,9 @@ namespace DraleVik
 
         private void doubleRangeBar_RangeChanged(object sender, System.EventArgs e)
         {
-            numericEditorSuccess.Value = (object)doubleRangeBar.SuccessValue;
+            numericEditorSuccess.Value = doubleRangeBar.SuccessValue;
             // Integer division truncates, so a bar value of 735 shows as 73.
-            numericEditorUsage.Value   = (object)(doubleRangeBar.RangeMaximum / 10);
+            numericEditorUsage.Value   = doubleRangeBar.RangeMaximum / 10;
 
             if (handleTrackChanged != null)
             {

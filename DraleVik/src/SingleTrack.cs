@@ -186,12 +186,12 @@ namespace DraleVik
 		{
 			if(leftEditorVisible)
 			{
-				numericEditorLeft.Value = (int)(singleRangeBar.RangeMaximum/10);
-				numericEditorRight.Value = (int)(100 - singleRangeBar.RangeMaximum/10);
+				numericEditorLeft.Value = singleRangeBar.RangeMaximum/10;
+				numericEditorRight.Value = 100 - singleRangeBar.RangeMaximum/10;
 			}
 			else
 			{
-				numericEditorRight.Value = (int)(singleRangeBar.RangeMaximum/10);
+				numericEditorRight.Value = singleRangeBar.RangeMaximum/10;
 			}
 		}
 

@@ -132,9 +132,9 @@ namespace VirtualTrainer
 
 				p.Visible=true;
 
-				p.PE.Stroke=trainingParameters.GetColor((int)param);
+				p.PE.Stroke=trainingParameters.GetColor(param);
 
-				p.PE.Fill=trainingParameters.GetColor((int)param);
+				p.PE.Fill=trainingParameters.GetColor(param);
 
 				// Curves whose type equals y2 are dashed and their points are remapped onto the Y2
 				// axis; this needs Grid to hold a "Y2" axis.
@@ -179,7 +179,7 @@ namespace VirtualTrainer
 
 			int x0=ChartCore.GridLayerBounds.Left;
 
-			int w=(int)this.OuterBound.Width;
+			int w=this.OuterBound.Width;
 
 			int y0=20;
 

@@ -186,7 +186,7 @@ namespace VirtualTrainer
 			// as int.
 			if (!(this.comboEditorType.Value is int))
 				return;
-			int n = (int)(int)this.comboEditorType.Value;
+			int n = (int)this.comboEditorType.Value;
 			// Picking Competition or Training copies its display text into the subject, which
 			// raises TextChanged and sends the template once before the call below.
 			if (n > 0)
@@ -202,7 +202,7 @@ namespace VirtualTrainer
 		{
 			if (!(this.comboEditorType.Value is int))
 				return;
-			int n = (int)(int)this.comboEditorType.Value;
+			int n = (int)this.comboEditorType.Value;
 			this.trainingPlanner.SetAppointmentType(n, (DateTime)this.dateTimeEditorTime.Value, this.textEditorSubject.Text);
 		}
 
@@ -210,7 +210,7 @@ namespace VirtualTrainer
 		{
 			if (!(this.comboEditorType.Value is int))
 				return;
-			int n = (int)(int)this.comboEditorType.Value;
+			int n = (int)this.comboEditorType.Value;
 			this.trainingPlanner.SetAppointmentType(n, (DateTime)this.dateTimeEditorTime.Value, this.textEditorSubject.Text);
 		}
 	}

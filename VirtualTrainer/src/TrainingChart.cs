@@ -300,7 +300,7 @@ namespace VirtualTrainer
 					ultraChart1.Data.SwapRowsAndColumns = true;
 					// Types 2 and 4 switch the palette to the line colors before binding.
 					ultraChart1.ColorModel.ModelStyle = Infragistics.UltraChart.Shared.Styles.ColorModels.CustomLinear;
-					ultraChart1.ColorModel.CustomPalette = (Color[]) lineColors;
+					ultraChart1.ColorModel.CustomPalette = lineColors;
 					ultraChart1.Data.DataBind();
 					ultraChart1.Axis.Y.RangeType = Infragistics.UltraChart.Shared.Styles.AxisRangeType.Automatic;
 					ultraChart1.Axis.X.Labels.SeriesLabels.Visible = false;
@@ -376,7 +376,7 @@ namespace VirtualTrainer
 					}
 					ultraChart1.Data.SwapRowsAndColumns = true;
 					ultraChart1.ColorModel.ModelStyle = Infragistics.UltraChart.Shared.Styles.ColorModels.CustomLinear;
-					ultraChart1.ColorModel.CustomPalette = (Color[]) lineColors;
+					ultraChart1.ColorModel.CustomPalette = lineColors;
 					ultraChart1.Data.DataBind();
 					ultraChart1.Axis.Y.RangeType = Infragistics.UltraChart.Shared.Styles.AxisRangeType.Automatic;
 					ultraChart1.Axis.X.Labels.SeriesLabels.Visible = false;

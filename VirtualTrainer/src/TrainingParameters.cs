@@ -483,7 +483,7 @@ namespace VirtualTrainer
 				if(dr.RowState==DataRowState.Modified)
 				{
 					c = (Color)dr[1];
-					key2.SetValue("Par"+n.ToString(), (object)c.ToString());
+					key2.SetValue("Par"+n.ToString(), c.ToString());
 				}
 			}
 

@@ -150,8 +150,7 @@ namespace VirtualTrainer
          if (dv.Count == 0)
             return null;
 
-         DataRow dr = dv[0].Row;
-         return dr;
+         return dv[0].Row;
       }
 
 

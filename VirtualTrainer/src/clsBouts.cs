@@ -158,8 +158,7 @@ namespace VirtualTrainer
 			DataView dv = new DataView(tblOpponentsOfBouts);
 			dv.RowFilter = "OpponentsOfBoutsId = " + OpponentsOfBoutsId.ToString();
 			if (dv.Count == 0) return(null);
-			DataRow dr = dv[0].Row;
-			return(dr);
+			return dv[0].Row;
 		}
 		public int Count 
 		{

@@ -155,8 +155,7 @@ namespace VirtualTrainer
                 return null;
 
             // PhotoId is the table key, so at most one row should match and the first is taken.
-            DataRow dr = dv[0].Row;
-            return dr;
+            return dv[0].Row;
         }
 
         // Count

@@ -1051,7 +1051,7 @@ namespace VirtualTrainer
 				}
 				else
 				{
-					this.uNumBoutsWithScore.Value = (int)0;
+					this.uNumBoutsWithScore.Value = 0;
 				}
 				// int.Parse throws FormatException if a rating column holds non-integer text, such
 				// as a decimal.
@@ -1096,7 +1096,7 @@ namespace VirtualTrainer
 				}
 				else
 				{
-					this.stOfDef.Value = (int)0;
+					this.stOfDef.Value = 0;
 				}
 				if (row["tcManeuverable"].ToString() != "")
 				{
@@ -1104,7 +1104,7 @@ namespace VirtualTrainer
 				}
 				else
 				{
-					this.stManWait.Value = (int)0;
+					this.stManWait.Value = 0;
 				}
 				if (row["tcPremeditative"].ToString() != "")
 				{
@@ -1112,7 +1112,7 @@ namespace VirtualTrainer
 				}
 				else
 				{
-					this.stPremSpont.Value = (int)0;
+					this.stPremSpont.Value = 0;
 				}
 
 				// Each action has a share (Value) and a success rate (the _S column). A missing
@@ -1123,7 +1123,7 @@ namespace VirtualTrainer
 				}
 				else
 				{
-					this.dtAttackDirect.Value = (int)0;
+					this.dtAttackDirect.Value = 0;
 				}			
 				if (row["tcAttackDirect_S"].ToString() != "")
 				{
@@ -1131,7 +1131,7 @@ namespace VirtualTrainer
 				}
 				else
 				{
-					this.dtAttackDirect.SuccessValue = (int)0;
+					this.dtAttackDirect.SuccessValue = 0;
 				}
 
 				if (row["tcAttackWithFeints"].ToString() != "")
@@ -1140,7 +1140,7 @@ namespace VirtualTrainer
 				}
 				else
 				{
-					this.dtAttackWithFeints.Value = (int)0;
+					this.dtAttackWithFeints.Value = 0;
 				}			
 				if (row["tcAttackWithFeints_S"].ToString() != "")
 				{
@@ -1148,7 +1148,7 @@ namespace VirtualTrainer
 				}
 				else
 				{
-					this.dtAttackWithFeints.SuccessValue = (int)0;
+					this.dtAttackWithFeints.SuccessValue = 0;
 				}
 
 				if (row["tcAttackOnTheBlade"].ToString() != "")
@@ -1157,7 +1157,7 @@ namespace VirtualTrainer
 				}
 				else
 				{
-					this.dtAttackOnTheBlade.Value = (int)0;
+					this.dtAttackOnTheBlade.Value = 0;
 				}			
 				if (row["tcAttackOnTheBlade_S"].ToString() != "")
 				{
@@ -1165,7 +1165,7 @@ namespace VirtualTrainer
 				}
 				else
 				{
-					this.dtAttackOnTheBlade.SuccessValue = (int)0;
+					this.dtAttackOnTheBlade.SuccessValue = 0;
 				}
 
 				if (row["tcAttackCombined"].ToString() != "")
@@ -1174,7 +1174,7 @@ namespace VirtualTrainer
 				}
 				else
 				{
-					this.dtAttackCombined.Value = (int)0;
+					this.dtAttackCombined.Value = 0;
 				}			
 				if (row["tcAttackCombined_S"].ToString() != "")
 				{
@@ -1182,7 +1182,7 @@ namespace VirtualTrainer
 				}
 				else
 				{
-					this.dtAttackCombined.SuccessValue = (int)0;
+					this.dtAttackCombined.SuccessValue = 0;
 				}
 
 				if (row["tcParryRiposte"].ToString() != "")
@@ -1191,7 +1191,7 @@ namespace VirtualTrainer
 				}
 				else
 				{
-					this.dtParryRiposte.Value = (int)0;
+					this.dtParryRiposte.Value = 0;
 				}			
 				if (row["tcParryRiposte_S"].ToString() != "")
 				{
@@ -1199,7 +1199,7 @@ namespace VirtualTrainer
 				}
 				else
 				{
-					this.dtParryRiposte.SuccessValue = (int)0;
+					this.dtParryRiposte.SuccessValue = 0;
 				}
 
 				if (row["tcCounterAttack"].ToString() != "")
@@ -1208,7 +1208,7 @@ namespace VirtualTrainer
 				}
 				else
 				{
-					this.dtCounterAttack.Value = (int)0;
+					this.dtCounterAttack.Value = 0;
 				}			
 				if (row["tcCounterAttack_S"].ToString() != "")
 				{
@@ -1216,7 +1216,7 @@ namespace VirtualTrainer
 				}
 				else
 				{
-					this.dtCounterAttack.SuccessValue = (int)0;
+					this.dtCounterAttack.SuccessValue = 0;
 				}
 
 				if (row["tcTotalParry"].ToString() != "")
@@ -1225,7 +1225,7 @@ namespace VirtualTrainer
 				}
 				else
 				{
-					this.dtTotalParry.Value = (int)0;
+					this.dtTotalParry.Value = 0;
 				}			
 				if (row["tcTotalParry_S"].ToString() != "")
 				{
@@ -1233,7 +1233,7 @@ namespace VirtualTrainer
 				}
 				else
 				{
-					this.dtTotalParry.SuccessValue = (int)0;
+					this.dtTotalParry.SuccessValue = 0;
 				}
 
 				if (row["tcAttackOnThePreparation"].ToString() != "")
@@ -1242,7 +1242,7 @@ namespace VirtualTrainer
 				}
 				else
 				{
-					this.dtAttackOnThePreparation.Value = (int)0;
+					this.dtAttackOnThePreparation.Value = 0;
 				}			
 				if (row["tcAttackOnThePreparation_S"].ToString() != "")
 				{
@@ -1250,7 +1250,7 @@ namespace VirtualTrainer
 				}
 				else
 				{
-					this.dtAttackOnThePreparation.SuccessValue = (int)0;
+					this.dtAttackOnThePreparation.SuccessValue = 0;
 				}
 
 				// Runs after all eight tracks are loaded, so each group is updated once from the

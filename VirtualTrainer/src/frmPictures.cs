@@ -97,7 +97,7 @@ namespace VirtualTrainer
 			// inside the margins whatever the page orientation.
 			if (marginWidth < marginHeight)
 			{
-				side = (float)marginWidth;
+				side = marginWidth;
 
 				// set the bottom to start printing within the margins
 				// also allow for a margine between the image and the text
@@ -105,7 +105,7 @@ namespace VirtualTrainer
 			}
 			else
 			{
-				side = (float)marginHeight;
+				side = marginHeight;
 				
 				// set the left to start printing to the right of the picture
 				// also allow for a margine between the image and the text
