@@ -490,7 +490,7 @@ namespace DraleVik
 
 			// Only Weekly and later types fill the range list with DateTime values. For All Dates
 			// and Custom, the cast would fail.
-			if (v > 1)
+			if (v > (int)RangeType.Custom)
 			{
 				// Selecting an entry moves the start date. FillList then recomputes the end date
 				// and re-centres the list on the new start.

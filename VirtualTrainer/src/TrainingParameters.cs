@@ -47,8 +47,7 @@ namespace VirtualTrainer
 		private void CreateImageList()
 		{
 			imageListColors = new ImageList();
-			// ParamNumber is 32, which matches ColorDepth.Depth32Bit.
-			imageListColors.ColorDepth = (ColorDepth)ParamNumber;
+			imageListColors.ColorDepth = ColorDepth.Depth32Bit;
 			imageListColors.ImageSize = new Size(18,14);
 			imageListColors.TransparentColor = Color.Transparent;
 

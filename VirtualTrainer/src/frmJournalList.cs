@@ -9,6 +9,7 @@ using Infragistics.Win.UltraWinGrid;
 using System.Drawing.Printing;
 using Infragistics.Win.Printing;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
+using DraleVik;
 
 
 namespace VirtualTrainer
@@ -2253,7 +2254,7 @@ namespace VirtualTrainer
 		public void SetDataFilter(int RangeType, DateTime startDate, DateTime endDate)
 		{
 			this.ultraGridFull.DisplayLayout.Bands[0].ColumnFilters["Date"].ClearFilterConditions();
-			if(RangeType==0)
+			if(RangeType==(int)DateFilter.RangeType.AllDate)
 				return;
 			this.ultraGridFull.DisplayLayout.Bands[0].ColumnFilters["Date"].FilterConditions.Add(FilterComparisionOperator.GreaterThanOrEqualTo, startDate.ToShortDateString());
 			this.ultraGridFull.DisplayLayout.Bands[0].ColumnFilters["Date"].FilterConditions.Add(FilterComparisionOperator.LessThanOrEqualTo, endDate.ToShortDateString());

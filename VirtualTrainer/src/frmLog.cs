@@ -9,6 +9,7 @@ using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinToolbars;
+using DraleVik;
 
 
 namespace VirtualTrainer

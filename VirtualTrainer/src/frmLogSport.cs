@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Drawing.Printing;
 
 using System.Data;
+using DraleVik;
 
 
 namespace VirtualTrainer
@@ -715,7 +716,7 @@ namespace VirtualTrainer
             ultraGridLogSports.DisplayLayout.Bands[0].ColumnFilters["Date"].ClearFilterConditions(); 
 
             // RangeType 0 only clears the filter, so every date is shown.
-            if (RangeType==0) return;  
+            if (RangeType==(int)DateFilter.RangeType.AllDate) return;  
 
             // else we apply the new filter
             ultraGridLogSports.DisplayLayout.Bands[0].ColumnFilters["Date"].FilterConditions.Add(

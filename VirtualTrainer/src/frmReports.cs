@@ -7,6 +7,7 @@ using System.Windows.Forms;
 
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
+using DraleVik;
 
 namespace VirtualTrainer { 
 /// <summary>
@@ -224,7 +225,7 @@ public class frmReports : System.Windows.Forms.Form {
 
             // RangeType 0 sets no selection formula and leaves TextPeriod as the .rpt designed it.
             // The freshly loaded report then shows every row of the data set.
-            if (RangeType != 0)
+            if (RangeType != (int)DateFilter.RangeType.AllDate)
             {
                 string StrRS;
                 // Builds an inclusive range filter such as {tblGeneral.Date} >= CDate("<start>")
@@ -236,7 +237,7 @@ public class frmReports : System.Windows.Forms.Form {
                 m_cr.RecordSelectionFormula = StrRS;
                 // For a monthly range only the start date is shown, as month and year via the "y"
                 // pattern.
-                if (RangeType == 3)
+                if (RangeType == (int)DateFilter.RangeType.Monthly)
                 {
                     ((TextObject)m_cr.ReportDefinition.Sections["Section1"].ReportObjects["TextPeriod"]).Text = startDate.ToString("y");
                 }
@@ -248,22 +249,22 @@ public class frmReports : System.Windows.Forms.Form {
             // Range codes run 0 to 5. Any other value leaves TextPeriodName as the .rpt has it.
             switch (RangeType)
             {
-                case 0:
+                case (int)DateFilter.RangeType.AllDate:
                     ((TextObject)m_cr.ReportDefinition.Sections["Section1"].ReportObjects["TextPeriodName"]).Text = "All Dates";
                     break;
-                case 1:
+                case (int)DateFilter.RangeType.Custom:
                     ((TextObject)m_cr.ReportDefinition.Sections["Section1"].ReportObjects["TextPeriodName"]).Text = "Custom";
                     break;
-                case 2:
+                case (int)DateFilter.RangeType.Weekly:
                     ((TextObject)m_cr.ReportDefinition.Sections["Section1"].ReportObjects["TextPeriodName"]).Text = "Weekly";
                     break;
-                case 3:
+                case (int)DateFilter.RangeType.Monthly:
                     ((TextObject)m_cr.ReportDefinition.Sections["Section1"].ReportObjects["TextPeriodName"]).Text = "Monthly";
                     break;
-                case 4:
+                case (int)DateFilter.RangeType.ThreeMonthly:
                     ((TextObject)m_cr.ReportDefinition.Sections["Section1"].ReportObjects["TextPeriodName"]).Text = "ThreeMonthly";
                     break;
-                case 5:
+                case (int)DateFilter.RangeType.Yearly:
                     ((TextObject)m_cr.ReportDefinition.Sections["Section1"].ReportObjects["TextPeriodName"]).Text = "Yearly";
                     break;
             }
@@ -288,7 +289,7 @@ public class frmReports : System.Windows.Forms.Form {
             m_cr.Load(VirtualTrainerApp.ReportDirectory + "Medical.rpt");
             m_cr.SetDataSource(m_dsJournal);
 
-            if (RangeType != 0)
+            if (RangeType != (int)DateFilter.RangeType.AllDate)
             {
                 string StrRS;
                 // Same inclusive filter as the training report, but on {tblJournal.Date}, the
@@ -296,7 +297,7 @@ public class frmReports : System.Windows.Forms.Form {
                 StrRS = "{tblJournal.Date} >= CDate(" + '\u0022'.ToString() + startDate.ToShortDateString() + '\u0022'.ToString() + ")";
                 StrRS = StrRS + " and {tblJournal.Date} <= CDate(" + '\u0022'.ToString() + endDate.ToShortDateString() + '\u0022'.ToString() + ")";
                 m_cr.RecordSelectionFormula = StrRS;
-                if (RangeType == 3)
+                if (RangeType == (int)DateFilter.RangeType.Monthly)
                 {
                     ((TextObject)m_cr.ReportDefinition.Sections["Section1"].ReportObjects["TextPeriod"]).ObjectFormat.HorizontalAlignment = Alignment.HorizontalCenterAlign;
                     ((TextObject)m_cr.ReportDefinition.Sections["Section1"].ReportObjects["TextPeriod"]).Text = '\n' + startDate.ToString("y");
@@ -308,22 +309,22 @@ public class frmReports : System.Windows.Forms.Form {
             }
             switch (RangeType)
             {
-                case 0:
+                case (int)DateFilter.RangeType.AllDate:
                     ((TextObject)m_cr.ReportDefinition.Sections["Section1"].ReportObjects["TextPeriodName"]).Text = "All Dates";
                     break;
-                case 1:
+                case (int)DateFilter.RangeType.Custom:
                     ((TextObject)m_cr.ReportDefinition.Sections["Section1"].ReportObjects["TextPeriodName"]).Text = "Custom";
                     break;
-                case 2:
+                case (int)DateFilter.RangeType.Weekly:
                     ((TextObject)m_cr.ReportDefinition.Sections["Section1"].ReportObjects["TextPeriodName"]).Text = "Weekly";
                     break;
-                case 3:
+                case (int)DateFilter.RangeType.Monthly:
                     ((TextObject)m_cr.ReportDefinition.Sections["Section1"].ReportObjects["TextPeriodName"]).Text = "Monthly";
                     break;
-                case 4:
+                case (int)DateFilter.RangeType.ThreeMonthly:
                     ((TextObject)m_cr.ReportDefinition.Sections["Section1"].ReportObjects["TextPeriodName"]).Text = "ThreeMonthly";
                     break;
-                case 5:
+                case (int)DateFilter.RangeType.Yearly:
                     ((TextObject)m_cr.ReportDefinition.Sections["Section1"].ReportObjects["TextPeriodName"]).Text = "Yearly";
                     break;
             }

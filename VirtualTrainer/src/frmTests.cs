@@ -8,6 +8,7 @@ namespace VirtualTrainer
 	using System.IO;
 	using Infragistics.Win.UltraWinChart;
 	using Infragistics;
+	using DraleVik;
 
 	/// <summary>
 	/// Lists the rows of tblTests with a date and five timed test columns. The caller supplies the
@@ -579,7 +580,7 @@ namespace VirtualTrainer
 			ultraGrid.DisplayLayout.Bands[0].ColumnFilters["Date"].ClearFilterConditions();
 			// RangeType 0 only removes the date filter. Any other value keeps rows whose date lies
 			// between the two dates, both ends included.
-			if (RangeType == 0)
+			if (RangeType == (int)DateFilter.RangeType.AllDate)
 				return;
 			// The bounds are passed as short date strings in the current culture.
 			ultraGrid.DisplayLayout.Bands[0].ColumnFilters["Date"].FilterConditions.Add(Infragistics.Win.UltraWinGrid.FilterComparisionOperator.GreaterThanOrEqualTo  ,startDate.ToShortDateString());
