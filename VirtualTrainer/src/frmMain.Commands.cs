@@ -529,12 +529,11 @@ namespace VirtualTrainer
 					e.ColumnSet.Columns["Date"].Visible = false;
 					e.ColumnSet.Columns["PhotoName"].Text = "Pictures";
 					int nColWidth;
-					nColWidth = ultraTreeAlbums.Nodes[0].Bounds.Width;
+					nColWidth = ultraTreeAlbums.Nodes.Count > 0 ? ultraTreeAlbums.Nodes[0].Bounds.Width : ultraTreeAlbums.ClientSize.Width;
 
 					// The picture name column is sized to the width of the first root node less 38
-					// pixels, e.g. a 200 pixel node gives a 162 pixel column. This reads Nodes[0],
-					// so the tree must already hold at least one album when the picture band is
-					// generated.
+					// pixels, e.g. a 200 pixel node gives a 162 pixel column. A tree with no album
+					// yet uses its own width instead.
 					e.ColumnSet.Columns["PhotoName"].LayoutInfo.PreferredCellSize = new Size(nColWidth-38,0);
 					e.ColumnSet.Columns["PhotoName"].LayoutInfo.PreferredLabelSize = new Size(nColWidth-38,0);
 					break;
